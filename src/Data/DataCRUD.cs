@@ -4,8 +4,6 @@ using ZalneNex.Db;
 using System.Data;
 using ZalneNex;
 using HomeFinancing.Data.Model;
-using HomeFinancing.Data.Helper;
-using HomeFinancing.Data.Extention;
 
 namespace HomeFinancing.Data
 {

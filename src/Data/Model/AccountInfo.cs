@@ -2,6 +2,8 @@ using System;
 
 namespace HomeFinancing.Data.Model {
   public class AccountInfo {
+    public const string TABLE_NAME = "t_Funds";
+
     public long ID;
 
     public string 账户名称;

@@ -6,6 +6,8 @@ namespace HomeFinancing.Data.Model
 {
     public class BillInfo
     {
+        public const string TABLE_NAME = "v_Bill";
+
         public long ID;
         public DateTime 日期;
         public long 账户ID;

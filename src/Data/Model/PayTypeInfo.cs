@@ -5,6 +5,8 @@ namespace HomeFinancing.Data.Model
 {
     public class PayTypeInfo
     {
+        public const string TABLE_NAME = "T_PayType";
+
         public long ID;
         public string Name;
         public string JP;

@@ -2,6 +2,8 @@ namespace HomeFinancing.Data.Model
 {
     public class PersonInfo
     {
+        public const string TABLE_NAME = "T_Person";
+
         public long ID;
         public string Name;
         public string JP;

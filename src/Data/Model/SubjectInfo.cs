@@ -7,6 +7,8 @@ namespace HomeFinancing.Data.Model
     /// </summary>
     public class SubjectInfo
     {
+        public const string TABLE_NAME = "T_Subject";
+
         /// <summary>
         /// 流水号
         /// </summary>

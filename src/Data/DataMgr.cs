@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using HomeFinancing.Data.Model;
+
+namespace HomeFinancing.Data
+{
+    /// <summary>
+    /// 数据库连接与执行
+    /// </summary>
+    public class DataMgr
+    {
+        public static readonly DataMgr Instance = new DataMgr();
+
+        /// <summary>
+        /// 当前操作员
+        /// </summary>
+        public static string 操作员 = "";
+
+        private SQLiteConnection m_conn;
+        private SQLiteTransaction m_trans;
+
+        /// <summary>
+        /// 打开数据库文件，文件不存在时按 Schema.sql 建库
+        /// </summary>
+        public bool Open(string strFile)
+        {
+            bool bNew = !File.Exists(strFile);
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + strFile);
+            conn.Open();
+            if (bNew)
+            {
+                using (StreamReader reader = new StreamReader(typeof(DataMgr).Assembly.GetManifestResourceStream("HomeFinancing.Schema.sql")))
+                using (SQLiteCommand cmd = new SQLiteCommand(reader.ReadToEnd(), conn))
+                    cmd.ExecuteNonQuery();
+            }
+            Close();
+            m_conn = conn;
+            ZalneNex.Db.Sqlite.Connection = conn;
+            return true;
+        }
+
+        public void Close()
+        {
+            if (m_conn != null)
+                m_conn.Close();
+            m_conn = null;
+            m_trans = null;
+        }
+
+        private SQLiteCommand Command(string sSql)
+        {
+            SQLiteCommand cmd = new SQLiteCommand(sSql, m_conn);
+            cmd.Transaction = m_trans;
+            return cmd;
+        }
+
+        public int ExecuteNonQuery(string sSql)
+        {
+            using (SQLiteCommand cmd = Command(sSql))
+                return cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// 返回第一行第一列；INSERT 返回新记录的主键
+        /// </summary>
+        public object ExecuteScale(string sSql)
+        {
+            using (SQLiteCommand cmd = Command(sSql))
+            {
+                object result = cmd.ExecuteScalar();
+                if (result == null && sSql.TrimStart().StartsWith("INSERT", StringComparison.OrdinalIgnoreCase))
+                    return m_conn.LastInsertRowId;
+                return result;
+            }
+        }
+
+        public DataTable ExecuteForTable(string sSql)
+        {
+            DataTable dt = new DataTable();
+            using (SQLiteCommand cmd = Command(sSql))
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
+                adapter.Fill(dt);
+            return dt;
+        }
+
+        public void BeginTrans()
+        {
+            m_trans = m_conn.BeginTransaction();
+        }
+
+        public void Commit()
+        {
+            m_trans.Commit();
+            m_trans = null;
+        }
+
+        public void Rollback()
+        {
+            if (m_trans != null)
+                m_trans.Rollback();
+            m_trans = null;
+        }
+
+        /// <summary>
+        /// 记录未被账单或款项引用时才可删除
+        /// </summary>
+        public bool CanDeleteRecord(string strTable, long nID)
+        {
+            string sSql;
+            switch (strTable)
+            {
+                case AccountInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 账户=@id OR 相关账户ID=@id"; break;
+                case SubjectInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 收支项目=@id"; break;
+                case PayTypeInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 支付方式=@id"; break;
+                case PersonInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 经手人=@id"; break;
+                case SubjectTypeInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM T_Subject WHERE TypeID=@id"; break;
+                default: return true;
+            }
+            using (SQLiteCommand cmd = Command(sSql))
+            {
+                cmd.Parameters.AddWithValue("@id", nID);
+                return Convert.ToInt64(cmd.ExecuteScalar()) == 0;
+            }
+        }
+
+        /// <summary>
+        /// 按字段值取记录主键，无此记录时为 null
+        /// </summary>
+        public object GetRecordID(string strTable, string strField, string strValue)
+        {
+            using (SQLiteCommand cmd = Command("SELECT ID FROM " + strTable + " WHERE " + strField + "=@value"))
+            {
+                cmd.Parameters.AddWithValue("@value", strValue);
+                return cmd.ExecuteScalar();
+            }
+        }
+    }
+}
