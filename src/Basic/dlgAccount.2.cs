@@ -1,23 +1,9 @@
 using System;
-using System.Windows.Forms;
-using ZalneNex;
 using ZalneNex.Interface;
-using ZalneNex.Dev;
-using ZalneNex.File;
-using ZalneNex.Data;
-using ZalneNex.Text;
 using HomeFinancing.Data;
 using HomeFinancing.Data.Model;
-using HomeFinancing.Data.Dive;
-using DevExpress.XtraEditors;
 using System.Data;
-using System.Data.SQLite;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using WeifenLuo.WinFormsUI.Docking;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.Data;
 
 namespace HomeFinancing.Basic
 {
@@ -45,15 +31,15 @@ namespace HomeFinancing.Basic
             long nBillDay = (long)comboBoxEdit账单日.SelectedIndex;
             long nRepayDay = (long)comboBoxEdit还款日.SelectedIndex;
 
-            if (DevExpUiHelper.CheckEmpty(mLdOvpKxmO, DataConst.Fld_账户名称))
+            if (TextEditMsgEmpty(mLdOvpKxmO, "请输入账户名称"))
                 return;
 
             // Reads the stored record rather than the grid row so the balance shift uses the
             // database values.
-            AccountInfo info = ModFinancing.GetAccountInfo((long)row[DataConst.RowID]);
+            AccountInfo info = GetAccountInfo((long)row["ID"]) as AccountInfo;
             if (null == info)
             {
-                TextFunction.ShowError(Consts.MSG_ACCOUNT_NOT_FOUND);
+                ShowError("账户不存在");
                 return;
             }
 
@@ -63,58 +49,50 @@ namespace HomeFinancing.Basic
             // The new balance keeps every recorded movement and swaps only the opening amount:
             // balance 500, old opening 100, new opening 300 gives 700. Text that does not parse
             // gives an opening amount of 0.
-            dbCurBalance = ModFinancing.RoundMoney(info.账户余额 - info.初始金额 + dbBalance);
+            dbCurBalance = RoundValue(info.账户余额 - info.初始金额 + dbBalance);
 
-            string strSql = string.Format(Consts.SQL_UPDATE_ACCOUNT,
-                SqlText(strName),
-                SqlText(TextFunction.GetSpell(strName)),
-                SqlText(strBank),
-                SqlText(strType),
+            object[] values = new object[] {
+                strName,
+                GetJianPin(strName),
+                strBank,
+                strType,
                 dbBalance,
                 dbCurBalance,
-                SqlText(strCardNo),
-                SqlText(strHolder),
-                dtOpen.ToString(Consts.DATE_FORMAT),
-                SqlText(strCredit),
-                SqlText(strPhone),
-                dtExpire.ToString(Consts.DATE_FORMAT),
-                SqlText(strComment),
+                strCardNo,
+                strHolder,
+                dtOpen.ToString("yyyy-MM-dd"),
+                strCredit,
+                strPhone,
+                dtExpire.ToString("yyyy-MM-dd"),
+                strComment,
                 nBillDay,
                 nRepayDay,
-                (long)row[DataConst.RowID]);
+                (long)row["ID"] };
 
             // The grid row is only updated once the database accepted the change, keeping both in
             // step.
-            if (SqliteHelper.ExecuteNonQuery(ModFinancing.GetDataBase(), strSql) <= 0)
+            if (ExecuteNonQuery(DataMgr.Instance, SQL_UPDATE_ACCOUNT, values) <= 0)
             {
-                TextFunction.AutoRemind(Consts.MSG_SAVE_FAILED);
+                ShowError("保存失败");
                 return;
             }
 
-            row[DataConst.Fld_账户名称] = strName;
-            row[DataConst.Fld_显示名称] = mLdOvpKxmO.Text;
-            row[DataConst.Fld_账户类别] = yVcOJWjl26.Text;
-            row[DataConst.Fld_开户银行] = SWHO59kxd6.Text;
-            row[DataConst.Fld_初始金额] = dbBalance;
-            row[DataConst.Fld_账户余额] = dbCurBalance;
-            row[DataConst.Fld_卡号] = fv2OipKI1E.Text;
-            row[DataConst.Fld_户名] = rq5OBorqW7.Text.Trim();
-            row[DataConst.Fld_开户日期] = mujOwhNnpH.DateTime;
-            row[DataConst.Fld_信用额度] = aRmOAcFDVp.Text.Trim();
-            row[DataConst.Fld_联系电话] = Sf9ODWW0t0.Text.Trim();
-            row[DataConst.Fld_有效期] = f6NOj0yyo5.DateTime;
+            row["账户名称"] = strName;
+            row["账号"] = yVcOJWjl26.Text;
+            row["开户银行"] = SWHO59kxd6.Text;
+            row["初始金额"] = dbBalance;
+            row["账户余额"] = dbCurBalance;
+            row["卡号"] = fv2OipKI1E.Text;
+            row["开户人"] = rq5OBorqW7.Text.Trim();
+            row["开户日期"] = mujOwhNnpH.DateTime;
+            row["开户地"] = aRmOAcFDVp.Text.Trim();
+            row["识别码"] = Sf9ODWW0t0.Text.Trim();
+            row["到期日期"] = f6NOj0yyo5.DateTime;
             row["备注"] = UCVO0Mt0lV.Text.Trim();
-            row[DataConst.Fld_账单日] = (long)comboBoxEdit账单日.SelectedIndex;
-            row[DataConst.Fld_还款日] = (long)comboBoxEdit还款日.SelectedIndex;
+            row["账单日"] = (long)comboBoxEdit账单日.SelectedIndex;
+            row["还款日"] = (long)comboBoxEdit还款日.SelectedIndex;
 
             RefreshDockData();
-        }
-
-        private static string SqlText(string text)
-        {
-            // Doubles single quotes so text can sit inside quoted SQL literals built with
-            // string.Format.
-            return null == text ? null : text.Replace("'", "''");
         }
 
         /// <summary>
@@ -123,31 +101,37 @@ namespace HomeFinancing.Basic
         /// <returns></returns>
         public bool CheckInput(bool bEdit)
         {
-            if (DevExpUiHelper.CheckEmpty(mLdOvpKxmO, DataConst.Fld_账户名称))
+            if (TextEditMsgEmpty(mLdOvpKxmO, "请输入账户名称"))
                 return false;
 
             if (!bEdit)
             {
-                // For a new account only emptiness is checked here; no row exists yet to compare
-                // against.
-                if (ZalneNex.Text.TextFunction.IsEmpty(Consts.MARK_NAME, Consts.MARK_TYPE, this.mLdOvpKxmO.Text.Trim()))
+                // For a new account the name is checked against every account; no row exists yet
+                // to leave out.
+                if (IsExistToAdd(AccountInfo.TABLE_NAME, "账户名称", this.mLdOvpKxmO.Text.Trim()))
+                {
+                    ShowDevError("已存在相同名称的账户");
                     return false;
+                }
                 return true;
             }
 
             if (null == mLdOvpKxmO.Tag)
             {
-                TextFunction.AutoRemind(Consts.MSG_SELECT_ACCOUNT);
+                ShowError("请选择账户");
                 return false;
             }
 
             DataRow row = mLdOvpKxmO.Tag as DataRow;
-            // When editing, a name already used within this account's category stops the save
-            // before the password check.
-            if (ModFinancing.IsExist(Consts.MARK_TYPE, (long)row["类别标志"], Consts.MARK_NAME, this.mLdOvpKxmO.Text.Trim()))
+            // When editing, a name already used by another account stops the save before the
+            // password check.
+            if (IsExistToEdit(AccountInfo.TABLE_NAME, (long)row["ID"], "账户名称", this.mLdOvpKxmO.Text.Trim()))
+            {
+                ShowDevError("已存在相同名称的账户");
                 return false;
+            }
 
-            return ModFinancing.CheckPassword();
+            return VerifyPassword();
         }
         #endregion
 
@@ -158,10 +142,10 @@ namespace HomeFinancing.Basic
             if (int.MinValue == Tx8OXSjh33.FocusedRowHandle)
                 return;
 
-            if (!TextFunction.Confirm(Consts.MSG_CONFIRM_DELETE))
+            if (!AskQuestion("确定要删除此账户吗？"))
                 return;
 
-            if (!ModFinancing.CheckPassword())
+            if (!VerifyPassword())
                 return;
 
             int nFocused = Tx8OXSjh33.FocusedRowHandle;
@@ -169,19 +153,17 @@ namespace HomeFinancing.Basic
             // right DataRow is taken after sorting or filtering.
             int nIndex = Tx8OXSjh33.GetDataSourceRowIndex(Tx8OXSjh33.FocusedRowHandle);
             DataRow row = (Y56OIblPkx.DataSource as DataTable).Rows[nIndex];
-            long nID = (long)row[DataConst.RowID];
+            long nID = (long)row["ID"];
 
-            // An account still referenced by detail or transfer records is kept, so those records
-            // never point at a missing account.
-            if (!ModFinancing.CanDelete(ModFinancing.GetDataBase(), Consts.T_ACCOUNT_DETAIL, nID)
-                || !ModFinancing.CanDelete(ModFinancing.GetDataBase(), Consts.T_ACCOUNT_TRANSFER, nID))
+            // An account still referenced by bills, as their account or as the other account of a
+            // transfer, is kept, so those records never point at a missing account.
+            if (!CanDeleteRecord(DataMgr.Instance, AccountInfo.TABLE_NAME, nID))
             {
-                TextFunction.AutoRemind(Consts.MSG_ACCOUNT_IN_USE);
+                ShowError("该账户已被使用，不能删除");
                 return;
             }
 
-            string strSql = string.Format(Consts.SQL_DELETE_ACCOUNT, row[DataConst.RowID]);
-            if (SqliteHelper.ExecuteNonQuery(ModFinancing.GetDataBase(), strSql) <= 0)
+            if (!DataCRUD.DeleteAccount(nID))
                 return;
 
             row.Delete();
@@ -196,14 +178,14 @@ namespace HomeFinancing.Basic
 
         public void Print(bool bPreview)
         {
-            DevExpUiHelper.PrintView(Y56OIblPkx, this.Text);
+            PrintGrid(Y56OIblPkx, this.Text);
         }
         #endregion
         #region IExport
 
         public void Export()
         {
-            DevExpUiHelper.ExportView(Y56OIblPkx, this.Text);
+            ExportGrid(Y56OIblPkx, this.Text);
         }
         #endregion
 
@@ -211,9 +193,9 @@ namespace HomeFinancing.Basic
         {
             double dbBalance = 0;
             double.TryParse(QJOORS7Sfk.Text.Trim(), out dbBalance);
-            // Skips the preview while the typed amount has more decimals than RoundMoney keeps, so
+            // Skips the preview while the typed amount has more decimals than RoundValue keeps, so
             // partial input does not show a misleading total.
-            if (dbBalance != ModFinancing.RoundMoney(dbBalance))
+            if (dbBalance != RoundValue(dbBalance))
                 return;
 
             double dbOldBalance = 0;
@@ -222,8 +204,8 @@ namespace HomeFinancing.Basic
             if (null != mLdOvpKxmO.Tag)
             {
                 DataRow row = mLdOvpKxmO.Tag as DataRow;
-                dbOldBalance = (double)row[DataConst.Fld_初始金额];
-                dbCurBalance = (double)row[DataConst.Fld_账户余额];
+                dbOldBalance = (double)row["初始金额"];
+                dbCurBalance = (double)row["账户余额"];
             }
 
             // Same shift as the save uses, so the preview matches what will be stored: typed 300,

@@ -75,9 +75,10 @@ namespace HomeFinancing.Basic
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ExecuteNonQuery(object sqlite, object sql)
+        internal static int ExecuteNonQuery(object dataMgr, object sql, object values)
         {
-            return ((ZalneNex.Db.Sqlite)sqlite).ExecuteNonQuery((string)sql);
+            // The values must be an object[]; its elements fill the parameters @p0, @p1 ... in order.
+            return ((HomeFinancing.Data.DataMgr)dataMgr).ExecuteNonQuery((string)sql, (object[])values);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -201,6 +202,20 @@ namespace HomeFinancing.Basic
         internal static bool ExportGrid(object gridControl, object title)
         {
             return HomeFinancing.Data.ThisPublic.Export((DevExpress.XtraGrid.GridControl)gridControl, (string)title);
+        }
+        private const string SQL_INSERT_ACCOUNT = "INSERT INTO t_Funds(账户名称, 简拼, 账号, 开户银行, 初始金额, 账户余额, 卡号, 开户人, 开户日期, 开户地, 识别码, 到期日期, 备注, 账单日, 还款日) "
+            + "VALUES(@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14)";
+
+        private const string SQL_UPDATE_ACCOUNT = "UPDATE t_Funds SET 账户名称=@p0, 简拼=@p1, 开户银行=@p2, 账号=@p3, 初始金额=@p4, 账户余额=@p5, 卡号=@p6, 开户人=@p7, "
+            + "开户日期=@p8, 开户地=@p9, 识别码=@p10, 到期日期=@p11, 备注=@p12, 账单日=@p13, 还款日=@p14 WHERE ID=@p15";
+
+        /// <summary>
+        /// 刷新主窗口中其它窗口的数据
+        /// </summary>
+        private void RefreshDockData()
+        {
+            if (Main.Instance != null)
+                Main.Instance.刷新(this);
         }
         #endregion //辅助调用
     }

@@ -4,17 +4,10 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using HomeFinancing.Tools;
+using HomeFinancing.Data;
 
-using sqlHelper = HomeFinancing.Tools.SqliteHelper;
-using DocumentDashboard = ZalneNex.ZalneNexDevExpress.DocumentDashboard;
-
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.Utils;
-using DevExpress.XtraGrid.Columns;
 
 namespace HomeFinancing.Basic
 {
@@ -26,7 +19,7 @@ namespace HomeFinancing.Basic
         }
         private void dlgAccount_Shown(object sender, EventArgs e)
         {
-            DocumentDashboard.BestFitColumns(Tx8OXSjh33, new GridColumn[0]);
+            Tx8OXSjh33.BestFitColumns();
             RefreshTheData(null, EventArgs.Empty);
             // Fills 0 through 31 as long values, matching the long cast used when a row is loaded
             // and when saving.
@@ -44,11 +37,9 @@ namespace HomeFinancing.Basic
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            string commandText;
             System.Data.DataTable d;
             //更新账户信息
-            commandText = Strings.SQLText[MANTAINS_UPDATE_ACCOUNT_CODE];
-            d = sqlLib.ExecuteQuery(commandText) as System.Data.DataTable;
+            d = DataCRUD.GetAccount();
             //更新账号列表
             Y56OIblPkx.DataSource = d;
 
@@ -57,7 +48,7 @@ namespace HomeFinancing.Basic
 
         private void gridView1_CustomDrawEvent(object sender, RowCellCustomDrawEventArgs e)
         {
-            DocumentDashboard.RowCellCustomDraw(e, RowCustomEvent);
+            ZalneNex.Dev.DevFunc.SetCellRedColor(e, new string[] { "账户余额" });
         }
         private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
@@ -79,25 +70,26 @@ namespace HomeFinancing.Basic
             // DataTable.
             ND = d.Rows[rowHandle];
             mLdOvpKxmO.Tag = ND;
-            mLdOvpKxmO.Text = ND[SpellCode.科目代号] as string;
-            aRmOAcFDVp.Text = ND[SpellCode.还款账户] as string;
-            mujOwhNnpH.EditValue = (System.DateTime)ND[SpellCode.交易时间];
-            yVcOJWjl26.Text = ND[SpellCode.科目名称] as string;
-            SWHO59kxd6.Text = ND[SpellCode.账户类型] as string;
-            rq5OBorqW7.Text = ND[SpellCode.联系电话] as string;
-            Sf9ODWW0t0.Text = ND[SpellCode.说明] as string;
-            QJOORS7Sfk.Text = ((double)ND[SpellCode.期初余额]).ToString("c");
-            GIMOaB4CND.Text = ((double)ND[SpellCode.当前余额]).ToString("c");
-            f6NOj0yyo5.EditValue = (System.DateTime)ND[SpellCode.失效日期];
-            UCVO0Mt0lV.Text = ND[SpellCode.开户行] as string;
-            comboBoxEdit账单日.EditValue = (long)ND[SpellCode.账单日];
-            comboBoxEdit还款日.EditValue = (long)ND[SpellCode.还款日];
-            fv2OipKI1E.Text = ND[SpellCode.信用额度] as string;
+            mLdOvpKxmO.Text = ND["账户名称"] as string;
+            aRmOAcFDVp.Text = ND["开户地"] as string;
+            mujOwhNnpH.EditValue = (System.DateTime)ND["开户日期"];
+            yVcOJWjl26.Text = ND["账号"] as string;
+            SWHO59kxd6.Text = ND["开户银行"] as string;
+            rq5OBorqW7.Text = ND["开户人"] as string;
+            Sf9ODWW0t0.Text = ND["识别码"] as string;
+            QJOORS7Sfk.Text = ((double)ND["初始金额"]).ToString("F2");
+            GIMOaB4CND.Text = ((double)ND["账户余额"]).ToString("c");
+            f6NOj0yyo5.EditValue = (System.DateTime)ND["到期日期"];
+            UCVO0Mt0lV.Text = ND["备注"] as string;
+            comboBoxEdit账单日.EditValue = (long)ND["账单日"];
+            comboBoxEdit还款日.EditValue = (long)ND["还款日"];
+            fv2OipKI1E.Text = ND["卡号"] as string;
         }
 
         private void comboBoxEdit_KeyDown(object sender, KeyEventArgs e)
         {
-            DocumentDashboard.ComboBoxEdit_KeyDown(e);
+            // Delete leaves day 0 rather than no day, which the save could not read as a long.
+            if (GetKeyCode(e) == Keys.Delete) { (sender as ComboBoxEdit).EditValue = 0L; e.Handled = true; }
         }
 
         private void barButtonItem保存_Click(object sender, EventArgs e)
@@ -117,41 +109,32 @@ namespace HomeFinancing.Basic
             txtzhms = Sf9ODWW0t0.Text.Trim();
             datsx = f6NOj0yyo5.DateTime;
             txtkhh = UCVO0Mt0lV.Text.Trim();
-            // Throws if no day is selected, because a null EditValue cannot be unboxed to long.
             long _cqzd = (long)this.comboBoxEdit账单日.EditValue;
             long _cqhk = (long)this.comboBoxEdit还款日.EditValue;
 
             double txtqckye2 = 0d;
             // Blank or unparsable opening balance text is saved as zero, since TryParse leaves the
-            // value at 0 on failure. The field is filled with currency formatting, so a value like
-            // "¥1,200.00" may not parse under default number styles.
+            // value at 0 on failure.
             if (txtqckye != "") { double.TryParse(txtqckye, out txtqckye2); }
 
-            // Argument order must match the placeholders in the SQL template; the opening balance
-            // is passed twice, once for each of two placeholders. Dates are written as yyyy-MM-dd
-            // text.
-            string commandText = string.Format(Strings.SQLText[MANAGEMENT_UPDATE_ACCOUNT_BY_SERVICECODE],
-                EscapeSql(txtzhkh), BasicHandler.ChinesePhoneticCodeByFirstChar(txtzhkh), EscapeSql(txtzhhm), EscapeSql(txtzhlx), txtqckye2, txtqckye2,
-                EscapeSql(txtyxkpj), EscapeSql(txtlxdh), datsj.ToString("yyyy-MM-dd"), EscapeSql(txtcqhkr), EscapeSql(txtzhms), datsx.ToString("yyyy-MM-dd"),
-                EscapeSql(txtkhh), _cqzd, _cqhk);
+            // Argument order must match the parameters of the SQL; the opening balance is passed
+            // twice, as the opening amount and as the balance of the new account. Dates are
+            // written as yyyy-MM-dd text.
+            object[] values = new object[] {
+                txtzhkh, GetJianPin(txtzhkh), txtzhhm, txtzhlx, txtqckye2, txtqckye2,
+                txtyxkpj, txtlxdh, datsj.ToString("yyyy-MM-dd"), txtcqhkr, txtzhms, datsx.ToString("yyyy-MM-dd"),
+                txtkhh, _cqzd, _cqhk };
 
-            // Zero affected rows means no account matched the key, so the list is not reloaded.
-            if (sqlLib.ExecuteNonQuery(commandText) <= 0)
+            // Zero affected rows means nothing was stored, so the list is not reloaded.
+            if (ExecuteNonQuery(DataMgr.Instance, SQL_INSERT_ACCOUNT, values) <= 0)
             {
                 XtraMessageBox.Show("保存失败，请检查输入！");
                 return;
             }
 
             RefreshTheData(null, EventArgs.Empty);
-            BasicHandler.RefreshAccounts();
+            RefreshDockData();
             return;
-        }
-
-        private static string EscapeSql(string value)
-        {
-            // Doubles single quotes so a value placed inside a quoted SQL literal stays one
-            // literal, e.g. O'Neil becomes O''Neil; null passes through unchanged.
-            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

@@ -63,6 +63,19 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
+        /// 执行带参数的 SQL，参数依次为 @p0、@p1 ...
+        /// </summary>
+        public int ExecuteNonQuery(string sSql, params object[] values)
+        {
+            using (SQLiteCommand cmd = Command(sSql))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// 返回第一行第一列；INSERT 返回新记录的主键
         /// </summary>
         public object ExecuteScale(string sSql)

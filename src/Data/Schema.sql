@@ -81,3 +81,21 @@ INSERT INTO T_OperateType (ID, Name, Type) VALUES (1, '收入', 0), (2, '支出'
 -- The licence end as a Julian day: the trial's 30 days from the database's creation.
 CREATE TABLE regist_code (liceTTl REAL NOT NULL);
 INSERT INTO regist_code (liceTTl) VALUES (julianday('now', 'localtime') + 30);
+
+-- 记事本
+CREATE TABLE T_Notebook (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT NOT NULL,
+    Date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+    Memo TEXT DEFAULT ''
+);
+
+-- 定期收支：Type 0 收入、1 支出，Day 为每月的第几天
+CREATE TABLE T_Regular (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT NOT NULL,
+    Type INTEGER NOT NULL DEFAULT 0,
+    Money REAL NOT NULL DEFAULT 0,
+    Day INTEGER NOT NULL DEFAULT 1,
+    Memo TEXT DEFAULT ''
+);
