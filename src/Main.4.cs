@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using DevExpress.Skins;
 using ZalneNex.DataBase;
 using HomeFinancing.Data;
 using ZalneNex;

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Interface;
 using WeifenLuo.WinFormsUI.Docking;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using HomeFinancing.Report;
 
 namespace HomeFinancing

@@ -9,7 +9,6 @@ using ZalneNex.Class;
 using ZalneNex.UI;
 using ZalneNex.DAC;
 using ZalneNex.Interface;
-using DevExpress.XtraCharts;
 using ZalneNex.Charts;
 
 namespace HomeFinancing

@@ -4,14 +4,12 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using HomeFinancing.Tools;
 
 using sqlHelper = HomeFinancing.Tools.SqliteHelper;
 using DocumentDashboard = ZalneNex.ZalneNexDevExpress.DocumentDashboard;
 
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
