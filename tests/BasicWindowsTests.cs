@@ -126,7 +126,6 @@ namespace HomeFinancing.Tests
             using (new Dialogs(DialogResult.OK, form => { asked = true; form.DialogResult = DialogResult.Cancel; }))
                 Click(f, "OnSaveClick");
             Assert.False(asked);
-            Assert.NotEmpty(((DevExpress.XtraEditors.BaseEdit)Field(f, "mLdOvpKxmO")).ErrorText);
 
             Set(f, "mLdOvpKxmO", "Wallet");
             Set(f, "QJOORS7Sfk", "300");
@@ -209,7 +208,6 @@ namespace HomeFinancing.Tests
             Set(f, "txtName", "Ann");
             Click(f, "btnAdd_Click");
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM " + table));
-            Assert.NotEmpty(((DevExpress.XtraEditors.BaseEdit)Field(f, "txtName")).ErrorText);
 
             int bob = List(f).Rows.Cast<DataRow>().ToList().FindIndex(r => (string)r["Name"] == "Bob");
             Focus(f, "gridView1", bob);

@@ -97,7 +97,6 @@ namespace HomeFinancing.Basic
             this.gridColumn9});
             this.Tx8OXSjh33.GridControl = this.Y56OIblPkx;
             this.Tx8OXSjh33.Name = "Tx8OXSjh33";
-            this.Tx8OXSjh33.OptionsBehavior.Editable = false;
             this.Tx8OXSjh33.OptionsView.ShowGroupPanel = false;
             this.Tx8OXSjh33.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
             this.Tx8OXSjh33.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView1_CustomDrawEvent);
@@ -297,7 +296,7 @@ namespace HomeFinancing.Basic
             this.GIMOaB4CND.Name = "GIMOaB4CND";
             this.GIMOaB4CND.Size = new System.Drawing.Size(160, 21);
             this.GIMOaB4CND.TabIndex = 9;
-            this.GIMOaB4CND.Properties.ReadOnly = true;
+            this.GIMOaB4CND.Enabled = false;
             // 
             // labelControl6
             // 

@@ -19,7 +19,6 @@ namespace HomeFinancing.Basic
         }
         private void dlgAccount_Shown(object sender, EventArgs e)
         {
-            Tx8OXSjh33.BestFitColumns();
             RefreshTheData(null, EventArgs.Empty);
             // Fills 0 through 31 as long values, matching the long cast used when a row is loaded
             // and when saving.

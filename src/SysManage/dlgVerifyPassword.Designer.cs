@@ -30,7 +30,7 @@ namespace HomeFinancing.SysManage
         {
             this.panelEdit = new System.Windows.Forms.Panel();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.txtPassword = new DevExpress.XtraEditors.TextEdit();
+            this.txtPassword = new System.Windows.Forms.TextBox();
             this.btnOK = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.panelEdit.SuspendLayout();
@@ -62,7 +62,7 @@ namespace HomeFinancing.SysManage
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(220, 21);
             this.txtPassword.TabIndex = 1;
-            this.txtPassword.Properties.PasswordChar = '*';
+            this.txtPassword.PasswordChar = '*';
             // 
             // btnOK
             // 
@@ -105,7 +105,7 @@ namespace HomeFinancing.SysManage
 
         private System.Windows.Forms.Panel panelEdit;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.TextEdit txtPassword;
+        private System.Windows.Forms.TextBox txtPassword;
         private DevExpress.XtraEditors.SimpleButton btnOK;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
     }
