@@ -340,6 +340,8 @@ namespace HomeFinancing.Basic
             // 
             this.mujOwhNnpH.Location = new System.Drawing.Point(330, 70);
             this.mujOwhNnpH.Name = "mujOwhNnpH";
+            this.mujOwhNnpH.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mujOwhNnpH.Size = new System.Drawing.Size(160, 21);
             this.mujOwhNnpH.TabIndex = 15;
             // 
@@ -385,6 +387,8 @@ namespace HomeFinancing.Basic
             // 
             this.f6NOj0yyo5.Location = new System.Drawing.Point(330, 100);
             this.f6NOj0yyo5.Name = "f6NOj0yyo5";
+            this.f6NOj0yyo5.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.f6NOj0yyo5.Size = new System.Drawing.Size(160, 21);
             this.f6NOj0yyo5.TabIndex = 21;
             // 
@@ -400,6 +404,8 @@ namespace HomeFinancing.Basic
             // 
             this.comboBoxEdit账单日.Location = new System.Drawing.Point(580, 100);
             this.comboBoxEdit账单日.Name = "comboBoxEdit账单日";
+            this.comboBoxEdit账单日.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboBoxEdit账单日.Size = new System.Drawing.Size(160, 21);
             this.comboBoxEdit账单日.TabIndex = 23;
             this.comboBoxEdit账单日.EditValue = ((long)(0));
@@ -418,6 +424,8 @@ namespace HomeFinancing.Basic
             // 
             this.comboBoxEdit还款日.Location = new System.Drawing.Point(80, 130);
             this.comboBoxEdit还款日.Name = "comboBoxEdit还款日";
+            this.comboBoxEdit还款日.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.comboBoxEdit还款日.Size = new System.Drawing.Size(160, 21);
             this.comboBoxEdit还款日.TabIndex = 25;
             this.comboBoxEdit还款日.EditValue = ((long)(0));

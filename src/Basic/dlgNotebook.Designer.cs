@@ -122,6 +122,8 @@ namespace HomeFinancing.Basic
             // 
             this.dateEdit.Location = new System.Drawing.Point(75, 10);
             this.dateEdit.Name = "dateEdit";
+            this.dateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dateEdit.Size = new System.Drawing.Size(180, 21);
             this.dateEdit.TabIndex = 1;
             // 

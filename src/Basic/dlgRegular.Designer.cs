@@ -167,6 +167,8 @@ namespace HomeFinancing.Basic
             // 
             this.cboType.Location = new System.Drawing.Point(335, 10);
             this.cboType.Name = "cboType";
+            this.cboType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cboType.Size = new System.Drawing.Size(200, 21);
             this.cboType.TabIndex = 3;
             this.cboType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
@@ -198,6 +200,8 @@ namespace HomeFinancing.Basic
             // 
             this.cboDay.Location = new System.Drawing.Point(335, 40);
             this.cboDay.Name = "cboDay";
+            this.cboDay.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cboDay.Size = new System.Drawing.Size(200, 21);
             this.cboDay.TabIndex = 7;
             this.cboDay.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

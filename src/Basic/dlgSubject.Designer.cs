@@ -148,6 +148,8 @@ namespace HomeFinancing.Basic
             // 
             this.cboType.Location = new System.Drawing.Point(335, 10);
             this.cboType.Name = "cboType";
+            this.cboType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cboType.Size = new System.Drawing.Size(200, 21);
             this.cboType.TabIndex = 3;
             this.cboType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
