@@ -58,8 +58,8 @@ namespace HomeFinancing.Basic
             if (this.lstSubject.SelectedItem is DataRowView)
             {
                 DataRow row = (this.lstSubject.SelectedItem as DataRowView).Row;
-                this.txtName.Text = row["vcLS"].ToString();
-                long nID = (long) row["nID"];
+                this.txtName.Text = row["Name"].ToString();
+                long nID = (long) row["TypeID"];
                 foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
                 {
                     if (value2.Key == nID)
@@ -89,21 +89,21 @@ namespace HomeFinancing.Basic
                 DevFunc.TextEditMsgError(this.cboType, "请选择类别");
                 return false;
             }
-            if (DevFunc.TextEditMsgEmpty(this.txtName, "请输入科目[函帔"))
+            if (DevFunc.TextEditMsgEmpty(this.txtName, "请输入科目名称"))
             {
                 return false;
             }
             long nType = selectedItem.Key;
             // Limits the duplicate check to one category, so the same name may exist under
             // different categories.
-            string where = string.Format("nSubTypeID={0}", nType);
+            string where = string.Format("TypeID={0}", nType);
             if (!edit)
             {
-                if (!Sqlite.IsExistToAdd("Subject", "vcLS", this.txtName.Text.Trim(), where))
+                if (!Sqlite.IsExistToAdd(SubjectInfo.TABLE_NAME, "Name", this.txtName.Text.Trim(), where))
                 {
                     return true;
                 }
-                DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录[函帔");
+                DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录");
                 return false;
             }
             // Editing needs a selected subject; adding does not.
@@ -112,11 +112,11 @@ namespace HomeFinancing.Basic
                 ZalneNex.Dev.PublicFunc.MsgError("请选择科目");
                 return false;
             }
-            if (!Sqlite.IsExistToEdit("Subject", (long) view.Row["nID"], "vcLS", this.txtName.Text.Trim(), where))
+            if (!Sqlite.IsExistToEdit(SubjectInfo.TABLE_NAME, (long) view.Row["ID"], "Name", this.txtName.Text.Trim(), where))
             {
                 return true;
             }
-            DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录[函帔");
+            DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录");
             return false;
         }
 
@@ -139,7 +139,7 @@ namespace HomeFinancing.Basic
         {
             if (this.lstType.SelectedItem is DataRowView)
             {
-                long num = (long) ((this.lstType.SelectedItem as DataRowView).Row["nSubTypeID"]);
+                long num = (long) ((this.lstType.SelectedItem as DataRowView).Row["ID"]);
                 foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
                 {
                     if (value2.Key == num)
@@ -214,8 +214,8 @@ namespace HomeFinancing.Basic
                 ZalneNex.Dev.PublicFunc.MsgError("请选择科目");
                 return;
             }
-            long iD = (long) selectedItem["nID"];
-            if (!DataMgr.Instance.CanDeleteRecord("Subject", iD))
+            long iD = (long) selectedItem["ID"];
+            if (!DataMgr.Instance.CanDeleteRecord(SubjectInfo.TABLE_NAME, iD))
             {
                 ZalneNex.Dev.PublicFunc.MsgError("[科目]有关联记录,不能删除");
                 return;
@@ -244,7 +244,7 @@ namespace HomeFinancing.Basic
             DataRowView selectedItem = this.lstType.SelectedItem as DataRowView;
             if (selectedItem != null)
             {
-                long nParentID = (long) selectedItem.Row["nID"];
+                long nParentID = (long) selectedItem.Row["ID"];
                 int index = this.lstSubject.SelectedIndex;
                 DataTable dataSource = DataCRUD.GetSubject(1, nParentID);
                 this.lstSubject.DataSource = dataSource;
@@ -272,7 +272,7 @@ namespace HomeFinancing.Basic
             this.cboType.Properties.Items.Clear();
             foreach (DataRow row in subjectType.Rows)
             {
-                ItemKeyValue<long, string> value2 = new ItemKeyValue<long, string>((long) row["nID"], row["vcLS"] as string);
+                ItemKeyValue<long, string> value2 = new ItemKeyValue<long, string>((long) row["ID"], row["Name"] as string);
                 this.cboType.Properties.Items.Add(value2);
             }
             // Keeps the old position across the reload. For example, index 4 with 4 rows left
@@ -301,7 +301,7 @@ namespace HomeFinancing.Basic
             DataRowView view = this.lstSubject.SelectedItem as DataRowView;
             if ((view != null) && edit)
             {
-                info.ID = (long) view.Row["nID"];
+                info.ID = (long) view.Row["ID"];
             }
             info.Name = this.txtName.Text.Trim();
             // The short spelling is derived from the trimmed name, so both stay consistent. The
@@ -353,11 +353,11 @@ namespace HomeFinancing.Basic
             this.rgType.Name = "Jg7GJb1leE";
             this.rgType.Properties.Appearance.BackColor = Color.Transparent;
             this.rgType.Properties.Appearance.Options.UseBackColor = true;
-            this.rgType.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(0, "消费明细"), new RadioGroupItem(1, "资金账户") });
+            this.rgType.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(0, "收入项目"), new RadioGroupItem(1, "支出项目") });
             this.rgType.Size = new Size(279, 26);
             this.rgType.TabIndex = 0;
             this.rgType.SelectedIndexChanged += new EventHandler(this.rgType_SelectedIndexChanged);
-            this.lstSubject.DisplayMember = "vcLS";
+            this.lstSubject.DisplayMember = "Name";
             this.lstSubject.Dock = DockStyle.Fill;
             this.lstSubject.Location = new Point(2, 23);
             this.lstSubject.Name = "MIAMGZT4zS";
@@ -368,7 +368,7 @@ namespace HomeFinancing.Basic
             this.lblName.Name = "jhLGldr5h7";
             this.lblName.Size = new Size(36, 14);
             this.lblName.TabIndex = 4;
-            this.lblName.Text = "科目[函帔";
+            this.lblName.Text = "名称";
             this.txtName.Location = new Point(339, 76);
             this.txtName.Name = "Y4UGW1URX5";
             this.txtName.Size = new Size(82, 21);
@@ -377,27 +377,27 @@ namespace HomeFinancing.Basic
             this.btnAdd.Name = "egpGK6Qj1M";
             this.btnAdd.Size = new Size(75, 23);
             this.btnAdd.TabIndex = 6;
-            this.btnAdd.Text = "修改[函帔";
+            this.btnAdd.Text = "新增";
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             this.btnEdit.Location = new Point(346, 152);
             this.btnEdit.Name = "HgrG4mH6Zg";
             this.btnEdit.Size = new Size(75, 23);
             this.btnEdit.TabIndex = 7;
-            this.btnEdit.Text = "保存[函帔";
+            this.btnEdit.Text = "修改";
             this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
             this.btnDelete.Location = new Point(346, 188);
             this.btnDelete.Name = "VuXGqJ0lrS";
             this.btnDelete.Size = new Size(75, 23);
             this.btnDelete.TabIndex = 8;
-            this.btnDelete.Text = "删除[函帔";
+            this.btnDelete.Text = "删除";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(346, 296);
             this.btnClose.Name = "BpIGQld8WC";
             this.btnClose.Size = new Size(75, 23);
             this.btnClose.TabIndex = 9;
-            this.btnClose.Text = "关闭[函帔";
-            this.lstType.DisplayMember = "vcLS";
+            this.btnClose.Text = "关闭";
+            this.lstType.DisplayMember = "Name";
             this.lstType.Dock = DockStyle.Fill;
             this.lstType.Location = new Point(2, 23);
             this.lstType.Name = "Gk5GgFOiUp";
@@ -410,13 +410,13 @@ namespace HomeFinancing.Basic
             this.grpType.Name = "LX7G3WYZCN";
             this.grpType.Size = new Size(118, 273);
             this.grpType.TabIndex = 0;
-            this.grpType.Text = "新增[函帔";
+            this.grpType.Text = "类别";
             this.grpSubject.Controls.Add(this.lstSubject);
             this.grpSubject.Location = new Point(136, 48);
             this.grpSubject.Name = "dOZGUTXogX";
             this.grpSubject.Size = new Size(155, 273);
             this.grpSubject.TabIndex = 1;
-            this.grpSubject.Text = "科目[函帔";
+            this.grpSubject.Text = "科目";
             this.lblEditType.Appearance.Image = (Image) manager.GetObject("FRpGp5KTgS.Appearance.Image");
             this.lblEditType.Appearance.Options.UseImage = true;
             this.lblEditType.AutoSizeMode = LabelAutoSizeMode.None;
@@ -433,7 +433,7 @@ namespace HomeFinancing.Basic
             this.lblType.Name = "GZXGNSY4N8";
             this.lblType.Size = new Size(36, 14);
             this.lblType.TabIndex = 2;
-            this.lblType.Text = "科目[函帔";
+            this.lblType.Text = "类别";
             this.cboType.Location = new Point(339, 49);
             this.cboType.Name = "LDDGLqMtPT";
             this.cboType.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });

@@ -1,7 +1,6 @@
 using System;
 using HomeFinancing.Temp;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList;
 using System.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

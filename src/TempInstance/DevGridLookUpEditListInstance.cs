@@ -22,14 +22,14 @@ namespace HomeFinancing.TempInstance
                 editList.SubjectType = type;
 
                 // 描叙
-                editList.AddColumn("zh_desc", 100, "描叙");
+                editList.AddColumn("Name", 100, "描叙");
 
                 // 金额
-                editList.AddColumn("zh_money", 150, "金额");
+                editList.AddColumn("JP", 150, "金额");
 
-                editList.ValueMember = "zh_id";
-                editList.DisplayMember = "zh_desc";
-                editList.DisplayMember2 = "zh_money";
+                editList.ValueMember = "ID";
+                editList.DisplayMember = "Name";
+                editList.DisplayMember2 = "JP";
                 editList.NullText = "…點此錄入啦！…";
                 editList.AllowInputNew = bAllowInputNew;
             }
@@ -58,14 +58,14 @@ namespace HomeFinancing.TempInstance
                 editList = new DevGridLookUpEditList(edit);
 
                 // 描叙
-                editList.AddColumn("zh_desc", 150, "描叙");
+                editList.AddColumn("Name", 150, "描叙");
 
                 // 金额
-                editList.AddColumn("zh_money", 150, "金额");
+                editList.AddColumn("JP", 150, "金额");
 
-                editList.ValueMember = "zh_id";
-                editList.DisplayMember = "zh_desc";
-                editList.DisplayMember2 = "zh_money";
+                editList.ValueMember = "ID";
+                editList.DisplayMember = "Name";
+                editList.DisplayMember2 = "JP";
                 editList.NullText = "…點此錄入啦！…";
                 editList.AllowInputNew = bAllowInputNew;
             }
@@ -86,18 +86,18 @@ namespace HomeFinancing.TempInstance
                 editList = new DevGridLookUpEditList(edit);
 
                 // 编码
-                editList.AddColumn("ca_acct", 50, "编码");
+                editList.AddColumn("简拼", 50, "编码");
 
                 // 名称
-                editList.AddColumn("ca_acctname", 150, "名称");
+                editList.AddColumn("账户名称", 150, "名称");
 
                 // 期初余额
-                editList.AddColumn("ca_qclye", 100, "余额", true);
+                editList.AddColumn("账户余额", 100, "余额", true);
 
                 // 设置字段：获取行数据
-                editList.ValueMember = "ca_id";
-                editList.DisplayMember = "ca_acctname";
-                editList.DisplayMember2 = "ca_acct";
+                editList.ValueMember = "ID";
+                editList.DisplayMember = "账户名称";
+                editList.DisplayMember2 = "简拼";
                 editList.NullText = "…點此錄入啦！…";
 
                 // 输入新项目或保存新项目
@@ -126,14 +126,14 @@ namespace HomeFinancing.TempInstance
             {
                 editList = new DevGridLookUpEditList(edit);
                 // 编号
-                editList.AddColumn("pe_sn", 50, "编号");
+                editList.AddColumn("JP", 50, "编号");
                 // 名称
-                editList.AddColumn("pe_name", 150, "名称");
+                editList.AddColumn("Name", 150, "名称");
 
                 // 设置字段：获取行数据
-                editList.ValueMember = "pe_id";
-                editList.DisplayMember = "pe_name";
-                editList.DisplayMember2 = "pe_sn";
+                editList.ValueMember = "ID";
+                editList.DisplayMember = "Name";
+                editList.DisplayMember2 = "JP";
                 editList.NullText = "…點此錄入啦！…";
 
                 // 查询
@@ -163,14 +163,14 @@ namespace HomeFinancing.TempInstance
             // reused.
             DevGridLookUpEditList editList = new DevGridLookUpEditList(edit);
             // 编号
-            editList.AddColumn("payment", 50, "编号");
+            editList.AddColumn("JP", 50, "编号");
             // 名称
-            editList.AddColumn("paydesc", 150, "名称");
+            editList.AddColumn("Name", 150, "名称");
 
             // 设置字段：获取行数据
-            editList.ValueMember = "payment";
-            editList.DisplayMember = "paydesc";
-            editList.DisplayMember2 = "payment";
+            editList.ValueMember = "ID";
+            editList.DisplayMember = "Name";
+            editList.DisplayMember2 = "JP";
             editList.NullText = "…點此錄入啦！…";
 
             // 查询
@@ -221,6 +221,16 @@ namespace HomeFinancing.TempInstance
             return editList;
         }
         
+        public static string GetNameField(GridLookUpEdit edit)
+        {
+            return edit.Properties.DisplayMember;
+        }
+
+        public static string GetIDField(GridLookUpEdit edit)
+        {
+            return edit.Properties.ValueMember;
+        }
+
         public static void Reset(GridLookUpEdit edit)
         {
             // The subject list is checked first and returns, so only one Reset runs per call. If

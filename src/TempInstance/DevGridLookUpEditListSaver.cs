@@ -33,9 +33,9 @@ namespace HomeFinancing.TempInstance
             }
             // An existing name is selected rather than duplicated; the list is not reloaded in
             // this case.
-            if (Sqlite.IsExistToAdd("Account", "AccountName", newValue))
+            if (Sqlite.IsExistToAdd(AccountInfo.TABLE_NAME, "账户名称", newValue))
             {
-                list.EditValue = DataMgr.Instance.GetRecordID("Account", "AccountName", newValue);
+                list.EditValue = DataMgr.Instance.GetRecordID(AccountInfo.TABLE_NAME, "账户名称", newValue);
                 return true;
             }
             AccountInfo info = new AccountInfo();
@@ -72,9 +72,9 @@ namespace HomeFinancing.TempInstance
             {
                 return false;
             }
-            if (Sqlite.IsExistToAdd("Person", "Name", newValue))
+            if (Sqlite.IsExistToAdd(PersonInfo.TABLE_NAME, "Name", newValue))
             {
-                list.EditValue = DataMgr.Instance.GetRecordID("Person", "Name", newValue);
+                list.EditValue = DataMgr.Instance.GetRecordID(PersonInfo.TABLE_NAME, "Name", newValue);
                 return true;
             }
             PersonInfo info = new PersonInfo {
