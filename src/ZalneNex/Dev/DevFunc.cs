@@ -20,13 +20,24 @@ namespace ZalneNex.Dev
     /// </summary>
     public static class DevFunc
     {
+        private static readonly ErrorProvider s_error = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+
         /// <summary>
-        /// 在编辑框上显示错误提示并移入焦点
+        /// 在编辑框旁显示错误提示并移入焦点；编辑框的值一改，提示即消失
         /// </summary>
         public static void TextEditMsgError(TextEdit edit, string strMsg)
         {
-            edit.ErrorText = strMsg;
+            edit.EditValueChanged -= ClearError;
+            edit.EditValueChanged += ClearError;
+            s_error.SetError(edit, strMsg);
             edit.Focus();
+        }
+
+        private static void ClearError(object sender, EventArgs e)
+        {
+            TextEdit edit = (TextEdit)sender;
+            edit.EditValueChanged -= ClearError;
+            s_error.SetError(edit, "");
         }
 
         /// <summary>
