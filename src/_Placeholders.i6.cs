@@ -1,24 +1,9 @@
-// Placeholders for i6 until i3 (DevFunc), i4 (Main) and i7 (ThisPublic) land.
+// Placeholders for i6 until i4 (Main) and i7 (ThisPublic) land.
 // Thrown away at merge time.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-
-namespace ZalneNex.Dev
-{
-    public static class DevFunc
-    {
-        public static bool TextEditMsgEmpty(DevExpress.XtraEditors.TextEdit edit, string msg)
-        {
-            if (edit.Text.Trim() != "") return false;
-            TextEditMsgError(edit, msg);
-            return true;
-        }
-        public static void TextEditMsgError(DevExpress.XtraEditors.TextEdit edit, string msg) { edit.Focus(); }
-        public static void SetCellRedColor(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e, string[] fields) { }
-    }
-}
 
 namespace HomeFinancing
 {

@@ -51,6 +51,13 @@ namespace HomeFinancing.Tests
                 c.Text = (string)value;
         }
 
+        /// <summary>The error that DevFunc shows beside the editor.</summary>
+        private static string ErrorAt(Form f, string name)
+        {
+            var provider = (ErrorProvider)typeof(ZalneNex.Dev.DevFunc).GetField("s_error", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return provider.GetError((Control)Field(f, name));
+        }
+
         private static void Click(Form f, string handler)
         {
             f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
@@ -126,6 +133,7 @@ namespace HomeFinancing.Tests
             using (new Dialogs(DialogResult.OK, form => { asked = true; form.DialogResult = DialogResult.Cancel; }))
                 Click(f, "OnSaveClick");
             Assert.False(asked);
+            Assert.NotEmpty(ErrorAt(f, "mLdOvpKxmO"));
 
             Set(f, "mLdOvpKxmO", "Wallet");
             Set(f, "QJOORS7Sfk", "300");
@@ -208,6 +216,7 @@ namespace HomeFinancing.Tests
             Set(f, "txtName", "Ann");
             Click(f, "btnAdd_Click");
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM " + table));
+            Assert.NotEmpty(ErrorAt(f, "txtName"));
 
             int bob = List(f).Rows.Cast<DataRow>().ToList().FindIndex(r => (string)r["Name"] == "Bob");
             Focus(f, "gridView1", bob);
