@@ -63,6 +63,18 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
+        /// 带参数执行，值不拼入 SQL
+        /// </summary>
+        public int ExecuteNonQuery(string sSql, params SQLiteParameter[] parameters)
+        {
+            using (SQLiteCommand cmd = Command(sSql))
+            {
+                cmd.Parameters.AddRange(parameters);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// 返回第一行第一列；INSERT 返回新记录的主键
         /// </summary>
         public object ExecuteScale(string sSql)

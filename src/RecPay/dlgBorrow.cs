@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZalneNex;
 using HomeFinancing.Data;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.PublicFunc;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using HomeFinancing.Data.Model;
@@ -18,6 +19,12 @@ namespace HomeFinancing.RecPay
     public class dlgBorrow : HomeFinancing.RecPay.dlgBorrowBsae
     {
         private System.ComponentModel.IContainer components;
+
+        public dlgBorrow()
+        {
+            InitializeComponent();
+            this.EditCaption = "修改借入";
+        }
 
         /// <summary> 窗体加载 </summary>
         private void dlgBorrow_Load(object sender, EventArgs e)

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using ZalneNex;
 using ZalneNex.Dev;
+using PublicFunc = ZalneNex.PublicFunc;
 using HomeFinancing.Data;
 using HomeFinancing.Data.Model;
 using HomeFinancing.Temp;
@@ -15,6 +16,11 @@ namespace HomeFinancing.RecPay
 	public class dlgLend : dlgBorrowBsae
 	{
 		private System.ComponentModel.IContainer components;
+
+		public dlgLend()
+		{
+			InitializeComponent();
+		}
 
 		private void dlgLend_Load(object sender, EventArgs e)
 		{
