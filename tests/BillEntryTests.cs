@@ -17,6 +17,7 @@ namespace HomeFinancing.Tests
     public class BillEntryTests
     {
         private long m_acct1, m_acct2, m_inSubject, m_outSubject, m_payType, m_person;
+        private System.Collections.Generic.List<string> m_messages;
 
         public BillEntryTests()
         {
@@ -70,8 +71,11 @@ namespace HomeFinancing.Tests
             if (fill != null)
                 fill(dlg);
             bool ok;
-            using (new Dialogs(DialogResult.OK))
+            using (var dialogs = new Dialogs(DialogResult.OK))
+            {
                 ok = dlg.Exec();
+                m_messages = dialogs.Messages;
+            }
             Assert.Equal(ok ? DialogResult.OK : DialogResult.None, dlg.DialogResult);
             dlg.Hide();
             return ok;
@@ -244,6 +248,15 @@ namespace HomeFinancing.Tests
             Assert.Equal(-50.0, Balance(m_acct1));
             Assert.Equal(250.0, TestDb.Scalar("SELECT 欠款 FROM t_Bill WHERE ID = " + lent));
             Assert.Equal(150.0, TestDb.Scalar("SELECT 已还 FROM t_Bill WHERE ID = " + lent));
+        }
+
+        [Fact]
+        public void Lend_HiddenSqlEndsInItsOwnErrorAndWritesNothing()
+        {
+            Assert.False(Save(new dlgLend(), m_acct1, 50m, d => Set(d, "gridLookUpEdit收支项目", m_outSubject)));
+            Assert.NotEmpty(m_messages);
+            Assert.Equal(0L, Count());
+            Assert.Equal(100.0, Balance(m_acct1));
         }
 
         [Fact]
