@@ -77,14 +77,16 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CalcEdit : BaseEdit
+    public class TextEdit : BaseEdit { }
+
+    public class CalcEdit : TextEdit
     {
         public decimal Value { get { return EditValue == null ? 0m : Convert.ToDecimal(EditValue); } set { EditValue = value; } }
     }
-    public class DateEdit : BaseEdit { }
-    public class MemoEdit : BaseEdit { }
-    public class GridLookUpEdit : BaseEdit { }
-    public class ComboBoxEdit : BaseEdit
+    public class DateEdit : TextEdit { }
+    public class MemoEdit : TextEdit { }
+    public class GridLookUpEdit : TextEdit { }
+    public class ComboBoxEdit : TextEdit
     {
         public override string Text { get { return base.Text; } set { EditValue = value; } }
     }
@@ -101,7 +103,7 @@ namespace ZalneNex.Dev
             return true;
         }
 
-        public static void TextEditMsgError(DevExpress.XtraEditors.BaseEdit edit, string msg)
+        public static void TextEditMsgError(DevExpress.XtraEditors.TextEdit edit, string msg)
         {
             edit.ErrorText = msg;
             edit.Focus();

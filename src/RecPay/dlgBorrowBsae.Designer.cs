@@ -273,7 +273,6 @@ namespace HomeFinancing.RecPay
             // 
             // btnSave
             // 
-            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSave.Location = new System.Drawing.Point(330, 310);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 25);
@@ -283,7 +282,6 @@ namespace HomeFinancing.RecPay
             // 
             // btnCancel
             // 
-            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(415, 310);
             this.btnCancel.Name = "btnCancel";
@@ -293,7 +291,6 @@ namespace HomeFinancing.RecPay
             // 
             // dlgBorrowBsae
             // 
-            this.AcceptButton = this.btnSave;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(507, 359);
             this.Controls.Add(this.btnCancel);

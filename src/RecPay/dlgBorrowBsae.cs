@@ -49,7 +49,10 @@ namespace HomeFinancing.RecPay
             DevGridLookUpEditListInstance.PersonQuery(gridLookUpEdit操作人员, true, true);
             foreach (DataRow dr in DataCRUD.GetOuterBorrowPerson().Rows)
             {
-                this.comboBoxEdit外部人员.Properties.Items.Add(dr["相关人员"].ToString());
+                if (dr["相关人员"].ToString() != "")
+                {
+                    this.comboBoxEdit外部人员.Properties.Items.Add(dr["相关人员"].ToString());
+                }
             }
 
             this.dateEdit日期.EditValue = DateTime.Now;

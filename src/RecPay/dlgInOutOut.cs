@@ -132,6 +132,8 @@ namespace HomeFinancing.RecPay
             this.labelControl3.Text = "支出项目";
             this.labelControl4.Text = "支出金额";
             this.labelControl5.Text = "支出方式";
+            this.btnSave.Location = new System.Drawing.Point(330, 240);
+            this.btnCancel.Location = new System.Drawing.Point(415, 240);
             this.calcEdit收支金额.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Bold);
             this.calcEdit收支金额.Properties.Appearance.Options.UseFont = true;
             this.calcEdit收支金额.Properties.DisplayFormat.FormatString = "c";

@@ -198,6 +198,8 @@ namespace HomeFinancing.RecPay
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.gridLookUpEdit转入账户.Size = new System.Drawing.Size(150, 21);
             this.gridLookUpEdit转入账户.TabIndex = 5;
+            this.btnSave.Location = new System.Drawing.Point(330, 240);
+            this.btnCancel.Location = new System.Drawing.Point(415, 240);
             this.calcEdit收支金额.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Bold);
             this.calcEdit收支金额.Properties.Appearance.Options.UseFont = true;
             this.calcEdit收支金额.Properties.DisplayFormat.FormatString = "c";
