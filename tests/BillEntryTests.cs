@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using HomeFinancing.Data;
 using HomeFinancing.RecPay;
@@ -55,6 +56,13 @@ namespace HomeFinancing.Tests
         private static void Set(Form dlg, string name, object value)
         {
             Ctl<DevExpress.XtraEditors.BaseEdit>(dlg, name).EditValue = value;
+        }
+
+        /// <summary> The message DevFunc shows beside an editor. </summary>
+        private static string ErrorAt(Form dlg, string name)
+        {
+            var provider = (ErrorProvider)typeof(ZalneNex.Dev.DevFunc).GetField("s_error", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return provider.GetError(Ctl<Control>(dlg, name));
         }
 
         /// <summary> Opens the dialog, fills the common editors, lets the test fill the rest, saves. </summary>
@@ -123,10 +131,10 @@ namespace HomeFinancing.Tests
         {
             var dlg = new dlgInOutIn();
             Assert.False(Save(dlg, m_acct1, 0m, d => Set(d, "gridLookUpEdit收支项目", m_inSubject)));
-            Assert.Equal("收入金额不能为零!!!", Ctl<DevExpress.XtraEditors.CalcEdit>(dlg, "calcEdit收支金额").ErrorText);
+            Assert.Equal("收入金额不能为零!!!", ErrorAt(dlg, "calcEdit收支金额"));
             var dlgOut = new dlgInOutOut();
             Assert.False(Save(dlgOut, null, 10m, d => Set(d, "gridLookUpEdit收支项目", m_outSubject)));
-            Assert.Equal("支出账户不能为空!!!", Ctl<DevExpress.XtraEditors.GridLookUpEdit>(dlgOut, "gridLookUpEdit交易账户").ErrorText);
+            Assert.Equal("支出账户不能为空!!!", ErrorAt(dlgOut, "gridLookUpEdit交易账户"));
             Assert.Equal(0L, Count());
             Assert.Equal(100.0, Balance(m_acct1));
         }
