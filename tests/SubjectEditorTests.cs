@@ -103,7 +103,7 @@ namespace HomeFinancing.Tests
             ShowSpending(0);
             Type("午餐", "btnAdd");
             Type("午餐", "btnAdd");
-            Assert.Equal("已存在相同名称(或简拼)的记录", ErrorAt(Field<TextEdit>(m_dlg, "txtName")));
+            Assert.Equal("已存在相同名称(或简拼)的记录[函帔", ErrorAt(Field<TextEdit>(m_dlg, "txtName")));
             Assert.Equal(1L, Count("1=1"));
 
             // Typing again clears the message; another type may hold the same name.
@@ -122,7 +122,7 @@ namespace HomeFinancing.Tests
             Assert.Equal("", ErrorAt(Field<TextEdit>(m_dlg, "txtName")));
 
             Type(" ", "btnAdd");
-            Assert.Equal("请输入科目名称", ErrorAt(Field<TextEdit>(m_dlg, "txtName")));
+            Assert.Equal("请输入科目[函帔", ErrorAt(Field<TextEdit>(m_dlg, "txtName")));
             Assert.Equal(3L, Count("1=1"));
         }
 

@@ -89,7 +89,7 @@ namespace HomeFinancing.Basic
                 DevFunc.TextEditMsgError(this.cboType, "请选择类别");
                 return false;
             }
-            if (DevFunc.TextEditMsgEmpty(this.txtName, "请输入科目名称"))
+            if (DevFunc.TextEditMsgEmpty(this.txtName, "请输入科目[函帔"))
             {
                 return false;
             }
@@ -103,7 +103,7 @@ namespace HomeFinancing.Basic
                 {
                     return true;
                 }
-                DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录");
+                DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录[函帔");
                 return false;
             }
             // Editing needs a selected subject; adding does not.
@@ -116,7 +116,7 @@ namespace HomeFinancing.Basic
             {
                 return true;
             }
-            DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录");
+            DevFunc.TextEditMsgError(this.txtName, "已存在相同名称(或简拼)的记录[函帔");
             return false;
         }
 
@@ -353,7 +353,7 @@ namespace HomeFinancing.Basic
             this.rgType.Name = "Jg7GJb1leE";
             this.rgType.Properties.Appearance.BackColor = Color.Transparent;
             this.rgType.Properties.Appearance.Options.UseBackColor = true;
-            this.rgType.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(0, "收入项目"), new RadioGroupItem(1, "支出项目") });
+            this.rgType.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(0, "消费明细"), new RadioGroupItem(1, "资金账户") });
             this.rgType.Size = new Size(279, 26);
             this.rgType.TabIndex = 0;
             this.rgType.SelectedIndexChanged += new EventHandler(this.rgType_SelectedIndexChanged);
@@ -368,7 +368,7 @@ namespace HomeFinancing.Basic
             this.lblName.Name = "jhLGldr5h7";
             this.lblName.Size = new Size(36, 14);
             this.lblName.TabIndex = 4;
-            this.lblName.Text = "名称";
+            this.lblName.Text = "科目[函帔";
             this.txtName.Location = new Point(339, 76);
             this.txtName.Name = "Y4UGW1URX5";
             this.txtName.Size = new Size(82, 21);
@@ -377,26 +377,26 @@ namespace HomeFinancing.Basic
             this.btnAdd.Name = "egpGK6Qj1M";
             this.btnAdd.Size = new Size(75, 23);
             this.btnAdd.TabIndex = 6;
-            this.btnAdd.Text = "新增";
+            this.btnAdd.Text = "修改[函帔";
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             this.btnEdit.Location = new Point(346, 152);
             this.btnEdit.Name = "HgrG4mH6Zg";
             this.btnEdit.Size = new Size(75, 23);
             this.btnEdit.TabIndex = 7;
-            this.btnEdit.Text = "修改";
+            this.btnEdit.Text = "保存[函帔";
             this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
             this.btnDelete.Location = new Point(346, 188);
             this.btnDelete.Name = "VuXGqJ0lrS";
             this.btnDelete.Size = new Size(75, 23);
             this.btnDelete.TabIndex = 8;
-            this.btnDelete.Text = "删除";
+            this.btnDelete.Text = "删除[函帔";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(346, 296);
             this.btnClose.Name = "BpIGQld8WC";
             this.btnClose.Size = new Size(75, 23);
             this.btnClose.TabIndex = 9;
-            this.btnClose.Text = "关闭";
+            this.btnClose.Text = "关闭[函帔";
             this.lstType.DisplayMember = "Name";
             this.lstType.Dock = DockStyle.Fill;
             this.lstType.Location = new Point(2, 23);
@@ -410,13 +410,13 @@ namespace HomeFinancing.Basic
             this.grpType.Name = "LX7G3WYZCN";
             this.grpType.Size = new Size(118, 273);
             this.grpType.TabIndex = 0;
-            this.grpType.Text = "类别";
+            this.grpType.Text = "新增[函帔";
             this.grpSubject.Controls.Add(this.lstSubject);
             this.grpSubject.Location = new Point(136, 48);
             this.grpSubject.Name = "dOZGUTXogX";
             this.grpSubject.Size = new Size(155, 273);
             this.grpSubject.TabIndex = 1;
-            this.grpSubject.Text = "科目";
+            this.grpSubject.Text = "科目[函帔";
             this.lblEditType.Appearance.Image = (Image) manager.GetObject("FRpGp5KTgS.Appearance.Image");
             this.lblEditType.Appearance.Options.UseImage = true;
             this.lblEditType.AutoSizeMode = LabelAutoSizeMode.None;
@@ -433,7 +433,7 @@ namespace HomeFinancing.Basic
             this.lblType.Name = "GZXGNSY4N8";
             this.lblType.Size = new Size(36, 14);
             this.lblType.TabIndex = 2;
-            this.lblType.Text = "类别";
+            this.lblType.Text = "科目[函帔";
             this.cboType.Location = new Point(339, 49);
             this.cboType.Name = "LDDGLqMtPT";
             this.cboType.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
