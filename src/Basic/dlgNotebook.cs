@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using DevExpress.XtraGrid.Views.Base;
 using WeifenLuo.WinFormsUI.Docking;
 using ZalneNex.Db;
@@ -56,11 +58,15 @@ namespace HomeFinancing.Basic
                 return;
             }
 
-            string strDate = dateEdit.DateTime.ToString("yyyy-MM-dd");
-            int n = dr == null
-                ? DataMgr.Instance.ExecuteNonQuery("INSERT INTO " + TABLE_NAME + "(Name, Date, Memo) VALUES(@p0, @p1, @p2)", strName, strDate, txtMemo.Text.Trim())
-                : DataMgr.Instance.ExecuteNonQuery("UPDATE " + TABLE_NAME + " SET Name=@p0, Date=@p1, Memo=@p2 WHERE ID=@p3", strName, strDate, txtMemo.Text.Trim(), (long)dr["ID"]);
-            if (n <= 0)
+            List<SQLiteParameter> values = new List<SQLiteParameter> { new SQLiteParameter("@name", strName),
+                new SQLiteParameter("@date", dateEdit.DateTime.ToString("yyyy-MM-dd")), new SQLiteParameter("@memo", txtMemo.Text.Trim()) };
+            string sSql = "INSERT INTO " + TABLE_NAME + "(Name, Date, Memo) VALUES(@name, @date, @memo)";
+            if (dr != null)
+            {
+                sSql = "UPDATE " + TABLE_NAME + " SET Name=@name, Date=@date, Memo=@memo WHERE ID=@id";
+                values.Add(new SQLiteParameter("@id", (long)dr["ID"]));
+            }
+            if (DataMgr.Instance.ExecuteNonQuery(sSql, values.ToArray()) <= 0)
             {
                 PublicFunc.MsgError("保存失败！");
                 return;

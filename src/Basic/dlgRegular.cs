@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using DevExpress.XtraGrid.Views.Base;
 using WeifenLuo.WinFormsUI.Docking;
 using ZalneNex.Db;
@@ -71,12 +73,16 @@ namespace HomeFinancing.Basic
                 return;
             }
 
-            object[] values = { strName, (long)cboType.SelectedIndex, ZalneNex.Utility.DlMath.Round(dbMoney), (long)cboDay.EditValue, txtMemo.Text.Trim() };
-            int n = dr == null
-                ? DataMgr.Instance.ExecuteNonQuery("INSERT INTO " + TABLE_NAME + "(Name, Type, Money, Day, Memo) VALUES(@p0, @p1, @p2, @p3, @p4)", values)
-                : DataMgr.Instance.ExecuteNonQuery("UPDATE " + TABLE_NAME + " SET Name=@p0, Type=@p1, Money=@p2, Day=@p3, Memo=@p4 WHERE ID=@p5",
-                    strName, values[1], values[2], values[3], values[4], (long)dr["ID"]);
-            if (n <= 0)
+            List<SQLiteParameter> values = new List<SQLiteParameter> { new SQLiteParameter("@name", strName),
+                new SQLiteParameter("@type", (long)cboType.SelectedIndex), new SQLiteParameter("@money", ZalneNex.Utility.DlMath.Round(dbMoney)),
+                new SQLiteParameter("@day", (long)cboDay.EditValue), new SQLiteParameter("@memo", txtMemo.Text.Trim()) };
+            string sSql = "INSERT INTO " + TABLE_NAME + "(Name, Type, Money, Day, Memo) VALUES(@name, @type, @money, @day, @memo)";
+            if (dr != null)
+            {
+                sSql = "UPDATE " + TABLE_NAME + " SET Name=@name, Type=@type, Money=@money, Day=@day, Memo=@memo WHERE ID=@id";
+                values.Add(new SQLiteParameter("@id", (long)dr["ID"]));
+            }
+            if (DataMgr.Instance.ExecuteNonQuery(sSql, values.ToArray()) <= 0)
             {
                 PublicFunc.MsgError("保存失败！");
                 return;

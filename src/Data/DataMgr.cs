@@ -63,14 +63,13 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
-        /// 执行带参数的 SQL，参数依次为 @p0、@p1 ...
+        /// 带参数执行，值不拼入 SQL
         /// </summary>
-        public int ExecuteNonQuery(string sSql, params object[] values)
+        public int ExecuteNonQuery(string sSql, params SQLiteParameter[] parameters)
         {
             using (SQLiteCommand cmd = Command(sSql))
             {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.Parameters.AddRange(parameters);
                 return cmd.ExecuteNonQuery();
             }
         }
