@@ -63,13 +63,19 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
-        /// 带参数执行，值不拼入 SQL
+        /// 执行带参数的 SQL：SQLiteParameter 按其名称，其它值依次为 @p0、@p1 ...
         /// </summary>
-        public int ExecuteNonQuery(string sSql, params SQLiteParameter[] parameters)
+        public int ExecuteNonQuery(string sSql, params object[] values)
         {
             using (SQLiteCommand cmd = Command(sSql))
             {
-                cmd.Parameters.AddRange(parameters);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    if (values[i] is SQLiteParameter)
+                        cmd.Parameters.Add(values[i]);
+                    else
+                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
                 return cmd.ExecuteNonQuery();
             }
         }

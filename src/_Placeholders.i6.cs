@@ -1,0 +1,32 @@
+// Placeholders for i6 until i4 (Main) and i7 (ThisPublic) land.
+// Thrown away at merge time.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace HomeFinancing
+{
+    public partial class Main : Form
+    {
+        public void 刷新(Form send) { }
+    }
+}
+
+namespace HomeFinancing.Data
+{
+    public static class ThisPublic
+    {
+        public static bool Print(DevExpress.XtraGrid.GridControl grid, string strTitle) { ZalneNex.Dev.PublicFunc.MsgError("print"); return false; }
+        public static bool Export(DevExpress.XtraGrid.GridControl grid, string strTitle) { ZalneNex.Dev.PublicFunc.MsgError("export"); return true; }
+    }
+}
+
+namespace HomeFinancing.SysManage
+{
+    // until i4's operator table lands: the password "right" is right
+    static class OperatorPlaceholder
+    {
+        public static bool IsRight(string name, string pwd) { return pwd == "right"; }
+    }
+}
