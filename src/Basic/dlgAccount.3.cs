@@ -78,11 +78,7 @@ namespace HomeFinancing.Basic
         internal static int ExecuteNonQuery(object dataMgr, object sql, object values)
         {
             // The values must be an object[]; its elements fill the parameters @p0, @p1 ... in order.
-            object[] args = (object[])values;
-            System.Data.SQLite.SQLiteParameter[] parameters = new System.Data.SQLite.SQLiteParameter[args.Length];
-            for (int i = 0; i < args.Length; i++)
-                parameters[i] = new System.Data.SQLite.SQLiteParameter("@p" + i, args[i]);
-            return ((HomeFinancing.Data.DataMgr)dataMgr).ExecuteNonQuery((string)sql, parameters);
+            return ((HomeFinancing.Data.DataMgr)dataMgr).ExecuteNonQuery((string)sql, (object[])values);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
