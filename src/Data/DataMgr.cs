@@ -22,6 +22,11 @@ namespace HomeFinancing.Data
         private SQLiteTransaction m_trans;
 
         /// <summary>
+        /// 当前打开的数据库文件
+        /// </summary>
+        public string FileName { get; private set; }
+
+        /// <summary>
         /// 打开数据库文件，文件不存在时按 Schema.sql 建库
         /// </summary>
         public bool Open(string strFile)
@@ -37,6 +42,7 @@ namespace HomeFinancing.Data
             }
             Close();
             m_conn = conn;
+            FileName = strFile;
             ZalneNex.Db.Sqlite.Connection = conn;
             return true;
         }

@@ -1,0 +1,229 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using HomeFinancing.Data;
+using HomeFinancing.Help;
+using HomeFinancing.SysManage;
+using Microsoft.Win32;
+using ZalneNex.Crack;
+using Xunit;
+
+namespace HomeFinancing.Tests
+{
+    public class SystemWindowsTests
+    {
+        private readonly string m_db;
+
+        public SystemWindowsTests()
+        {
+            m_db = TestDb.Open();
+        }
+
+        private static Control Ctl(Form f, string name)
+        {
+            return f.Controls.Find(name, true).Single();
+        }
+
+        private static void Click(Form f, string name)
+        {
+            ((IButtonControl)Ctl(f, name)).PerformClick();
+        }
+
+        private static long Count(string table)
+        {
+            return Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM " + table));
+        }
+
+        private static void AddBill(double amount)
+        {
+            TestDb.Scalar("INSERT INTO t_Bill (日期, 账户, 收入, 操作类型) VALUES ('2026-01-01', 1, " + amount + ", 1)");
+        }
+
+        [Fact]
+        public void LoadDb_OpensAnotherDatabaseAndShowsItsAccounts()
+        {
+            string other = TestDb.Open();
+            TestDb.Scalar("INSERT INTO t_Funds (账户名称) VALUES ('Other bank')");
+            DataMgr.Instance.Open(m_db);
+            Assert.Equal(0, Count("t_Funds"));
+
+            using (var f = new dlgLoadDb())
+            {
+                f.Show();
+                Assert.Equal(m_db, Ctl(f, "textEdit文件").Text);
+                Ctl(f, "textEdit文件").Text = other;
+                Click(f, "btnOK");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal(other, DataMgr.Instance.FileName);
+            Assert.Equal("Other bank", TestDb.Scalar("SELECT 账户名称 FROM t_Funds"));
+        }
+
+        [Fact]
+        public void LoadDb_NewFileIsCreatedFromTheSchema()
+        {
+            string fresh = Path.Combine(Path.GetTempPath(), "hf-new-" + Guid.NewGuid().ToString("N") + ".db");
+            using (var f = new dlgLoadDb())
+            {
+                f.Show();
+                Ctl(f, "textEdit文件").Text = fresh;
+                Click(f, "btnOK");
+            }
+            Assert.True(File.Exists(fresh));
+            Assert.Equal(8L, Count("T_OperateType"));
+            Assert.Equal(0L, Count("t_Bill"));
+        }
+
+        [Fact]
+        public void Backup_RestoreDropsTheBillsAddedAfterTheBackup()
+        {
+            string bak = Path.Combine(Path.GetTempPath(), "hf-bak-" + Guid.NewGuid().ToString("N") + ".bak");
+            AddBill(10);
+            using (var d = new Dialogs(DialogResult.Yes))
+            using (var f = new dlgBackup())
+            {
+                f.Show();
+                Ctl(f, "textEdit备份文件").Text = bak;
+                Click(f, "btnBackup");
+                Assert.True(File.Exists(bak));
+                AddBill(20);
+                Assert.Equal(2L, Count("t_Bill"));
+
+                Ctl(f, "textEdit恢复文件").Text = bak;
+                Click(f, "btnRestore");
+                Assert.Equal(3, d.Messages.Count);
+            }
+            Assert.Equal(m_db, DataMgr.Instance.FileName);
+            Assert.Equal(10.0, TestDb.Scalar("SELECT 收入 FROM t_Bill"));
+            Assert.Equal(1L, Count("t_Bill"));
+        }
+
+        [Fact]
+        public void Backup_RestoreAnsweredNoKeepsTheData()
+        {
+            string bak = Path.Combine(Path.GetTempPath(), "hf-bak-" + Guid.NewGuid().ToString("N") + ".bak");
+            File.Copy(m_db, bak);
+            AddBill(20);
+            using (var d = new Dialogs(DialogResult.No))
+            using (var f = new dlgBackup())
+            {
+                f.Show();
+                Ctl(f, "textEdit恢复文件").Text = bak;
+                Click(f, "btnRestore");
+                Assert.Single(d.Messages);
+            }
+            Assert.Equal(1L, Count("t_Bill"));
+        }
+
+        [Fact]
+        public void Config_SavedSettingIsFoundAfterReload()
+        {
+            SysCfg.CfgFile = Path.Combine(Path.GetTempPath(), "hf-cfg-" + Guid.NewGuid().ToString("N") + ".ini");
+            SysCfg.m_bUseHourAlarm = false;
+            using (var f = new dlgConfig())
+            {
+                f.Show();
+                Assert.False(((CheckBox)Ctl(f, "checkEdit整点报时")).Checked);
+                ((CheckBox)Ctl(f, "checkEdit整点报时")).Checked = true;
+                Ctl(f, "textEdit数据库").Text = "/tmp/family.db";
+                Click(f, "btnOK");
+            }
+            SysCfg.m_bUseHourAlarm = false;
+            SysCfg.m_strDbFile = "";
+            SysCfg.Load();
+            Assert.True(SysCfg.m_bUseHourAlarm);
+            Assert.Equal("/tmp/family.db", SysCfg.m_strDbFile);
+        }
+
+        [Fact]
+        public void DataCheck_ReportsASoundDatabaseAsSound()
+        {
+            using (var f = new dlgDataCheck())
+            {
+                f.Show();
+                Click(f, "btnCheck");
+                Assert.Contains("数据库完好", Ctl(f, "memoEdit结果").Text);
+            }
+        }
+
+        [Fact]
+        public void Init_EmptiesTheBillsAndResetsTheBalances()
+        {
+            TestDb.Scalar("INSERT INTO t_Funds (账户名称, 初始金额, 账户余额) VALUES ('Cash', 100, 130), ('Bank', 5, -7)");
+            AddBill(30);
+            using (var d = new Dialogs(DialogResult.No))
+            using (var f = new dlgInit())
+            {
+                f.Show();
+                Click(f, "btnOK");
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal(1L, Count("t_Bill"));
+
+            using (var d = new Dialogs(DialogResult.Yes))
+            using (var f = new dlgInit())
+            {
+                f.Show();
+                Click(f, "btnOK");
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal(0L, Count("t_Bill"));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM t_Funds WHERE 账户余额 <> 初始金额")));
+        }
+
+        [Fact]
+        public void Reg_AWrongSerialIsRefusedAndTheTrialGoesOn()
+        {
+            RegServer rs = new RegServer();
+            Registry.CurrentUser.DeleteSubKeyTree(rs.REG_SEC, false);
+            try
+            {
+                using (var d = new Dialogs(DialogResult.OK))
+                using (var f = new dlgReg())
+                {
+                    f.Show();
+                    Ctl(f, "textEdit用户名").Text = "Zhang San";
+                    Ctl(f, "textEdit注册码").Text = "0123456789ABCDEF";
+                    Click(f, "btnOK");
+                    Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                    Assert.Contains("注册码不正确", d.Messages.Single());
+                }
+                Assert.False(new RegServer().IsReg());
+                Assert.True(CrackHandler.Instance.CheckFile());
+                using (var f = new dlgAbout())
+                {
+                    f.Show();
+                    Assert.Contains("未注册", Ctl(f, "labelControl注册").Text);
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(rs.REG_SEC, false);
+            }
+        }
+
+        [Fact]
+        public void AboutHelpAndUpgrade_ShowTheirText()
+        {
+            string version = typeof(dlgAbout).Assembly.GetName().Version.ToString();
+            using (var f = new dlgAbout())
+            {
+                f.Show();
+                Assert.Equal(SysCfg.AppCaption, Ctl(f, "labelControl名称").Text);
+                Assert.Contains(version, Ctl(f, "labelControl版本").Text);
+            }
+            using (var f = new dlgBook())
+            {
+                f.Show();
+                Assert.Contains("数据初始化", Ctl(f, "memoEdit帮助").Text);
+            }
+            using (var f = new dlgUpgrate())
+            {
+                f.Show();
+                Assert.Contains(version, Ctl(f, "labelControl当前版本").Text);
+                Assert.Contains("没有发现新版本", Ctl(f, "labelControl结果").Text);
+            }
+        }
+    }
+}
