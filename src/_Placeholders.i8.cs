@@ -33,23 +33,3 @@ namespace HomeFinancing
         public void 刷新() { }
     }
 }
-
-namespace DevExpress.XtraEditors
-{
-    public class XtraForm : Form { }
-    public class SimpleButton : Button { }
-    public class LabelControl : Label { public LabelControl() { AutoSize = true; } }
-    public class TextEdit : TextBox
-    {
-        public TextEdit() { Properties = new RepositoryItemTextEdit(this); }
-        public RepositoryItemTextEdit Properties { get; private set; }
-    }
-    public class MemoEdit : TextEdit { public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; } }
-    public class RepositoryItemTextEdit
-    {
-        private readonly TextBox m_box;
-        public RepositoryItemTextEdit(TextBox box) { m_box = box; }
-        public char PasswordChar { get { return m_box.PasswordChar; } set { m_box.PasswordChar = value; } }
-        public bool ReadOnly { get { return m_box.ReadOnly; } set { m_box.ReadOnly = value; } }
-    }
-}
