@@ -95,6 +95,7 @@ namespace HomeFinancing.SysManage
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "数据库检查";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -370,6 +370,13 @@ namespace DevExpress.XtraEditors
             box.AcceptsReturn = true;
             box.ScrollBars = ScrollBars.Vertical;
         }
+
+        // Mono sizes a new text box one line high; laid out again, it fills the editor.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
+        }
     }
 
     /// <summary>A text editor with the buttons of Properties.Buttons; a Combo button drops down the popup.</summary>
