@@ -30,6 +30,6 @@ namespace HomeFinancing
     public partial class Main : Form
     {
         public static Main Instance;
-        public void 刷新() { }
+        public void RefreshAll() { }
     }
 }

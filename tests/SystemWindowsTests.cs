@@ -57,6 +57,7 @@ namespace HomeFinancing.Tests
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }
             Assert.Equal(other, DataMgr.Instance.FileName);
+            Assert.Equal(other, SysCfg.m_strDbFile);
             Assert.Equal("Other bank", TestDb.Scalar("SELECT 账户名称 FROM t_Funds"));
         }
 

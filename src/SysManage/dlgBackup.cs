@@ -108,7 +108,7 @@ namespace HomeFinancing.SysManage
 
             if (Main.Instance != null)
             {
-                Main.Instance.刷新();
+                Main.Instance.RefreshAll();
             }
             MessageBox.Show("已从 " + strFile + " 恢复", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -62,11 +62,13 @@ namespace HomeFinancing.SysManage
                 PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { strFile });
                 return;
             }
+            // 下次启动时打开此数据库
+            SysCfg.m_strDbFile = strFile;
 
             // Main.OpenDatabase does not refresh, so the open windows are reloaded from here.
             if (Main.Instance != null)
             {
-                Main.Instance.刷新();
+                Main.Instance.RefreshAll();
             }
             this.DialogResult = DialogResult.OK;
         }
