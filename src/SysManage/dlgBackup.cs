@@ -5,6 +5,8 @@ using DevExpress.XtraEditors;
 using HomeFinancing.Data;
 using WeifenLuo.WinFormsUI.Docking;
 using ZalneNex;
+using ZalneNex.Dev;
+using PublicFunc = ZalneNex.PublicFunc;
 using ZalneNex.Utility;
 
 namespace HomeFinancing.SysManage
@@ -67,12 +69,11 @@ namespace HomeFinancing.SysManage
 
         private void btnBackup_Click(object sender, EventArgs e)
         {
-            string strFile = textEdit备份文件.Text.Trim();
-            if (strFile == "")
+            if (DevFunc.TextEditMsgEmpty(textEdit备份文件, "请选择备份文件!"))
             {
-                PublicFunc.MsgError("请选择备份文件!");
                 return;
             }
+            string strFile = textEdit备份文件.Text.Trim();
 
             if (!DlFile.Copy(DataMgr.Instance.FileName, strFile))
             {
@@ -87,7 +88,7 @@ namespace HomeFinancing.SysManage
             string strFile = textEdit恢复文件.Text.Trim();
             if (!File.Exists(strFile))
             {
-                PublicFunc.MsgError("请选择备份文件!");
+                DevFunc.TextEditMsgError(textEdit恢复文件, "请选择备份文件!");
                 return;
             }
             if (!PublicFunc.MsgQuestion("恢复后，备份以后记入的数据都将丢失，确定恢复吗?"))

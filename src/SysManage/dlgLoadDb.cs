@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using HomeFinancing.Data;
 using ZalneNex;
+using ZalneNex.Dev;
+using PublicFunc = ZalneNex.PublicFunc;
 
 namespace HomeFinancing.SysManage
 {
@@ -46,12 +48,11 @@ namespace HomeFinancing.SysManage
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string strFile = textEdit文件.Text.Trim();
-            if (strFile == "")
+            if (DevFunc.TextEditMsgEmpty(textEdit文件, "请选择数据库文件!"))
             {
-                PublicFunc.MsgError("请选择数据库文件!");
                 return;
             }
+            string strFile = textEdit文件.Text.Trim();
 
             try
             {

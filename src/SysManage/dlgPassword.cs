@@ -5,6 +5,8 @@ using DevExpress.XtraEditors;
 using HomeFinancing.Data;
 using WeifenLuo.WinFormsUI.Docking;
 using ZalneNex;
+using ZalneNex.Dev;
+using PublicFunc = ZalneNex.PublicFunc;
 
 namespace HomeFinancing.SysManage
 {
@@ -38,7 +40,7 @@ namespace HomeFinancing.SysManage
         {
             if (textEdit新口令.Text != textEdit确认口令.Text)
             {
-                PublicFunc.MsgError("两次输入的新口令不一致!");
+                DevFunc.TextEditMsgError(textEdit确认口令, "两次输入的新口令不一致!");
                 return;
             }
 

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZalneNex;
+using ZalneNex.Dev;
+using PublicFunc = ZalneNex.PublicFunc;
 
 namespace HomeFinancing.SysManage
 {
@@ -25,13 +27,12 @@ namespace HomeFinancing.SysManage
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string strName = textEdit用户名.Text.Trim();
-            string strSN = textEdit注册码.Text.Trim();
-            if (strName == "" || strSN == "")
+            if (DevFunc.TextEditMsgEmpty(textEdit用户名, "请输入用户名!") || DevFunc.TextEditMsgEmpty(textEdit注册码, "请输入注册码!"))
             {
-                PublicFunc.MsgError("请输入用户名和注册码!");
                 return;
             }
+            string strName = textEdit用户名.Text.Trim();
+            string strSN = textEdit注册码.Text.Trim();
 
             RegServer rs = new RegServer();
             rs.SaveReg(strName, strSN);
