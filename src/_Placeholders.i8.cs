@@ -27,6 +27,11 @@ namespace HomeFinancing
         }
     }
 
+    public partial class dlgLogin : Form
+    {
+        public static bool IsRightPassword(string strName, string strPassword) { return false; }
+    }
+
     public partial class Main : Form
     {
         public static Main Instance;

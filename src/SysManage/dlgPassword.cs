@@ -44,19 +44,19 @@ namespace HomeFinancing.SysManage
                 return;
             }
 
-            using (SQLiteCommand cmd = new SQLiteCommand("UPDATE T_Operator SET Password=@new WHERE Name=@name AND Password=@old", ZalneNex.Db.Sqlite.Connection))
+            if (!dlgLogin.IsRightPassword(DataMgr.操作员, textEdit原口令.Text))
             {
-                cmd.Parameters.AddWithValue("@new", textEdit新口令.Text);
-                cmd.Parameters.AddWithValue("@name", DataMgr.操作员);
-                cmd.Parameters.AddWithValue("@old", textEdit原口令.Text);
-                if (cmd.ExecuteNonQuery() == 0)
-                {
-                    PublicFunc.MsgError("原口令不正确!");
-                    return;
-                }
+                PublicFunc.MsgError("原口令不正确!");
+                return;
             }
 
-            textEdit原口令.Text = textEdit新口令.Text = textEdit确认口令.Text = "";
+            using (SQLiteCommand cmd = new SQLiteCommand("UPDATE T_Operator SET Password=@pwd WHERE Name=@name", ZalneNex.Db.Sqlite.Connection))
+            {
+                cmd.Parameters.AddWithValue("@pwd", textEdit新口令.Text);
+                cmd.Parameters.AddWithValue("@name", DataMgr.操作员);
+                cmd.ExecuteNonQuery();
+            }
+
             MessageBox.Show("口令已修改，下次登录时使用新口令。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();
         }
