@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         internal BaseEdit owner;
         string nullText = "";
+        bool readOnly;
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -26,6 +27,12 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return nullText; }
             set { nullText = value ?? ""; Changed(); }
+        }
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; Changed(); }
         }
 
         public event CustomDisplayTextEventHandler CustomDisplayText;
@@ -50,7 +57,15 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        char passwordChar;
+
         public DefaultBoolean AllowNullInput { get; set; }
+
+        public char PasswordChar
+        {
+            get { return passwordChar; }
+            set { passwordChar = value; Changed(); }
+        }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
