@@ -342,7 +342,8 @@ namespace DevExpress.XtraEditors
             string text = properties.GetDisplayText(this, value, isNull ? "" : FormatValue(value));
             showsNull = isNull && text == "" && !box.Focused;
             SetBox(showsNull ? properties.NullText : text);
-            box.ReadOnly = !Editable;
+            box.ReadOnly = !Editable || properties.ReadOnly;
+            box.PasswordChar = Properties.PasswordChar;
         }
 
         void SetBox(string text)
@@ -368,6 +369,13 @@ namespace DevExpress.XtraEditors
             box.Multiline = true;
             box.AcceptsReturn = true;
             box.ScrollBars = ScrollBars.Vertical;
+        }
+
+        // Mono sizes a new text box one line high; laid out again, it fills the editor.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            PerformLayout();
         }
     }
 
