@@ -21,6 +21,11 @@ namespace HomeFinancing
             this.panel1 = new System.Windows.Forms.Panel();
             this.btn查询交易记录 = new DevExpress.XtraEditors.SimpleButton();
             this.comboBoxEditYear = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.btnBorrowAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnInOutAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnTransAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnBorrowDetailAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnInOutDetailAdd = new DevExpress.XtraEditors.SimpleButton();
             this.ToDate = new DevExpress.XtraEditors.LabelControl();
             this.gridLookUpEdit查询值 = new DevExpress.XtraEditors.GridLookUpEdit();
             this.gridLookUpEdit查询值View = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -87,7 +92,7 @@ namespace HomeFinancing
             this.checkBox查询所有交易分类.TabIndex = 1;
             this.checkBox查询所有交易分类.Text = "所有";
             this.checkBox查询所有交易分类.UseVisualStyleBackColor = true;
-            this.checkBox查询所有交易分类.CheckedChanged += new System.EventHandler(this.checkBox查询所有_CheckedChanged);
+            this.checkBox查询所有交易分类.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             // 
             // checkBox查询所有排序
             // 
@@ -100,7 +105,7 @@ namespace HomeFinancing
             this.checkBox查询所有排序.TabIndex = 2;
             this.checkBox查询所有排序.Text = "所有";
             this.checkBox查询所有排序.UseVisualStyleBackColor = true;
-            this.checkBox查询所有排序.CheckedChanged += new System.EventHandler(this.checkBox查询所有_CheckedChanged);
+            this.checkBox查询所有排序.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             // 
             // labelAll
             // 
@@ -121,7 +126,7 @@ namespace HomeFinancing
             this.checkBox查询所有收款人.TabIndex = 3;
             this.checkBox查询所有收款人.Text = "所有";
             this.checkBox查询所有收款人.UseVisualStyleBackColor = true;
-            this.checkBox查询所有收款人.CheckedChanged += new System.EventHandler(this.checkBox查询所有_CheckedChanged);
+            this.checkBox查询所有收款人.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             // 
             // checkBox查询所有交易账户
             // 
@@ -134,7 +139,7 @@ namespace HomeFinancing
             this.checkBox查询所有交易账户.TabIndex = 5;
             this.checkBox查询所有交易账户.Text = "查询所有账户";
             this.checkBox查询所有交易账户.UseVisualStyleBackColor = true;
-            this.checkBox查询所有交易账户.CheckedChanged += new System.EventHandler(this.checkBox查询所有_CheckedChanged);
+            this.checkBox查询所有交易账户.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             // 
             // checkBox查询所有交易类型
             // 
@@ -147,12 +152,17 @@ namespace HomeFinancing
             this.checkBox查询所有交易类型.TabIndex = 4;
             this.checkBox查询所有交易类型.Text = "所有";
             this.checkBox查询所有交易类型.UseVisualStyleBackColor = true;
-            this.checkBox查询所有交易类型.CheckedChanged += new System.EventHandler(this.checkBox查询所有_CheckedChanged);
+            this.checkBox查询所有交易类型.CheckedChanged += new System.EventHandler(this.checkBox_CheckedChanged);
             // 
             // panel1
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.btn查询交易记录);
+            this.panel1.Controls.Add(this.btnBorrowAdd);
+            this.panel1.Controls.Add(this.btnInOutAdd);
+            this.panel1.Controls.Add(this.btnTransAdd);
+            this.panel1.Controls.Add(this.btnBorrowDetailAdd);
+            this.panel1.Controls.Add(this.btnInOutDetailAdd);
             this.panel1.Controls.Add(this.comboBoxEditYear);
             this.panel1.Controls.Add(this.ToDate);
             this.panel1.Controls.Add(this.gridLookUpEdit查询值);
@@ -183,7 +193,52 @@ namespace HomeFinancing
             this.btn查询交易记录.Size = new System.Drawing.Size(75, 23);
             this.btn查询交易记录.TabIndex = 26;
             this.btn查询交易记录.Text = "检索";
-            this.btn查询交易记录.Click += new System.EventHandler(this.btn查询交易记录_Click);
+            this.btn查询交易记录.Click += new System.EventHandler(this.btnQuery_Click);
+            // 
+            // btnBorrowAdd
+            // 
+            this.btnBorrowAdd.Location = new System.Drawing.Point(330, 3);
+            this.btnBorrowAdd.Name = "btnBorrowAdd";
+            this.btnBorrowAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnBorrowAdd.TabIndex = 27;
+            this.btnBorrowAdd.Text = "收入";
+            this.btnBorrowAdd.Click += new System.EventHandler(this.btnBorrowAdd_Click);
+            // 
+            // btnInOutAdd
+            // 
+            this.btnInOutAdd.Location = new System.Drawing.Point(388, 3);
+            this.btnInOutAdd.Name = "btnInOutAdd";
+            this.btnInOutAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnInOutAdd.TabIndex = 28;
+            this.btnInOutAdd.Text = "支出";
+            this.btnInOutAdd.Click += new System.EventHandler(this.btnInOutAdd_Click);
+            // 
+            // btnTransAdd
+            // 
+            this.btnTransAdd.Location = new System.Drawing.Point(446, 3);
+            this.btnTransAdd.Name = "btnTransAdd";
+            this.btnTransAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnTransAdd.TabIndex = 29;
+            this.btnTransAdd.Text = "转账";
+            this.btnTransAdd.Click += new System.EventHandler(this.btnTransAdd_Click);
+            // 
+            // btnBorrowDetailAdd
+            // 
+            this.btnBorrowDetailAdd.Location = new System.Drawing.Point(504, 3);
+            this.btnBorrowDetailAdd.Name = "btnBorrowDetailAdd";
+            this.btnBorrowDetailAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnBorrowDetailAdd.TabIndex = 30;
+            this.btnBorrowDetailAdd.Text = "借入";
+            this.btnBorrowDetailAdd.Click += new System.EventHandler(this.btnBorrowDetailAdd_Click);
+            // 
+            // btnInOutDetailAdd
+            // 
+            this.btnInOutDetailAdd.Location = new System.Drawing.Point(562, 3);
+            this.btnInOutDetailAdd.Name = "btnInOutDetailAdd";
+            this.btnInOutDetailAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnInOutDetailAdd.TabIndex = 31;
+            this.btnInOutDetailAdd.Text = "借出";
+            this.btnInOutDetailAdd.Click += new System.EventHandler(this.btnInOutDetailAdd_Click);
             // 
             // comboBoxEditYear
             // 
@@ -249,7 +304,7 @@ namespace HomeFinancing
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.dateEditTo.Size = new System.Drawing.Size(88, 21);
             this.dateEditTo.TabIndex = 24;
-            this.dateEditTo.EditValueChanged += new System.EventHandler(this.dateEditTo_EditValueChanged);
+            this.dateEditTo.EditValueChanged += new System.EventHandler(this.preToTime_EditValueChanged);
             // 
             // dateEditFrom
             // 
@@ -266,7 +321,7 @@ namespace HomeFinancing
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.dateEditFrom.Size = new System.Drawing.Size(93, 21);
             this.dateEditFrom.TabIndex = 22;
-            this.dateEditFrom.EditValueChanged += new System.EventHandler(this.dateEditFrom_EditValueChanged);
+            this.dateEditFrom.EditValueChanged += new System.EventHandler(this.preFromTime_EditValueChanged);
             // 
             // StartDate
             // 
@@ -336,14 +391,14 @@ namespace HomeFinancing
             this.ToolStripMenuItemChangeRow.Name = "ToolStripMenuItemChangeRow";
             this.ToolStripMenuItemChangeRow.Size = new System.Drawing.Size(154, 22);
             this.ToolStripMenuItemChangeRow.Text = "变更当前行";
-            this.ToolStripMenuItemChangeRow.Click += new System.EventHandler(this.ToolStripMenuItemChangeRow_Click);
+            this.ToolStripMenuItemChangeRow.Click += new System.EventHandler(this.btnModify_Click);
             // 
             // deleteToolStripMenuItem
             // 
             this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
             this.deleteToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
             this.deleteToolStripMenuItem.Text = "删除当前行";
-            this.deleteToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItemDeleteRow_Click);
+            this.deleteToolStripMenuItem.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // ToolStripSeparator1
             // 
@@ -355,7 +410,7 @@ namespace HomeFinancing
             this.ToolStripMenuItemRefresh.Name = "ToolStripMenuItemRefresh";
             this.ToolStripMenuItemRefresh.Size = new System.Drawing.Size(154, 22);
             this.ToolStripMenuItemRefresh.Text = "界面刷新";
-            this.ToolStripMenuItemRefresh.Click += new System.EventHandler(this.ToolStripMenuItemRefresh_Click);
+            this.ToolStripMenuItemRefresh.Click += new System.EventHandler(this.tsbRefresh_Click);
             // 
             // ToolStripSeparator2
             // 
@@ -367,14 +422,14 @@ namespace HomeFinancing
             this.printToolStripMenuItem.Name = "printToolStripMenuItem";
             this.printToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
             this.printToolStripMenuItem.Text = "打印";
-            this.printToolStripMenuItem.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
+            this.printToolStripMenuItem.Click += new System.EventHandler(this.m_btnPrint_Click);
             // 
             // ToolStripMenuItemExportRecordDataGridView
             // 
             this.ToolStripMenuItemExportRecordDataGridView.Name = "ToolStripMenuItemExportRecordDataGridView";
             this.ToolStripMenuItemExportRecordDataGridView.Size = new System.Drawing.Size(154, 22);
             this.ToolStripMenuItemExportRecordDataGridView.Text = "导出文件";
-            this.ToolStripMenuItemExportRecordDataGridView.Click += new System.EventHandler(this.ToolStripMenuItemExportRecordDataGridView_Click);
+            this.ToolStripMenuItemExportRecordDataGridView.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // ToolStripMenuItemSetColumnVisible
             // 
@@ -400,7 +455,7 @@ namespace HomeFinancing
             this.ToolStripMenuItemResetDataGridColumns.Name = "ToolStripMenuItemResetDataGridColumns";
             this.ToolStripMenuItemResetDataGridColumns.Size = new System.Drawing.Size(154, 22);
             this.ToolStripMenuItemResetDataGridColumns.Text = "重新加载";
-            this.ToolStripMenuItemResetDataGridColumns.Click += new System.EventHandler(this.ToolStripMenuItemResetDataGridColumns_Click);
+            this.ToolStripMenuItemResetDataGridColumns.Click += new System.EventHandler(this.onRefresh);
             // 
             // ToolStripSeparator4
             // 
@@ -413,7 +468,7 @@ namespace HomeFinancing
             this.ToolStripMenuItemCopy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
             this.ToolStripMenuItemCopy.Size = new System.Drawing.Size(154, 22);
             this.ToolStripMenuItemCopy.Text = "复制到Uniqu数据库";
-            this.ToolStripMenuItemCopy.Click += new System.EventHandler(this.ToolStripMenuItemCopy_Click);
+            this.ToolStripMenuItemCopy.Click += new System.EventHandler(this.ToolStripMenuItemCopyRow_Click);
             // 
             // ToolStripMenuItemCopyRow
             // 
@@ -432,14 +487,14 @@ namespace HomeFinancing
             this.cleanSettingToolStripMenuItem.Name = "cleanSettingToolStripMenuItem";
             this.cleanSettingToolStripMenuItem.Size = new System.Drawing.Size(154, 22);
             this.cleanSettingToolStripMenuItem.Text = "恢复默认设置";
-            this.cleanSettingToolStripMenuItem.Click += new System.EventHandler(this.cleanSettingToolStripMenuItem_Click);
+            this.cleanSettingToolStripMenuItem.Click += new System.EventHandler(this.btnResetFilter_Click);
             // 
             // ToolStripMenuItemSavingData
             // 
             this.ToolStripMenuItemSavingData.Name = "ToolStripMenuItemSavingData";
             this.ToolStripMenuItemSavingData.Size = new System.Drawing.Size(154, 22);
             this.ToolStripMenuItemSavingData.Text = "保存数据";
-            this.ToolStripMenuItemSavingData.Click += new System.EventHandler(this.ToolStripMenuItemSavingData_Click);
+            this.ToolStripMenuItemSavingData.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // gridView1
             // 
@@ -464,9 +519,8 @@ namespace HomeFinancing
             this.gridView1.OptionsView.EnableAppearanceEvenRow = true;
             this.gridView1.OptionsView.ShowFooter = true;
             this.gridView1.OptionsView.ShowGroupPanel = false;
-            this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
-            this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView1_RowCellCustomDraw);
-            this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
+            this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.grvHistory_CustomDrawCell);
+            this.gridView1.DoubleClick += new System.EventHandler(this.m_gridControl_DoubleClick);
             // 
             // columnDate
             // 
@@ -613,7 +667,7 @@ namespace HomeFinancing
             this.Name = "dlgHistoryDetail";
             this.TabText = "收支明细视图";
             this.Text = "华奔交易助手 - 收支明细视图";
-            this.Load += new System.EventHandler(this.dlgHistoryDetail_Load);
+            this.Load += new System.EventHandler(this.dlgHistoryDetail_Shown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditYear.Properties)).EndInit();

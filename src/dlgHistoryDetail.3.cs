@@ -19,16 +19,16 @@ namespace HomeFinancing
         public dlgHistoryDetail( )
         {
             InitializeComponent( );
-            SetSortColumns(M2xZBk8sVh, new DevExpress.XtraGrid.Columns.GridColumn[] { cKCbr21ZZQ });
+            SetSortColumns(gridView1, new DevExpress.XtraGrid.Columns.GridColumn[] { columnDate });
         }
         void dlgHistoryDetail_Shown(object sender, EventArgs e)
         {
             // Multi-select must be on before the first load so that DeleteSelected can act on
             // several rows.
-            M2xZBk8sVh.OptionsSelection.MultiSelect = true;
+            gridView1.OptionsSelection.MultiSelect = true;
             InitColumnEditors();
             InitFilterControls();
-            UOnbVdrXDl = true;
+            isLoaded = true;
 
             RefreshTheData(null, EventArgs.Empty);
         }
@@ -39,7 +39,7 @@ namespace HomeFinancing
         {
             // Set only after the Shown handler has built the editors and filter controls, so a
             // refresh before that does nothing.
-            if (!UOnbVdrXDl)
+            if (!isLoaded)
             {
                 return;
             }
@@ -48,9 +48,9 @@ namespace HomeFinancing
                 string strWhere = "";
                 // The date range is applied only when the range box has text; an empty box lists
                 // all operations.
-                if (PCXbgfqEcM.Text != "")
+                if (comboBoxEditYear.Text != "")
                 {
-                    strWhere += "" + GetTimeWhere(gnLbb2FncR, jPVbZUhOMh);
+                    strWhere += "" + GetTimeWhere(dateEditFrom, dateEditTo);
                 }
                 // Rows always come ordered by operation number, so the default order matches the
                 // order of entry.
@@ -61,7 +61,7 @@ namespace HomeFinancing
 
                 // Replacing the data source discards the previous view filter; UpdateWhere
                 // reapplies it on the new table.
-                aKaZ5ZWLcK.DataSource = dt;
+                gridControl1.DataSource = dt;
             }
 
             UpdateWhere();
@@ -72,7 +72,7 @@ namespace HomeFinancing
         /// </summary>
         private void UpdateWhere()
         {
-            DataTable dt = aKaZ5ZWLcK.DataSource as DataTable;
+            DataTable dt = gridControl1.DataSource as DataTable;
 
             if (dt == null)
             {
@@ -80,7 +80,7 @@ namespace HomeFinancing
             }
 
             string qry = GetCheckFilter();
-            string other = GetOtherFilter();
+            string other = 取得限制条件();
 
             // When only one of the two filters is set it is used alone; both are combined only
             // when both are non-empty.
@@ -101,7 +101,7 @@ namespace HomeFinancing
             }
             catch (Exception ex)
             {
-                prtWarn(ex, MethodBase.GetCurrentMethod());
+                PublicFunc.ShowExceptionErr(ex, MethodBase.GetCurrentMethod(), new string[] { qry });
             }
         }
 
@@ -167,13 +167,13 @@ namespace HomeFinancing
         {
             // int.MinValue is the handle when no row is focused; without this check GetDataRow
             // would have no row to read.
-            if (M2xZBk8sVh.FocusedRowHandle == int.MinValue)
+            if (gridView1.FocusedRowHandle == int.MinValue)
             {
                 return;
             }
 
-            int row = M2xZBk8sVh.FocusedRowHandle;
-            DataRow dr = M2xZBk8sVh.GetDataRow(M2xZBk8sVh.FocusedRowHandle);
+            int row = gridView1.FocusedRowHandle;
+            DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
             long operNum = (long)dr.FieldValue(DataMgr.DbField.b_operNum);
 
             Form form = null;
@@ -181,12 +181,12 @@ namespace HomeFinancing
             // dialog closed.
             switch((OperType)(long)dr.FieldValue(DataMgr.DbField.b_operType))
             {
-                case OperType.BorrowIn:
+                case OperType.借入归还:
                     dlgBorrowIn dlgBorrowModify = new dlgBorrowIn();
                     dlgBorrowModify.SetModifyOper(operNum);
                     form = dlgBorrowModify;
                     break;
-                case OperType.LendIn:
+                case OperType.借出归还:
                     dlgLendIn dlgLendModify = new dlgLendIn();
                     dlgLendModify.SetModifyOper(operNum);
                     form = dlgLendModify;
@@ -200,18 +200,18 @@ namespace HomeFinancing
                 RefreshTheData(null, EventArgs.Empty);
                 // The row handle is restored after reloading so focus stays at the same position,
                 // not necessarily on the same record.
-                M2xZBk8sVh.FocusedRowHandle = row;
+                gridView1.FocusedRowHandle = row;
                 Main.Instance.AddFormToMgrList(this);
             }
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (M2xZBk8sVh.FocusedRowHandle == int.MinValue)
+            if (gridView1.FocusedRowHandle == int.MinValue)
             {
                 return;
             }
 
-            DeleteSelected(this, M2xZBk8sVh);
+            DeleteSelected(this, gridView1);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace HomeFinancing
             }
 
             // 询问用户删除方式
-            if (!MsgConfirm(""))
+            if (!PublicFunc.MsgQuestion(""))
             {
                 return false;
             }
@@ -254,7 +254,7 @@ namespace HomeFinancing
             int topRow = gridView.TopRowIndex;
 
             // 删除
-            DataMgr.Instance.BeginTransaction();
+            DataMgr.Instance.BeginTrans();
             foreach (int index in all_rows)
             {
                 DataRow dr = gridView.GetDataRow(index);
@@ -278,7 +278,7 @@ namespace HomeFinancing
             {
                 DataMgr.Instance.Rollback();
                 DataMgr.DeleteCancel();
-                MsgShow("");
+                PublicFunc.MsgError("");
             }
 
             if (bDel)
@@ -304,17 +304,17 @@ namespace HomeFinancing
 
         private void m_gridControl_DoubleClick(object sender, EventArgs e)
         {
-            if (M2xZBk8sVh.FocusedRowHandle == int.MinValue)
+            if (gridView1.FocusedRowHandle == int.MinValue)
             {
                 return;
             }
 
-            int focusedRow = M2xZBk8sVh.FocusedRowHandle;
-            int topRow = M2xZBk8sVh.TopRowIndex;
-            if (ModifySelected(M2xZBk8sVh))
+            int focusedRow = gridView1.FocusedRowHandle;
+            int topRow = gridView1.TopRowIndex;
+            if (ModifySelected(gridView1))
             {
                 Main.Instance.RefreshAll();
-                RestoreGridPosition(M2xZBk8sVh, focusedRow, topRow);
+                RestoreGridPosition(gridView1, focusedRow, topRow);
             }
         }
 
@@ -326,7 +326,7 @@ namespace HomeFinancing
                 // A custom query replaces the table directly, without the date range or the check
                 // and other filters.
                 DataTable dt = DataMgr.Instance.GetOperationRecord(dlg.WhereStr);
-                aKaZ5ZWLcK.DataSource = dt;
+                gridControl1.DataSource = dt;
             }
         }
 

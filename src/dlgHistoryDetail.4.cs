@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using ZalneNex;
 using ZalneNex.Interface;
 using WeifenLuo.WinFormsUI.Docking;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using HomeFinancing.Report;
 
 namespace HomeFinancing
@@ -21,7 +20,7 @@ namespace HomeFinancing
             int aRow;
             int nCol;
             // An invalid handle means the grid has no focused row, so there is nothing to restore.
-            if (Iv0cqreg00usaVk0BpuD(M2xZBk8sVh) == GridControl.InvalidRowHandle)
+            if (Iv0cqreg00usaVk0BpuD(gridView1) == GridControl.InvalidRowHandle)
             {
                 return;
             }
@@ -31,14 +30,14 @@ namespace HomeFinancing
             }
             // Row and column are captured before the next check and the call on the main instance,
             // so the values put back are those from before the refresh.
-            aRow = Iv0cqreg00usaVk0BpuD(M2xZBk8sVh);
-            nCol = DKkDbneg8w2jC8neI3vS(M2xZBk8sVh);
-            if (!WIe6D5egN7RbR01deUhD(M2xZBk8sVh))
+            aRow = Iv0cqreg00usaVk0BpuD(gridView1);
+            nCol = DKkDbneg8w2jC8neI3vS(gridView1);
+            if (!WIe6D5egN7RbR01deUhD(gridView1))
             {
                 return;
             }
             MplhNueg7l8NtX96SF00(Main.Instance);
-            kuKhvCegn62hGLdvue7r(M2xZBk8sVh, aRow, nCol);
+            kuKhvCegn62hGLdvue7r(gridView1, aRow, nCol);
         }
 
         private void gridViewDetailHistory_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -48,12 +47,12 @@ namespace HomeFinancing
 
         public void Print(bool bPreview)
         {
-            MaOn5QegIQYI7NX4yios(aKaZ5ZWLcK, lLbgHbzfIYiqwr0HcIw(this));
+            MaOn5QegIQYI7NX4yios(gridControl1, lLbgHbzfIYiqwr0HcIw(this));
         }
 
         public void Export()
         {
-            Q6nT55egZcjuKMflAd3y(aKaZ5ZWLcK, lLbgHbzfIYiqwr0HcIw(this));
+            Q6nT55egZcjuKMflAd3y(gridControl1, lLbgHbzfIYiqwr0HcIw(this));
         }
 
         private void buttonQuery_Click(object sender, EventArgs e)
@@ -66,7 +65,7 @@ namespace HomeFinancing
                 // The query dialog builds the SQL text itself, and the grid is rebound to the
                 // resulting table only when the dialog closes with OK.
                 table = (DataTable)Lyxvrkz1TkCbxc14pqv(us8QlLz9Ap8fOUwEAlD(), zsUq1feg2f65d4jnT2KV(query) as string);
-                NH0DSUzH7xJkFeMhJGY(aKaZ5ZWLcK, table);
+                NH0DSUzH7xJkFeMhJGY(gridControl1, table);
             }
         }
 
@@ -75,7 +74,7 @@ namespace HomeFinancing
             DataRow row = null;
             // The row can be null when focus moves to a handle that has no data row, such as an
             // empty grid; the toggle is left unchanged then.
-            row = (DataRow)kB5HNjegUtfpq0k2lLtk(M2xZBk8sVh, Iv0cqreg00usaVk0BpuD(M2xZBk8sVh));
+            row = (DataRow)kB5HNjegUtfpq0k2lLtk(gridView1, Iv0cqreg00usaVk0BpuD(gridView1));
             if (row == null)
             {
                 return;
@@ -85,11 +84,11 @@ namespace HomeFinancing
             if ((long)fNimIDegEGAo56A2EKgN(row, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90212)) == 6L
                 || (long)fNimIDegEGAo56A2EKgN(row, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90224)) == 5L)
             {
-                MNTu42egOC94m7cxkqsO(pXKbSvXDdP, true);
+                MNTu42egOC94m7cxkqsO(ToolStripMenuItemChangeRow, true);
             }
             else
             {
-                MNTu42egOC94m7cxkqsO(pXKbSvXDdP, false);
+                MNTu42egOC94m7cxkqsO(ToolStripMenuItemChangeRow, false);
             }
         }
 
@@ -112,43 +111,43 @@ namespace HomeFinancing
             // Subtracting (Day - 1) days moves the date back to the first of the month, e.g. the
             // 17th minus 16 days gives the 1st, so the initial range runs from the month's start
             // to today.
-            fvWS2uKZsK96knX1VSj(gnLbb2FncR, up6TCCegXUwjL3TY0XKM().AddDays(-up6TCCegXUwjL3TY0XKM().Day + 1));
-            fvWS2uKZsK96knX1VSj(jPVbZUhOMh, up6TCCegXUwjL3TY0XKM());
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.PCXbgfqEcM)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90236));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.PCXbgfqEcM)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90244));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.PCXbgfqEcM)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90252));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.PCXbgfqEcM)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90260));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.PCXbgfqEcM)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90268));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.PCXbgfqEcM)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90276));
+            SetEditValue(dateEditFrom, up6TCCegXUwjL3TY0XKM().AddDays(-up6TCCegXUwjL3TY0XKM().Day + 1));
+            SetEditValue(dateEditTo, up6TCCegXUwjL3TY0XKM());
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90236));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90244));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90252));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90260));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90268));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90276));
             // The selection is set before the change handler is attached, so filling the initial
             // dates does not trigger an extra refresh.
-            MNsDIUegjFurd5XYNE4Z(this.PCXbgfqEcM, 1);
-            vym9EgegFRLWknJv9oV1(this.PCXbgfqEcM, new EventHandler(this.OnDateFormatChanged));
+            MNsDIUegjFurd5XYNE4Z(this.comboBoxEditYear, 1);
+            vym9EgegFRLWknJv9oV1(this.comboBoxEditYear, new EventHandler(this.OnDateFormatChanged));
         }
 
         private void OnDateFormatChanged(object sender, EventArgs e)
         {
             // The flag is cleared while both dates are rewritten and set again only after, so no
             // refresh runs with one date updated and the other stale.
-            this.UOnbVdrXDl = false;
-            string str = (string)lLbgHbzfIYiqwr0HcIw(this.PCXbgfqEcM);
+            this.isLoaded = false;
+            string str = (string)lLbgHbzfIYiqwr0HcIw(this.comboBoxEditYear);
             if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90284))
             {
                 object today = up6TCCegXUwjL3TY0XKM();
-                fvWS2uKZsK96knX1VSj(jPVbZUhOMh, today);
-                fvWS2uKZsK96knX1VSj(gnLbb2FncR, today);
+                SetEditValue(dateEditTo, today);
+                SetEditValue(dateEditFrom, today);
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90292))
             {
-                fvWS2uKZsK96knX1VSj(gnLbb2FncR, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90332))));
+                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90332))));
                 // Start plus one month minus one day yields the month's last day whatever its
                 // length, e.g. February 1 of a leap year becomes February 29.
-                fvWS2uKZsK96knX1VSj(jPVbZUhOMh, ((DateTime)G1DlHgegT3NS7T8aoOAu(gnLbb2FncR)).AddMonths(1).AddDays(-1.0));
+                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddMonths(1).AddDays(-1.0));
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90300))
             {
-                fvWS2uKZsK96knX1VSj(gnLbb2FncR, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().AddMonths(-1).ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90356))));
-                fvWS2uKZsK96knX1VSj(jPVbZUhOMh, ((DateTime)G1DlHgegT3NS7T8aoOAu(gnLbb2FncR)).AddMonths(1).AddDays(-1.0));
+                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().AddMonths(-1).ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90356))));
+                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddMonths(1).AddDays(-1.0));
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90308))
             {
@@ -157,22 +156,22 @@ namespace HomeFinancing
                 // division is what makes the rounding work.
                 int month = ((up6TCCegXUwjL3TY0XKM().Month - 1) / 3 * 3) + 1;
                 string quarterStart = (string)tNoZBMeg4IdLI8KQ8JvF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90380)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90404), month.ToString());
-                fvWS2uKZsK96knX1VSj(gnLbb2FncR, HkElGvegBlsjTI3OamBF(quarterStart));
+                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(quarterStart));
                 // The end date is derived from the start date just written, so the start must be
                 // set first. Adding three months and subtracting one day gives the quarter's last
                 // day, e.g. April 1 becomes June 30.
-                fvWS2uKZsK96knX1VSj(jPVbZUhOMh, ((DateTime)G1DlHgegT3NS7T8aoOAu(gnLbb2FncR)).AddMonths(3).AddDays(-1.0));
+                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddMonths(3).AddDays(-1.0));
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90316))
             {
-                fvWS2uKZsK96knX1VSj(gnLbb2FncR, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90412))));
-                fvWS2uKZsK96knX1VSj(jPVbZUhOMh, ((DateTime)G1DlHgegT3NS7T8aoOAu(gnLbb2FncR)).AddYears(1).AddDays(-1.0));
+                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90412))));
+                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddYears(1).AddDays(-1.0));
             }
             // Whether the start and end editors are enabled depends only on the selected preset
             // text, and is applied after every branch, including one that changes no dates.
-            zsOVfleguci6rlaOY3uu(gnLbb2FncR, kJgk5ZzMSA6QZOsDQ2V(lLbgHbzfIYiqwr0HcIw(this.PCXbgfqEcM), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
-            zsOVfleguci6rlaOY3uu(jPVbZUhOMh, kJgk5ZzMSA6QZOsDQ2V(lLbgHbzfIYiqwr0HcIw(this.PCXbgfqEcM), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
-            this.UOnbVdrXDl = true;
+            zsOVfleguci6rlaOY3uu(dateEditFrom, kJgk5ZzMSA6QZOsDQ2V(lLbgHbzfIYiqwr0HcIw(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
+            zsOVfleguci6rlaOY3uu(dateEditTo, kJgk5ZzMSA6QZOsDQ2V(lLbgHbzfIYiqwr0HcIw(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
+            this.isLoaded = true;
             // Exactly one refresh happens per preset change, after both dates and their enabled
             // state are settled.
             RefreshTheData(null, EventArgs.Empty);
@@ -180,17 +179,17 @@ namespace HomeFinancing
 
         private void InitializeInterface()
         {
-            k8bJDaegSXZ18LAwxiWD(this.D8Eb6fNwdr, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90452));
+            SetText(this.comboBoxEditCategory, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90452));
             DqWvbKegaw6ovI1C8JnX(this.gridLookUpEdit查询值);
             // The change handlers are attached before the items are added, so adding the items may
             // already raise them.
-            Q0f4flKDLmv0PDw30QT(this.D8Eb6fNwdr, new EventHandler(this.VJhZlxYh0N));
-            Q0f4flKDLmv0PDw30QT(this.gridLookUpEdit查询值, new EventHandler(this.F2jZvSKKaX));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.D8Eb6fNwdr)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90460), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90472)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.D8Eb6fNwdr)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90484), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90496)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.D8Eb6fNwdr)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90508), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90520)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.D8Eb6fNwdr)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90532), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90542)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(xiEC88KEkhNfWgA8eEn(this.D8Eb6fNwdr)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90554), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90566)));
+            AddEditValueChangedHandler(this.comboBoxEditCategory, new EventHandler(this.comboBoxEdit类别_SelectedIndexChanged));
+            AddEditValueChangedHandler(this.gridLookUpEdit查询值, new EventHandler(this.filter_Changed));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90460), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90472)));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90484), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90496)));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90508), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90520)));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90532), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90542)));
+            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90554), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90566)));
         }
     }
 }

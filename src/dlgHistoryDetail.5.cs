@@ -15,14 +15,14 @@ namespace HomeFinancing
             string filter = "";
             // This early return keeps the query from listing every kind when no restriction is
             // needed.
-            if (NsLkZ4egPbJEEmy16wLn( uoSZ1W4SR9 ) && NsLkZ4egPbJEEmy16wLn( UhKZRSCXc1 ) && NsLkZ4egPbJEEmy16wLn( t3yZajbs9d )
-                && NsLkZ4egPbJEEmy16wLn( v36ZipHyd0 ) && NsLkZ4egPbJEEmy16wLn( HaOZ0O7RsV ))
+            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易分类 ) && NsLkZ4egPbJEEmy16wLn( checkBox查询所有排序 ) && NsLkZ4egPbJEEmy16wLn( checkBox查询所有收款人 )
+                && NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易类型 ) && NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易账户 ))
             {
                 // 全部选中时不需要过滤
                 return filter;
             }
-            if (!NsLkZ4egPbJEEmy16wLn( uoSZ1W4SR9 ) && !NsLkZ4egPbJEEmy16wLn( UhKZRSCXc1 ) && !NsLkZ4egPbJEEmy16wLn( t3yZajbs9d )
-                && !NsLkZ4egPbJEEmy16wLn( v36ZipHyd0 ) && !NsLkZ4egPbJEEmy16wLn( HaOZ0O7RsV ))
+            if (!NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易分类 ) && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有排序 ) && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有收款人 )
+                && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易类型 ) && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易账户 ))
             {
                 // When no box is ticked, the result is also an empty filter, the same as when
                 // every box is ticked. Unticking everything therefore shows all records, not none.
@@ -30,26 +30,26 @@ namespace HomeFinancing
             }
 
             string qurey = "";
-            if (NsLkZ4egPbJEEmy16wLn( uoSZ1W4SR9 ))
+            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易分类 ))
             {
                 // Each ticked box appends its own piece in a fixed order, so the pieces join in
                 // that order whatever order the boxes were ticked in.
                 qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90578), 1, 7 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( UhKZRSCXc1 ))
+            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有排序 ))
             {
                 qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90598), 2, 8 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( t3yZajbs9d ))
+            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有收款人 ))
             {
                 qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90618), 3, 4 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( v36ZipHyd0 ))
+            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易类型 ))
             {
                 // The last two kinds build their piece with one numeric argument instead of two.
                 qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, GmJZgYzA36S5iZMEAAd( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90638), 5 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( HaOZ0O7RsV ))
+            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易账户 ))
             {
                 qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, GmJZgYzA36S5iZMEAAd( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90650), 6 ) );
             }
@@ -88,9 +88,9 @@ namespace HomeFinancing
             string 限制条件 = "";
             // A selected index of zero or more means a category is chosen. The filter then tests
             // only that category's key, and the per-category loop below is skipped.
-            if (VbUdHwegM1euiyxowe51( D8Eb6fNwdr ) >= 0)
+            if (VbUdHwegM1euiyxowe51( comboBoxEditCategory ) >= 0)
             {
-                ZalneNex.ItemKeyValue<string, string> 选中项 = eqb0x8egtqNQeKkeAGDd( D8Eb6fNwdr ) as ZalneNex.ItemKeyValue<string, string>;
+                ZalneNex.ItemKeyValue<string, string> 选中项 = eqb0x8egtqNQeKkeAGDd( comboBoxEditCategory ) as ZalneNex.ItemKeyValue<string, string>;
                 // The selected item is assumed to be an ItemKeyValue. Any other item type gives
                 // null here, and reading Key then throws.
                 限制条件 = (string)nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90692), 选中项.Key, 查询值 );
@@ -122,18 +122,18 @@ namespace HomeFinancing
         private void comboBoxEdit类别_SelectedIndexChanged(object sender, EventArgs e)
         {
             // If this check returns null, the picker is reset and nothing else runs.
-            if (G1DlHgegT3NS7T8aoOAu( D8Eb6fNwdr ) == null)
+            if (G1DlHgegT3NS7T8aoOAu( comboBoxEditCategory ) == null)
             {
                 wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
                 DqWvbKegaw6ovI1C8JnX( gridLookUpEdit查询值 );
                 return;
             }
             // A negative index means nothing is selected, so the picker keeps its current mode.
-            if (VbUdHwegM1euiyxowe51( D8Eb6fNwdr ) < 0)
+            if (VbUdHwegM1euiyxowe51( comboBoxEditCategory ) < 0)
             {
                 return;
             }
-            ZalneNex.ItemKeyValue<string, string> 选中项 = eqb0x8egtqNQeKkeAGDd( D8Eb6fNwdr ) as ZalneNex.ItemKeyValue<string, string>;
+            ZalneNex.ItemKeyValue<string, string> 选中项 = eqb0x8egtqNQeKkeAGDd( comboBoxEditCategory ) as ZalneNex.ItemKeyValue<string, string>;
             string 类别 = 选中项.Key;
             // An item with a null key leaves the picker unchanged.
             if (类别 == null)
@@ -152,7 +152,7 @@ namespace HomeFinancing
                 wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
                 // The item's Value decides between income and spending subjects, so this branch
                 // depends on Value as well as Key.
-                kAuRM7eg1nJ8XiWcbvQ4( gridLookUpEdit查询值, YJcut9egmHxatR9om8Si( 选中项.Value, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90886) ) ? SubjectType.收入 : SubjectType.支出, true );
+                kAuRM7eg1nJ8XiWcbvQ4( gridLookUpEdit查询值, YJcut9egmHxatR9om8Si( 选中项.Value, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90886) ) ? SubjectType.收入项目 : SubjectType.支出项目, true );
             }
             else if (YJcut9egmHxatR9om8Si( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90864) ))
             {
@@ -171,7 +171,7 @@ namespace HomeFinancing
         /// </summary>
         private void checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            A6GZMePFih();
+            UpdateWhere();
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex;
 using ZalneNex.Dev;
-using ZalneNex.Controls;
 using HomeFinancing.Data;
 using HomeFinancing.Data.Model;
 using HomeFinancing.Temp;
@@ -16,7 +15,7 @@ namespace HomeFinancing
         private void grvHistory_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e)
         {
             // With an empty grid there is no row to colour.
-            if (grvHistory.RowCount <= 0)
+            if (gridView1.RowCount <= 0)
                 return;
 
             GridView view = sender as GridView;
@@ -34,22 +33,12 @@ namespace HomeFinancing
         private void grvHistory_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
             // Only the income and balance columns take the red colouring.
-            DevFunc.SetCellRedColor(e, new string[] { grvHistory.Columns[COL_收入].FieldName, grvHistory.Columns[COL_本方余额].FieldName });
-        }
-
-        public bool Print()
-        {
-            return ThisPublic.Print(grdHistory, this.TabText);
-        }
-
-        public bool Export()
-        {
-            return ThisPublic.Export(grdHistory, this.TabText);
+            DevFunc.SetCellRedColor(e, new string[] { gridView1.Columns[COL_收入].FieldName, gridView1.Columns[COL_本方余额].FieldName });
         }
 
         private bool EnabledGrvMoved()
         {
-            return ThisPublic.EditByGrid(grvHistory);
+            return ThisPublic.EditByGrid(gridView1);
         }
 
         /// <summary>
@@ -62,33 +51,33 @@ namespace HomeFinancing
         private void _render()
         {
             // Edit and delete share one rule, so both buttons are enabled together.
-            tsbModify.Enabled = EnabledGrvMoved();
-            tsbDelete.Enabled = EnabledGrvMoved();
+            ToolStripMenuItemChangeRow.Enabled = EnabledGrvMoved();
+            deleteToolStripMenuItem.Enabled = EnabledGrvMoved();
             // The default range covers today only, from midnight to one minute before the next
             // midnight; setting the text fires the change handlers, which query.
-            preFromTime.Text = DateTime.Now.ToShortDateString() + " 00:00";
-            preToTime.Text = DateTime.Now.ToShortDateString() + " 23:59";
+            dateEditFrom.Text = DateTime.Now.ToShortDateString() + " 00:00";
+            dateEditTo.Text = DateTime.Now.ToShortDateString() + " 23:59";
 
             // Item order sets the index that cmbBillTypeSelectedIndexChanged sees, with index 0
             // meaning all types; adding items here keeps that handler from firing while the list
             // is filled.
-            cmbBillType.Properties.Items.Add("全部");
-            cmbBillType.Properties.Items.Add("共同支出");
-            cmbBillType.Properties.Items.Add("收入");
-            cmbBillType.Properties.Items.Add("转账");
+            cb_type.Properties.Items.Add("全部");
+            cb_type.Properties.Items.Add("共同支出");
+            cb_type.Properties.Items.Add("收入");
+            cb_type.Properties.Items.Add("转账");
             // The handler is attached after the items exist, and _render must run only once or
             // each call adds the items and this subscription again.
-            cmbBillType.SelectedIndexChanged += new EventHandler(cmbBillTypeSelectedIndexChanged);
+            cb_type.SelectedIndexChanged += new EventHandler(filter_Changed);
         }
 
         private void tsbModify_Click(object sender, EventArgs e)
         {
-            ThisPublic.GoEdit(grvHistory);
+            ThisPublic.EditByGrid(gridView1);
         }
 
         private void tsbDelete_Click(object sender, EventArgs e)
         {
-            ThisPublic.DeleteBill(grvHistory);
+            DeleteSelected(this, gridView1);
         }
 
         private void tsbRefresh_Click(object sender, EventArgs e)
@@ -98,7 +87,7 @@ namespace HomeFinancing
 
         private void tsbPrint_Click(object sender, EventArgs e)
         {
-            Print();
+            Print(true);
         }
 
         private void tsbExport_Click(object sender, EventArgs e)
@@ -111,9 +100,9 @@ namespace HomeFinancing
             // When the start moves past the end, the end is pulled up to match so the range never
             // inverts; this assignment raises the other handler, which then finds the range valid
             // and queries again. DateTime.Parse throws if either text is not a readable date.
-            if (DateTime.Parse(preFromTime.Text) > DateTime.Parse(preToTime.Text))
+            if (DateTime.Parse(dateEditFrom.Text) > DateTime.Parse(dateEditTo.Text))
             {
-                preToTime.Text = preFromTime.Text;
+                dateEditTo.Text = dateEditFrom.Text;
             }
             QueryThisAccountBill();
         }
@@ -122,16 +111,16 @@ namespace HomeFinancing
         {
             // Mirror of the start handler: an end before the start drags the start down to it, so
             // both edits always leave start not after end.
-            if (DateTime.Parse(preFromTime.Text) > DateTime.Parse(preToTime.Text))
+            if (DateTime.Parse(dateEditFrom.Text) > DateTime.Parse(dateEditTo.Text))
             {
-                preFromTime.Text = preToTime.Text;
+                dateEditFrom.Text = dateEditTo.Text;
             }
             QueryThisAccountBill();
         }
 
         private void InitComboBox()
         {
-            Temp.DevComboBoxEditInstance.InitCommon(cmbSubject, "");
+            Temp.DevComboBoxEditInstance.InitCommon(cb_type, "");
         }
 
         /// <summary>
@@ -145,12 +134,12 @@ namespace HomeFinancing
             txtPayTypeJP.Enabled = bEnabled;
             cmbPerson.Enabled = bEnabled;
             txtPersonJP.Enabled = bEnabled;
-            cmbBillType.Enabled = bEnabled;
+            cb_type.Enabled = bEnabled;
             cmbAccounts.Enabled = bEnabled;
             txtRelatedPerson.Enabled = bEnabled;
             cmbCurrency.Enabled = bEnabled;
-            preFromTime.Enabled = bEnabled;
-            preToTime.Enabled = bEnabled;
+            dateEditFrom.Enabled = bEnabled;
+            dateEditTo.Enabled = bEnabled;
             chkFromTime.Enabled = bEnabled;
             chkToTime.Enabled = bEnabled;
         }
@@ -171,7 +160,7 @@ namespace HomeFinancing
 
         private void InitPerson()
         {
-            cmbPerson.Properties.DataSource = TempInstance.DevGridLookUpEditListInstance.SubjectQuery(cmbPerson, SubjectType.TYPE_CASTER, true);
+            cmbPerson.Properties.DataSource = TempInstance.DevGridLookUpEditListInstance.SubjectQuery(cmbPerson, SubjectType.全部, true);
             cmbPerson.Properties.DisplayMember = TempInstance.DevGridLookUpEditListInstance.GetNameField(cmbPerson);
             cmbPerson.Properties.ValueMember = TempInstance.DevGridLookUpEditListInstance.GetIDField(cmbPerson);
         }

@@ -5,12 +5,7 @@ using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using ZalneNex.Class;
-using ZalneNex.UI;
-using ZalneNex.DAC;
 using ZalneNex.Interface;
-using DevExpress.XtraCharts;
-using ZalneNex.Charts;
 
 namespace HomeFinancing
 {

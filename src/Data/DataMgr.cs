@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
@@ -20,6 +21,16 @@ namespace HomeFinancing.Data
 
         private SQLiteConnection m_conn;
         private SQLiteTransaction m_trans;
+        private readonly List<SQLiteParameter> m_params = new List<SQLiteParameter>();
+
+        /// <summary>
+        /// 收支明细（v_History）中按名读取的字段
+        /// </summary>
+        public enum DbField
+        {
+            b_operNum,
+            b_operType,
+        }
 
         /// <summary>
         /// 打开数据库文件，文件不存在时按 Schema.sql 建库
@@ -53,6 +64,8 @@ namespace HomeFinancing.Data
         {
             SQLiteCommand cmd = new SQLiteCommand(sSql, m_conn);
             cmd.Transaction = m_trans;
+            cmd.Parameters.AddRange(m_params.ToArray());
+            m_params.Clear();
             return cmd;
         }
 
@@ -135,6 +148,83 @@ namespace HomeFinancing.Data
                 cmd.Parameters.AddWithValue("@value", strValue);
                 return cmd.ExecuteScalar();
             }
+        }
+        /// <summary>
+        /// 为下一条执行的语句加一个参数值，返回其参数名
+        /// </summary>
+        public string AddParam(object value)
+        {
+            string strName = "@p" + m_params.Count;
+            m_params.Add(new SQLiteParameter(strName, value));
+            return strName;
+        }
+
+        /// <summary>
+        /// 取收支明细，strWhere 为条件及排序（可为空）
+        /// </summary>
+        public DataTable GetOperationRecord(string strWhere)
+        {
+            return ExecuteForTable("SELECT * FROM v_History " + strWhere);
+        }
+
+        /// <summary>
+        /// 把表中这几列的值都置空
+        /// </summary>
+        public static void SetDtFieldNull(DataTable dt, params string[] fields)
+        {
+            foreach (string field in fields)
+            {
+                if (!dt.Columns.Contains(field))
+                    continue;
+                dt.Columns[field].ReadOnly = false;
+                foreach (DataRow dr in dt.Rows)
+                    dr[field] = DBNull.Value;
+            }
+            dt.AcceptChanges();
+        }
+
+        /// <summary>
+        /// 删除一条收支记录并撤销它对账户余额的改变（不查引用）；须在事务中调用
+        /// </summary>
+        public bool DeleteOperationNoCheck(DataRow dr)
+        {
+            long nID = (long)dr.FieldValue(DbField.b_operNum);
+            using (SQLiteCommand cmd = Command("UPDATE t_Funds SET 账户余额 = 账户余额 - (SELECT 收入 - 支出 FROM t_Bill WHERE ID=@id) WHERE ID = (SELECT 账户 FROM t_Bill WHERE ID=@id)"))
+            {
+                cmd.Parameters.AddWithValue("@id", nID);
+                cmd.ExecuteNonQuery();
+            }
+            using (SQLiteCommand cmd = Command("DELETE FROM t_Bill WHERE ID=@id"))
+            {
+                cmd.Parameters.AddWithValue("@id", nID);
+                return cmd.ExecuteNonQuery() > 0;
+            }
+        }
+
+        /// <summary>
+        /// 删除已提交
+        /// </summary>
+        public static void DeleteFinish()
+        {
+            ZalneNex.PublicFunc.PlayOKSound();
+        }
+
+        /// <summary>
+        /// 删除已撤销：余额与记录都已随事务回滚
+        /// </summary>
+        public static void DeleteCancel()
+        {
+        }
+    }
+
+    public static class DataRowExtension
+    {
+        /// <summary>
+        /// 按字段取行中的值
+        /// </summary>
+        public static object FieldValue(this DataRow dr, DataMgr.DbField field)
+        {
+            return dr[field.ToString()];
         }
     }
 }

@@ -81,3 +81,10 @@ INSERT INTO T_OperateType (ID, Name, Type) VALUES (1, '收入', 0), (2, '支出'
 -- The licence end as a Julian day: the trial's 30 days from the database's creation.
 CREATE TABLE regist_code (liceTTl REAL NOT NULL);
 INSERT INTO regist_code (liceTTl) VALUES (julianday('now', 'localtime') + 30);
+
+-- The bill history (dlgHistoryDetail) reads bills under these names, in entry order by b_operNum.
+CREATE VIEW v_History AS SELECT B.ID AS b_operNum, B.操作类型 AS b_operType, B.日期 AS Date, O.Name AS Type,
+    P.Name AS Payee, B.相关人员 AS TransactionParty, B.收入 AS DepositAmount, B.支出 AS PaymentAmount,
+    F.账户余额 AS AccountBalance, S.Name AS CategoryName, F.账户名称 AS AccountName, B.摘要 AS Description
+    FROM t_Bill B LEFT JOIN T_OperateType O ON B.操作类型 = O.ID LEFT JOIN T_Person P ON B.经手人 = P.ID
+    LEFT JOIN T_Subject S ON B.收支项目 = S.ID LEFT JOIN t_Funds F ON B.账户 = F.ID;
