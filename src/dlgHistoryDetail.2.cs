@@ -197,45 +197,45 @@ namespace HomeFinancing
             // 
             // btnBorrowAdd
             // 
-            this.btnBorrowAdd.Location = new System.Drawing.Point(330, 3);
+            this.btnBorrowAdd.Location = new System.Drawing.Point(380, 3);
             this.btnBorrowAdd.Name = "btnBorrowAdd";
-            this.btnBorrowAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnBorrowAdd.Size = new System.Drawing.Size(47, 23);
             this.btnBorrowAdd.TabIndex = 27;
             this.btnBorrowAdd.Text = "收入";
             this.btnBorrowAdd.Click += new System.EventHandler(this.btnBorrowAdd_Click);
             // 
             // btnInOutAdd
             // 
-            this.btnInOutAdd.Location = new System.Drawing.Point(388, 3);
+            this.btnInOutAdd.Location = new System.Drawing.Point(429, 3);
             this.btnInOutAdd.Name = "btnInOutAdd";
-            this.btnInOutAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnInOutAdd.Size = new System.Drawing.Size(47, 23);
             this.btnInOutAdd.TabIndex = 28;
             this.btnInOutAdd.Text = "支出";
             this.btnInOutAdd.Click += new System.EventHandler(this.btnInOutAdd_Click);
             // 
             // btnTransAdd
             // 
-            this.btnTransAdd.Location = new System.Drawing.Point(446, 3);
+            this.btnTransAdd.Location = new System.Drawing.Point(478, 3);
             this.btnTransAdd.Name = "btnTransAdd";
-            this.btnTransAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnTransAdd.Size = new System.Drawing.Size(47, 23);
             this.btnTransAdd.TabIndex = 29;
             this.btnTransAdd.Text = "转账";
             this.btnTransAdd.Click += new System.EventHandler(this.btnTransAdd_Click);
             // 
             // btnBorrowDetailAdd
             // 
-            this.btnBorrowDetailAdd.Location = new System.Drawing.Point(504, 3);
+            this.btnBorrowDetailAdd.Location = new System.Drawing.Point(527, 3);
             this.btnBorrowDetailAdd.Name = "btnBorrowDetailAdd";
-            this.btnBorrowDetailAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnBorrowDetailAdd.Size = new System.Drawing.Size(47, 23);
             this.btnBorrowDetailAdd.TabIndex = 30;
             this.btnBorrowDetailAdd.Text = "借入";
             this.btnBorrowDetailAdd.Click += new System.EventHandler(this.btnBorrowDetailAdd_Click);
             // 
             // btnInOutDetailAdd
             // 
-            this.btnInOutDetailAdd.Location = new System.Drawing.Point(562, 3);
+            this.btnInOutDetailAdd.Location = new System.Drawing.Point(576, 3);
             this.btnInOutDetailAdd.Name = "btnInOutDetailAdd";
-            this.btnInOutDetailAdd.Size = new System.Drawing.Size(55, 23);
+            this.btnInOutDetailAdd.Size = new System.Drawing.Size(47, 23);
             this.btnInOutDetailAdd.TabIndex = 31;
             this.btnInOutDetailAdd.Text = "借出";
             this.btnInOutDetailAdd.Click += new System.EventHandler(this.btnInOutDetailAdd_Click);

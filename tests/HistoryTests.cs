@@ -136,6 +136,25 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
+        public void Delete_OfARepaymentAlsoTakesItBackFromTheLoan()
+        {
+            long loan = Bill("2026-03-01", bank, 100, 0, OperType.借入, "loan");
+            DataMgr.Instance.ExecuteNonQuery("UPDATE t_Bill SET 欠款 = 60, 已还 = 40 WHERE ID = " + loan);
+            long repay = Bill("2026-03-05", bank, 0, 40, OperType.借入归还, "repay");
+            DataMgr.Instance.ExecuteNonQuery("UPDATE t_Bill SET 相关单据ID = " + loan + " WHERE ID = " + repay);
+            ShowRange("2026-03-01", "2026-03-31");
+
+            SelectRows(1);
+            using (var dialogs = new Dialogs(DialogResult.Yes))
+                Click("deleteToolStripMenuItem");
+
+            Assert.Equal(new[] { "loan" }, Memos());
+            Assert.Equal(5100, Balance(bank));
+            Assert.Equal(100.0, TestDb.Scalar("SELECT 欠款 FROM t_Bill WHERE ID = " + loan));
+            Assert.Equal(0.0, TestDb.Scalar("SELECT 已还 FROM t_Bill WHERE ID = " + loan));
+        }
+
+        [Fact]
         public void Delete_WhenOneBillFailsDeletesNoneAndKeepsTheBalances()
         {
             Bill("2026-03-02", cash, 0, 30, OperType.支出, "lunch");

@@ -184,12 +184,18 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
-        /// 删除一条收支记录并撤销它对账户余额的改变（不查引用）；须在事务中调用
+        /// 删除一条收支记录并撤销它对账户余额（归还单还有原单已还）的改变，不查引用；须在事务中调用
         /// </summary>
         public bool DeleteOperationNoCheck(DataRow dr)
         {
             long nID = (long)dr.FieldValue(DbField.b_operNum);
             using (SQLiteCommand cmd = Command("UPDATE t_Funds SET 账户余额 = 账户余额 - (SELECT 收入 - 支出 FROM t_Bill WHERE ID=@id) WHERE ID = (SELECT 账户 FROM t_Bill WHERE ID=@id)"))
+            {
+                cmd.Parameters.AddWithValue("@id", nID);
+                cmd.ExecuteNonQuery();
+            }
+            // 归还单还要撤销它在原借入、借出单上记的已还
+            using (SQLiteCommand cmd = Command("UPDATE t_Bill SET 已还 = 已还 - (SELECT 收入 + 支出 FROM t_Bill WHERE ID=@id), 欠款 = 欠款 + (SELECT 收入 + 支出 FROM t_Bill WHERE ID=@id) WHERE ID = (SELECT 相关单据ID FROM t_Bill WHERE ID=@id AND 操作类型 IN (7, 8))"))
             {
                 cmd.Parameters.AddWithValue("@id", nID);
                 cmd.ExecuteNonQuery();
