@@ -207,6 +207,38 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
+        public void Export_WritesTheListedBillsToTheChosenFile()
+        {
+            Bill("2026-03-02", cash, 0, 30, OperType.支出, "lunch");
+            Bill("2026-03-03", bank, 200, 0, OperType.收入, "pay");
+            window.Show();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hf-export-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var dialogs = new Dialogs(DialogResult.OK, form =>
+            {
+                Control[] all = Descendants(form).ToArray();
+                all.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv") && !c.Text.Contains("*")).Text = file;
+                all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }))
+                Click("ToolStripMenuItemExportRecordDataGridView");
+
+            string[] lines = System.IO.File.ReadAllLines(file);
+            Assert.Equal(3, lines.Length);
+            Assert.Contains("摘要信息", lines[0]);
+            Assert.Contains("lunch", lines[1]);
+            Assert.Contains("pay", lines[2]);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
+            }
+        }
+
+        [Fact]
         public void Print_WithoutAPrinterShowsTheNoPrinterMessage()
         {
             window.Show();

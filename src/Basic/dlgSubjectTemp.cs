@@ -58,8 +58,8 @@ namespace HomeFinancing.Basic
             if (this.lstSubject.SelectedItem is DataRowView)
             {
                 DataRow row = (this.lstSubject.SelectedItem as DataRowView).Row;
-                this.txtName.Text = row["vcLS"].ToString();
-                long nID = (long) row["nID"];
+                this.txtName.Text = row["Name"].ToString();
+                long nID = (long) row["TypeID"];
                 foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
                 {
                     if (value2.Key == nID)
@@ -96,10 +96,10 @@ namespace HomeFinancing.Basic
             long nType = selectedItem.Key;
             // Limits the duplicate check to one category, so the same name may exist under
             // different categories.
-            string where = string.Format("nSubTypeID={0}", nType);
+            string where = string.Format("TypeID={0}", nType);
             if (!edit)
             {
-                if (!Sqlite.IsExistToAdd("Subject", "vcLS", this.txtName.Text.Trim(), where))
+                if (!Sqlite.IsExistToAdd(SubjectInfo.TABLE_NAME, "Name", this.txtName.Text.Trim(), where))
                 {
                     return true;
                 }
@@ -112,7 +112,7 @@ namespace HomeFinancing.Basic
                 ZalneNex.Dev.PublicFunc.MsgError("请选择科目");
                 return false;
             }
-            if (!Sqlite.IsExistToEdit("Subject", (long) view.Row["nID"], "vcLS", this.txtName.Text.Trim(), where))
+            if (!Sqlite.IsExistToEdit(SubjectInfo.TABLE_NAME, (long) view.Row["ID"], "Name", this.txtName.Text.Trim(), where))
             {
                 return true;
             }
@@ -139,7 +139,7 @@ namespace HomeFinancing.Basic
         {
             if (this.lstType.SelectedItem is DataRowView)
             {
-                long num = (long) ((this.lstType.SelectedItem as DataRowView).Row["nSubTypeID"]);
+                long num = (long) ((this.lstType.SelectedItem as DataRowView).Row["ID"]);
                 foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
                 {
                     if (value2.Key == num)
@@ -214,8 +214,8 @@ namespace HomeFinancing.Basic
                 ZalneNex.Dev.PublicFunc.MsgError("请选择科目");
                 return;
             }
-            long iD = (long) selectedItem["nID"];
-            if (!DataMgr.Instance.CanDeleteRecord("Subject", iD))
+            long iD = (long) selectedItem["ID"];
+            if (!DataMgr.Instance.CanDeleteRecord(SubjectInfo.TABLE_NAME, iD))
             {
                 ZalneNex.Dev.PublicFunc.MsgError("[科目]有关联记录,不能删除");
                 return;
@@ -244,7 +244,7 @@ namespace HomeFinancing.Basic
             DataRowView selectedItem = this.lstType.SelectedItem as DataRowView;
             if (selectedItem != null)
             {
-                long nParentID = (long) selectedItem.Row["nID"];
+                long nParentID = (long) selectedItem.Row["ID"];
                 int index = this.lstSubject.SelectedIndex;
                 DataTable dataSource = DataCRUD.GetSubject(1, nParentID);
                 this.lstSubject.DataSource = dataSource;
@@ -272,7 +272,7 @@ namespace HomeFinancing.Basic
             this.cboType.Properties.Items.Clear();
             foreach (DataRow row in subjectType.Rows)
             {
-                ItemKeyValue<long, string> value2 = new ItemKeyValue<long, string>((long) row["nID"], row["vcLS"] as string);
+                ItemKeyValue<long, string> value2 = new ItemKeyValue<long, string>((long) row["ID"], row["Name"] as string);
                 this.cboType.Properties.Items.Add(value2);
             }
             // Keeps the old position across the reload. For example, index 4 with 4 rows left
@@ -301,7 +301,7 @@ namespace HomeFinancing.Basic
             DataRowView view = this.lstSubject.SelectedItem as DataRowView;
             if ((view != null) && edit)
             {
-                info.ID = (long) view.Row["nID"];
+                info.ID = (long) view.Row["ID"];
             }
             info.Name = this.txtName.Text.Trim();
             // The short spelling is derived from the trimmed name, so both stay consistent. The
@@ -357,7 +357,7 @@ namespace HomeFinancing.Basic
             this.rgType.Size = new Size(279, 26);
             this.rgType.TabIndex = 0;
             this.rgType.SelectedIndexChanged += new EventHandler(this.rgType_SelectedIndexChanged);
-            this.lstSubject.DisplayMember = "vcLS";
+            this.lstSubject.DisplayMember = "Name";
             this.lstSubject.Dock = DockStyle.Fill;
             this.lstSubject.Location = new Point(2, 23);
             this.lstSubject.Name = "MIAMGZT4zS";
@@ -397,7 +397,7 @@ namespace HomeFinancing.Basic
             this.btnClose.Size = new Size(75, 23);
             this.btnClose.TabIndex = 9;
             this.btnClose.Text = "关闭[函帔";
-            this.lstType.DisplayMember = "vcLS";
+            this.lstType.DisplayMember = "Name";
             this.lstType.Dock = DockStyle.Fill;
             this.lstType.Location = new Point(2, 23);
             this.lstType.Name = "Gk5GgFOiUp";
