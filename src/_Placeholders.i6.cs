@@ -9,16 +9,12 @@ namespace HomeFinancing
 {
     public partial class Main : Form
     {
+        public static Main Instance;
+        public bool IsLocked;
+        public Main() { Instance = this; }
+        public void AddFormToMgrList(Form form) { }
+        public bool DoCheckFree() { return false; }
         public void 刷新(Form send) { }
-    }
-}
-
-namespace HomeFinancing.Data
-{
-    public static class ThisPublic
-    {
-        public static bool Print(DevExpress.XtraGrid.GridControl grid, string strTitle) { ZalneNex.Dev.PublicFunc.MsgError("print"); return false; }
-        public static bool Export(DevExpress.XtraGrid.GridControl grid, string strTitle) { ZalneNex.Dev.PublicFunc.MsgError("export"); return true; }
     }
 }
 
