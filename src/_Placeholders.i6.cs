@@ -20,9 +20,9 @@ namespace HomeFinancing
 
 namespace HomeFinancing.SysManage
 {
-    // until i4's operator table lands: the password "right" is right
+    // until i4's operator table lands: its first operator, admin, with an empty password
     static class OperatorPlaceholder
     {
-        public static bool IsRight(string name, string pwd) { return pwd == "right"; }
+        public static bool IsRight(string name, string pwd) { return name == "admin" && pwd == ""; }
     }
 }

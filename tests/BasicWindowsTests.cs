@@ -20,6 +20,7 @@ namespace HomeFinancing.Tests
         public BasicWindowsTests()
         {
             TestDb.Open();
+            DataMgr.操作员 = "admin";
         }
 
         public void Dispose()
@@ -112,7 +113,7 @@ namespace HomeFinancing.Tests
             Set(f, "SWHO59kxd6", "Other Bank");
             Set(f, "QJOORS7Sfk", "300");
             Assert.Equal("700.00", ((Control)Field(f, "GIMOaB4CND")).Text);
-            using (Answer(DialogResult.OK, "right"))
+            using (Answer(DialogResult.OK, ""))
                 Click(f, "OnSaveClick");
             AccountInfo saved = DataCRUD.GetAccountInfo(cash);
             Assert.Equal("Wallet", saved.账户名称);
@@ -177,27 +178,52 @@ namespace HomeFinancing.Tests
             DataMgr.Instance.ExecuteNonQuery("INSERT INTO t_Bill (账户, 操作类型) VALUES (" + used + ", 1)");
             dlgAccount f = Open<dlgAccount>();
             Focus(f, "Tx8OXSjh33", 0);
-            using (Answer(DialogResult.Yes, "right"))
+            using (Answer(DialogResult.Yes, ""))
                 Click(f, "OnDeleteClick");
             Assert.NotNull(DataCRUD.GetAccountInfo(used));
 
             Focus(f, "Tx8OXSjh33", 1);
-            using (Answer(DialogResult.Yes, "right"))
+            using (Answer(DialogResult.Yes, ""))
                 Click(f, "OnDeleteClick");
             Assert.Null(DataCRUD.GetAccountInfo(free));
             Assert.Single(List(f, "Y56OIblPkx").Rows.Cast<DataRow>());
         }
 
         [Fact]
-        public void Accounts_PrintAndExportGoThroughThisPublic()
+        public void Accounts_PrintWithoutAPrinterSaysSoAndExportWritesTheList()
         {
+            if (Main.Instance == null)
+                new Main();
             AddAccount("Cash", 0, 0);
             dlgAccount f = Open<dlgAccount>();
             using (Dialogs d = new Dialogs(DialogResult.OK))
             {
                 f.Print(true);
+                Assert.Single(d.Messages);
+                Assert.StartsWith("错误", d.Messages[0]);
+            }
+
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hf-accounts-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (new Dialogs(DialogResult.OK, form =>
+            {
+                Control[] all = Descendants(form).ToArray();
+                all.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv") && !c.Text.Contains("*")).Text = file;
+                all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }))
                 f.Export();
-                Assert.Equal(new[] { "错误: print", "错误: export" }, d.Messages);
+            string[] lines = System.IO.File.ReadAllLines(file);
+            Assert.Equal(2, lines.Length);
+            Assert.Contains("账户名称", lines[0]);
+            Assert.Contains("Cash", lines[1]);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child))
+                    yield return c;
             }
         }
 

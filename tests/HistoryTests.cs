@@ -23,6 +23,7 @@ namespace HomeFinancing.Tests
         public HistoryTests()
         {
             TestDb.Open();
+            DataMgr.操作员 = "admin";
             if (Main.Instance == null)
                 new Main();
             cash = DataCRUD.SaveAccount(new AccountInfo { 账户名称 = "Cash", 账户余额 = 1000 });
@@ -126,7 +127,7 @@ namespace HomeFinancing.Tests
             ShowRange("2026-03-01", "2026-03-31");
 
             SelectRows(0, 1);
-            using (var dialogs = new Dialogs(DialogResult.Yes))
+            using (var dialogs = new Dialogs(DialogResult.Yes, form => form.DialogResult = DialogResult.OK))
                 Click("deleteToolStripMenuItem");
 
             Assert.Equal(new[] { "bus" }, Memos());
@@ -145,7 +146,7 @@ namespace HomeFinancing.Tests
             ShowRange("2026-03-01", "2026-03-31");
 
             SelectRows(1);
-            using (var dialogs = new Dialogs(DialogResult.Yes))
+            using (var dialogs = new Dialogs(DialogResult.Yes, form => form.DialogResult = DialogResult.OK))
                 Click("deleteToolStripMenuItem");
 
             Assert.Equal(new[] { "loan" }, Memos());
@@ -163,7 +164,7 @@ namespace HomeFinancing.Tests
             DataMgr.Instance.ExecuteNonQuery("DELETE FROM t_Bill WHERE ID = " + gone);
 
             SelectRows(0, 1);
-            using (var dialogs = new Dialogs(DialogResult.Yes))
+            using (var dialogs = new Dialogs(DialogResult.Yes, form => form.DialogResult = DialogResult.OK))
             {
                 Click("deleteToolStripMenuItem");
                 Assert.Equal(2, dialogs.Messages.Count);
