@@ -193,11 +193,14 @@ namespace HomeFinancing.Tests
         {
             AddAccount("Cash", 0, 0);
             dlgAccount f = Open<dlgAccount>();
-            using (Dialogs d = new Dialogs(DialogResult.OK))
+            var forms = new System.Collections.Generic.List<string>();
+            using (Dialogs d = new Dialogs(DialogResult.OK, form => { forms.Add(form.Text); form.DialogResult = DialogResult.Cancel; }))
             {
                 f.Print(true);
                 f.Export();
-                Assert.Equal(new[] { "错误: print", "错误: export" }, d.Messages);
+                // no printer here: the no-printer message (its text is hidden); export asks for its file
+                Assert.Equal(new[] { "错误: " }, d.Messages);
+                Assert.Equal(new[] { "Save As" }, forms);
             }
         }
 

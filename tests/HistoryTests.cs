@@ -84,6 +84,16 @@ namespace HomeFinancing.Tests
             return (string)typeof(GridView).GetMethod("SummaryText", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(View, new object[] { column });
         }
 
+        /// <summary>Answers message boxes with answer and the password check that a change asks for.</summary>
+        private static Dialogs Answer(DialogResult answer)
+        {
+            return new Dialogs(answer, form =>
+            {
+                form.Controls.Find("txtPassword", true)[0].Text = "right";
+                form.DialogResult = DialogResult.OK;
+            });
+        }
+
         private void Click(string menuItem)
         {
             Field<ToolStripMenuItem>(menuItem).PerformClick();
@@ -126,8 +136,9 @@ namespace HomeFinancing.Tests
             ShowRange("2026-03-01", "2026-03-31");
 
             SelectRows(0, 1);
-            using (var dialogs = new Dialogs(DialogResult.Yes))
+            using (var dialogs = Answer(DialogResult.Yes))
                 Click("deleteToolStripMenuItem");
+            Click("ToolStripMenuItemRefresh");
 
             Assert.Equal(new[] { "bus" }, Memos());
             Assert.Equal(1000 - 5, Balance(cash));
@@ -145,8 +156,9 @@ namespace HomeFinancing.Tests
             ShowRange("2026-03-01", "2026-03-31");
 
             SelectRows(1);
-            using (var dialogs = new Dialogs(DialogResult.Yes))
+            using (var dialogs = Answer(DialogResult.Yes))
                 Click("deleteToolStripMenuItem");
+            Click("ToolStripMenuItemRefresh");
 
             Assert.Equal(new[] { "loan" }, Memos());
             Assert.Equal(5100, Balance(bank));
@@ -163,7 +175,7 @@ namespace HomeFinancing.Tests
             DataMgr.Instance.ExecuteNonQuery("DELETE FROM t_Bill WHERE ID = " + gone);
 
             SelectRows(0, 1);
-            using (var dialogs = new Dialogs(DialogResult.Yes))
+            using (var dialogs = Answer(DialogResult.Yes))
             {
                 Click("deleteToolStripMenuItem");
                 Assert.Equal(2, dialogs.Messages.Count);
@@ -183,6 +195,76 @@ namespace HomeFinancing.Tests
                 Click("deleteToolStripMenuItem");
             Assert.Equal(new[] { "lunch" }, Memos());
             Assert.Equal(970, Balance(cash));
+        }
+
+        private long payType, person;
+
+        /// <summary>What an entry dialog asks for besides its own editors.</summary>
+        private void LookupRows()
+        {
+            payType = (long)TestDb.Scalar("INSERT INTO T_PayType (Name) VALUES ('现金')");
+            person = (long)TestDb.Scalar("INSERT INTO T_Person (Name) VALUES ('张三')");
+        }
+
+        /// <summary>Answers the entry dialog that the window opens: fills it and saves through its own Exec.</summary>
+        private static Dialogs Entry<T>(Action<Form> fill) where T : Form
+        {
+            return new Dialogs(DialogResult.OK, form =>
+            {
+                Assert.IsType<T>(form);
+                fill(form);
+                Assert.True(((HomeFinancing.Temp.dlgBaseAddEdit)form).Exec());
+            });
+        }
+
+        private static void Set(Form form, string name, object value)
+        {
+            ((BaseEdit)form.Controls.Find(name, true)[0]).EditValue = value;
+        }
+
+        [Fact]
+        public void Modify_ARepaymentOpensItsDialogAndTheListShowsTheChange()
+        {
+            LookupRows();
+            long loan = Bill("2026-03-01", bank, 100, 0, OperType.借入, "loan");
+            DataMgr.Instance.ExecuteNonQuery("UPDATE t_Bill SET 欠款 = 60, 已还 = 40, 相关人员 = 'Bob' WHERE ID = " + loan);
+            long repay = Bill("2026-03-05", bank, 0, 40, OperType.借入归还, "repay");
+            DataMgr.Instance.ExecuteNonQuery(string.Format("UPDATE t_Bill SET 相关单据ID = {0}, 支付方式 = {1}, 经手人 = {2}, 相关人员 = 'Bob' WHERE ID = {3}", loan, payType, person, repay));
+            ShowRange("2026-03-01", "2026-03-31");
+
+            View.FocusedRowHandle = 1;
+            using (Entry<HomeFinancing.RecPay.dlgBorrowIn>(form =>
+            {
+                Set(form, "calcEdit收支金额", 50m);
+                form.Controls.Find("memoEdit摘要", true)[0].Text = "repay more";
+            }))
+                Click("ToolStripMenuItemChangeRow");
+
+            Assert.Equal(new[] { "loan", "repay more" }, Memos());
+            Assert.Equal(50.0, View.GetDataRow(1)["PaymentAmount"]);
+            Assert.Equal(5050, Balance(bank));
+        }
+
+        [Fact]
+        public void NewEntry_FromTheWindowsButtonOpensTheDialogAndTheListShowsTheBill()
+        {
+            LookupRows();
+            ShowRange(DateTime.Today.ToString("yyyy-MM-01"), DateTime.Today.ToString("yyyy-MM-dd"));
+            Assert.Equal(0, View.RowCount);
+            using (Entry<HomeFinancing.RecPay.dlgTrans>(form =>
+            {
+                Set(form, "gridLookUpEdit交易账户", cash);
+                Set(form, "gridLookUpEdit转入账户", bank);
+                Set(form, "gridLookUpEdit支付方式", payType);
+                Set(form, "gridLookUpEdit操作人员", person);
+                Set(form, "calcEdit收支金额", 300m);
+                form.Controls.Find("memoEdit摘要", true)[0].Text = "to bank";
+            }))
+                Field<SimpleButton>("btnTransAdd").PerformClick();
+
+            Assert.Equal(new[] { "to bank", "to bank" }, Memos());
+            Assert.Equal(700, Balance(cash));
+            Assert.Equal(5300, Balance(bank));
         }
 
         [Fact]
