@@ -3,18 +3,7 @@ using System.Data.SQLite;
 
 using DevExpress.XtraNavBar;
 
-using ZalneNex.IO.Compressor;
-using ZalneNex.Function;
-using ZalneNex.SQLite;
-using ZalneNex.Control;
-using ZalneNex.Common;
-using ZalneNex.SQLite.Component;
-using ZalneNex.Common.StructureType;
-using ZalneNex.Common.Dialog;
-using ZalneNex.Common.Dialog.SelectDate;
 
-using DlDevLib.GridControl.DialogSet;
-using ZalneNex.SQLite.Reserved;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace HomeFinancing
@@ -162,35 +151,35 @@ namespace HomeFinancing
             // returns, without focusing or reloading the existing view.
             if (IsFormOpened(typeof(dlgHistoryDetail).Name)) return;
             dlgHistoryDetail dlg = new dlgHistoryDetail();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowAccountBalance()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgAccountBalance).Name)) return;
             HomeFinancing.Report.dlgAccountBalance dlg = new HomeFinancing.Report.dlgAccountBalance();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowOnLoanSettlement()
         {
             if (IsFormOpened(typeof(dlgOnLoan).Name)) return;
             dlgOnLoan dlg = new dlgOnLoan();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowCollectDate()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgCollectDate).Name)) return;
             HomeFinancing.Report.dlgCollectDate dlg = new HomeFinancing.Report.dlgCollectDate();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowCollectMonth()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgCollectMonth).Name)) return;
             HomeFinancing.Report.dlgCollectMonth dlg = new HomeFinancing.Report.dlgCollectMonth();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowOnLoanLedger()
@@ -199,42 +188,42 @@ namespace HomeFinancing
             // from either link is open, both links do nothing.
             if (IsFormOpened(typeof(dlgOnLoan).Name)) return;
             dlgOnLoan dlg = new dlgOnLoan();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowSubjectTrendAnalyse()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgSubjectTrendAnalyse).Name)) return;
             HomeFinancing.Report.dlgSubjectTrendAnalyse dlg = new HomeFinancing.Report.dlgSubjectTrendAnalyse();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowStaSubject()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgStaSubject).Name)) return;
             HomeFinancing.Report.dlgStaSubject dlg = new HomeFinancing.Report.dlgStaSubject();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowStaPerson()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgStaPerson).Name)) return;
             HomeFinancing.Report.dlgStaPerson dlg = new HomeFinancing.Report.dlgStaPerson();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowBudget()
         {
             if (IsFormOpened(typeof(HomeFinancing.Report.dlgBudget).Name)) return;
             HomeFinancing.Report.dlgBudget dlg = new HomeFinancing.Report.dlgBudget();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         private void ShowBankStat()
         {
             if (IsFormOpened(typeof(dlgBankStat).Name)) return;
             dlgBankStat dlg = new dlgBankStat();
-            dlg.Show(sO27B15IR5);
+            dlg.Show(dockPanel);
         }
 
         #region 备份--backup
@@ -248,7 +237,7 @@ namespace HomeFinancing
             if (IsFormOpened(typeof(HomeFinancing.SysManage.dlgBackup).Name)) return;
             HomeFinancing.SysManage.dlgBackup dlgBk = new HomeFinancing.SysManage.dlgBackup();
 
-            dlgBk.Show(sO27B15IR5);
+            dlgBk.Show(dockPanel);
         }
         #endregion
     }

@@ -10,8 +10,6 @@ using System.IO;
 using ZalneNex;
 using ZalneNex.General;
 using HomeFinancing.Data;
-using ZalneNex.Component;
-using ZalneNex.Object;
 using ZalneNex.Dev;
 
 namespace HomeFinancing
@@ -69,7 +67,7 @@ namespace HomeFinancing
 				{
 					// Children without IRefresh are left untouched. The sender passed is always
 					// null here.
-					irf.RefreshForm(null, EventArgs.Empty);
+					irf.RefreshTheData(null, EventArgs.Empty);
 				}
 			}
 		}
@@ -85,7 +83,7 @@ namespace HomeFinancing
 				// A null send refreshes every IRefresh child.
 				if (irf != null && irf != send)
 				{
-					irf.RefreshForm(null, EventArgs.Empty);
+					irf.RefreshTheData(null, EventArgs.Empty);
 				}
 			}
 		}
@@ -105,7 +103,7 @@ namespace HomeFinancing
 				if (m_instance != null)
 				{
 					// Does nothing when there is no active child or it lacks IPrint.
-					m_instance.PrintPreview(true);
+					m_instance.Print(true);
 				}
 			}
 		}
@@ -255,7 +253,7 @@ namespace HomeFinancing
 			{
 				xp_Psw = new HomeFinancing.SysManage.dlgPassword();
 			}
-			xp_Psw.Show(sO27B15IR5);
+			xp_Psw.Show(dockPanel);
 		}
 
 		//----数据库修复检查----
@@ -303,7 +301,7 @@ namespace HomeFinancing
 		{
 			HomeFinancing.Basic.dlgAccount f = new HomeFinancing.Basic.dlgAccount();
 			// No ChildIsOpened check, so each click docks another account window as a document.
-			f.Show(sO27B15IR5, DockState.Document);
+			f.Show(dockPanel, DockState.Document);
 		}
 
 		//----账户收支----
@@ -326,7 +324,7 @@ namespace HomeFinancing
 			{
 				dlg = new HomeFinancing.Basic.dlgSubject();
 			}
-			dlg.Show(sO27B15IR5);
+			dlg.Show(dockPanel);
 		}
 
 		/// <summary>
@@ -344,7 +342,7 @@ namespace HomeFinancing
 				f = new HomeFinancing.Basic.dlgPayType();
 			}
 
-			f.Show(sO27B15IR5);
+			f.Show(dockPanel);
 		}
 
 		/// <summary>
@@ -363,7 +361,7 @@ namespace HomeFinancing
 			{
 				f = new Basic.dlgNotebook();
 			}
-			f.Show(sO27B15IR5);
+			f.Show(dockPanel);
 		}
 
 		#endregion
@@ -381,7 +379,7 @@ namespace HomeFinancing
 		{
 			HomeFinancing.Basic.dlgRegular f = new HomeFinancing.Basic.dlgRegular();
 			// Each click opens another instance; there is no duplicate check.
-			f.Show(sO27B15IR5, DockState.Document);
+			f.Show(dockPanel, DockState.Document);
 		}
 
 		//----收支项目统计----
@@ -408,7 +406,7 @@ namespace HomeFinancing
 				f = new HomeFinancing.Help.dlgUpgrate();
 			}
 			
-			f.Show(sO27B15IR5);
+			f.Show(dockPanel);
 		}
 
 		private void Upgrate_Click(object sender, EventArgs e)
@@ -443,7 +441,7 @@ namespace HomeFinancing
 				f = new HomeFinancing.Help.dlgBook();
 			}
 
-			f.Show(sO27B15IR5);
+			f.Show(dockPanel);
 		}
 
 		#endregion

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using DevExpress.Skins;
-using ZalneNex.DataBase;
 using HomeFinancing.Data;
 using ZalneNex;
 using HomeFinancing.Basic;
-using HomeFinancing.Account;
-using ZalneNex.Execute;
 
 namespace HomeFinancing
 {
@@ -19,14 +15,14 @@ namespace HomeFinancing
         void show_person()
         {
             //一个窗体只能显示一次
-            if (!IsFormOpen(typeof(dlgPerson).Name))
+            if (!IsFormOpened(typeof(dlgPerson).Name))
             {
                 // A new panel is created only when no open form has dlgPerson's type name, so
                 // repeated clicks never stack copies.
                 dlgPerson dlg = new dlgPerson();
-                // Passing sO27B15IR5 opens the panel inside that host rather than as a separate
+                // Passing dockPanel opens the panel inside that host rather than as a separate
                 // window.
-                dlg.Show(sO27B15IR5);
+                dlg.Show(dockPanel);
             }
         }
 

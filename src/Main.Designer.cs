@@ -112,6 +112,12 @@ namespace HomeFinancing
             this.helpAboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.debugMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.basicMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.personMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.subjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.payTypeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.regularMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.initMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.debugMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.debugMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.contactMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -172,7 +178,7 @@ namespace HomeFinancing
             // timer
             // 
             this.timer.Interval = 1000;
-            this.timer.Tick += new System.EventHandler(this.timer_Tick);
+            this.timer.Tick += new System.EventHandler(this.reminderTip_Tick);
             // 
             // notifyIcon
             // 
@@ -180,7 +186,7 @@ namespace HomeFinancing
             this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("coZuaBbS7a.Icon")));
             this.notifyIcon.Text = "VelsaRio";
             this.notifyIcon.Visible = true;
-            this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon_DoubleClick);
+            this.notifyIcon.DoubleClick += new System.EventHandler(this.ShowMain_Click);
             // 
             // trayContextMenuStrip
             // 
@@ -195,14 +201,14 @@ namespace HomeFinancing
             this.trayShowMenuItem.Name = "trayShowMenuItem";
             this.trayShowMenuItem.Size = new System.Drawing.Size(112, 22);
             this.trayShowMenuItem.Text = "Show";
-            this.trayShowMenuItem.Click += new System.EventHandler(this.trayShowMenuItem_Click);
+            this.trayShowMenuItem.Click += new System.EventHandler(this.ShowMain_Click);
             // 
             // trayExitMenuItem
             // 
             this.trayExitMenuItem.Name = "trayExitMenuItem";
             this.trayExitMenuItem.Size = new System.Drawing.Size(112, 22);
             this.trayExitMenuItem.Text = "Exit";
-            this.trayExitMenuItem.Click += new System.EventHandler(this.trayExitMenuItem_Click);
+            this.trayExitMenuItem.Click += new System.EventHandler(this.menuClose_Click);
             // 
             // defaultLookAndFeel
             // 
@@ -246,7 +252,7 @@ namespace HomeFinancing
             this.categorizeButton.Size = new System.Drawing.Size(57, 48);
             this.categorizeButton.Text = "Categorize";
             this.categorizeButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.categorizeButton.Click += new System.EventHandler(this.categorizeButton_Click);
+            this.categorizeButton.Click += new System.EventHandler(this.OutBudge_ItemClick);
             // 
             // toolSeparator1
             // 
@@ -264,7 +270,7 @@ namespace HomeFinancing
             this.budgetButton.Text = "Budget";
             this.budgetButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.budgetButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.budgetButton.Click += new System.EventHandler(this.budgetButton_Click);
+            this.budgetButton.Click += new System.EventHandler(this.on_MenuO1_click);
             // 
             // payButton
             // 
@@ -277,7 +283,7 @@ namespace HomeFinancing
             this.payButton.Text = "Pay";
             this.payButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.payButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.payButton.Click += new System.EventHandler(this.payButton_Click);
+            this.payButton.Click += new System.EventHandler(this.on_MenuO2_click);
             // 
             // reportsButton
             // 
@@ -290,7 +296,7 @@ namespace HomeFinancing
             this.reportsButton.Text = "Reports";
             this.reportsButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.reportsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reportsButton.Click += new System.EventHandler(this.reportsButton_Click);
+            this.reportsButton.Click += new System.EventHandler(this.ProjectStatistics_ItemClick);
             // 
             // toolSeparator2
             // 
@@ -306,7 +312,7 @@ namespace HomeFinancing
             this.rebalanceButton.Size = new System.Drawing.Size(57, 48);
             this.rebalanceButton.Text = "Rebalance";
             this.rebalanceButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.rebalanceButton.Click += new System.EventHandler(this.rebalanceButton_Click);
+            this.rebalanceButton.Click += new System.EventHandler(this.Account_ItemClick);
             // 
             // incomeButton
             // 
@@ -318,7 +324,7 @@ namespace HomeFinancing
             this.incomeButton.Text = "Income";
             this.incomeButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.incomeButton.Visible = false;
-            this.incomeButton.Click += new System.EventHandler(this.incomeButton_Click);
+            this.incomeButton.Click += new System.EventHandler(this.AddMoneyTransfer_ItemClick);
             // 
             // reportButton
             // 
@@ -329,7 +335,7 @@ namespace HomeFinancing
             this.reportButton.Size = new System.Drawing.Size(57, 48);
             this.reportButton.Text = "Report";
             this.reportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reportButton.Click += new System.EventHandler(this.reportButton_Click);
+            this.reportButton.Click += new System.EventHandler(this.on_MenuO4_click);
             // 
             // toolSeparator3
             // 
@@ -345,7 +351,7 @@ namespace HomeFinancing
             this.transferButton.Size = new System.Drawing.Size(36, 48);
             this.transferButton.Text = "Transfer";
             this.transferButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.transferButton.Click += new System.EventHandler(this.transferButton_Click);
+            this.transferButton.Click += new System.EventHandler(this.on_MenuO5_click);
             // 
             // overviewButton
             // 
@@ -356,7 +362,7 @@ namespace HomeFinancing
             this.overviewButton.Size = new System.Drawing.Size(36, 48);
             this.overviewButton.Text = "Overview";
             this.overviewButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.overviewButton.Click += new System.EventHandler(this.overviewButton_Click);
+            this.overviewButton.Click += new System.EventHandler(this.on_tmp_click);
             // 
             // exitButton
             // 
@@ -367,7 +373,7 @@ namespace HomeFinancing
             this.exitButton.Size = new System.Drawing.Size(36, 48);
             this.exitButton.Text = "Exit";
             this.exitButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.exitButton.Click += new System.EventHandler(this.exitButton_Click);
+            this.exitButton.Click += new System.EventHandler(this.menuClose_Click);
             // 
             // toolSeparator4
             // 
@@ -383,7 +389,7 @@ namespace HomeFinancing
             this.incomeEntryButton.Size = new System.Drawing.Size(57, 48);
             this.incomeEntryButton.Text = "Income";
             this.incomeEntryButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.incomeEntryButton.Click += new System.EventHandler(this.incomeEntryButton_Click);
+            this.incomeEntryButton.Click += new System.EventHandler(this.on_MenuO3_click);
             // 
             // toolSeparator5
             // 
@@ -399,7 +405,7 @@ namespace HomeFinancing
             this.helpButton.Size = new System.Drawing.Size(36, 48);
             this.helpButton.Text = "Help";
             this.helpButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
+            this.helpButton.Click += new System.EventHandler(this.HelpFile_Click);
             // 
             // menuStrip
             // 
@@ -407,6 +413,7 @@ namespace HomeFinancing
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileMenuItem,
             this.inquiryMenuItem,
+            this.basicMenuItem,
             this.graphMenuItem,
             this.windowMenuItem,
             this.helpMenuItem,
@@ -447,7 +454,7 @@ namespace HomeFinancing
             this.refreshMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F5;
             this.refreshMenuItem.Size = new System.Drawing.Size(178, 22);
             this.refreshMenuItem.Text = "Refresh(&F)";
-            this.refreshMenuItem.Click += new System.EventHandler(this.refreshMenuItem_Click);
+            this.refreshMenuItem.Click += new System.EventHandler(this.Refresh_Click);
             // 
             // fileSeparator1
             // 
@@ -460,7 +467,7 @@ namespace HomeFinancing
             this.defaultLayoutMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F11;
             this.defaultLayoutMenuItem.Size = new System.Drawing.Size(178, 22);
             this.defaultLayoutMenuItem.Text = "Default Layout(&L)";
-            this.defaultLayoutMenuItem.Click += new System.EventHandler(this.defaultLayoutMenuItem_Click);
+            this.defaultLayoutMenuItem.Click += new System.EventHandler(this.emptyAction_Click);
             // 
             // defaultSkinMenuItem
             // 
@@ -468,7 +475,7 @@ namespace HomeFinancing
             this.defaultSkinMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F12;
             this.defaultSkinMenuItem.Size = new System.Drawing.Size(178, 22);
             this.defaultSkinMenuItem.Text = "Default Skin(&S)";
-            this.defaultSkinMenuItem.Click += new System.EventHandler(this.defaultSkinMenuItem_Click);
+            this.defaultSkinMenuItem.Click += new System.EventHandler(this.on_none_click);
             // 
             // fileSeparator2
             // 
@@ -481,7 +488,7 @@ namespace HomeFinancing
             this.changePasswordMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.changePasswordMenuItem.Size = new System.Drawing.Size(178, 22);
             this.changePasswordMenuItem.Text = "Change Password(&P)";
-            this.changePasswordMenuItem.Click += new System.EventHandler(this.changePasswordMenuItem_Click);
+            this.changePasswordMenuItem.Click += new System.EventHandler(this.on_MenuO6_click);
             // 
             // fileSeparator3
             // 
@@ -493,28 +500,28 @@ namespace HomeFinancing
             this.exitMenuItem.Name = "exitMenuItem";
             this.exitMenuItem.Size = new System.Drawing.Size(178, 22);
             this.exitMenuItem.Text = "Exit(&X)";
-            this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
+            this.exitMenuItem.Click += new System.EventHandler(this.menuClose_Click);
             // 
             // maximizeMenuItem
             // 
             this.maximizeMenuItem.Name = "maximizeMenuItem";
             this.maximizeMenuItem.Size = new System.Drawing.Size(178, 22);
             this.maximizeMenuItem.Text = "Maxmize(&M)";
-            this.maximizeMenuItem.Click += new System.EventHandler(this.maximizeMenuItem_Click);
+            this.maximizeMenuItem.Click += new System.EventHandler(this.on_MenuO7_click);
             // 
             // fullScreenMenuItem
             // 
             this.fullScreenMenuItem.Name = "fullScreenMenuItem";
             this.fullScreenMenuItem.Size = new System.Drawing.Size(178, 22);
             this.fullScreenMenuItem.Text = "Full Screen(F)";
-            this.fullScreenMenuItem.Click += new System.EventHandler(this.fullScreenMenuItem_Click);
+            this.fullScreenMenuItem.Click += new System.EventHandler(this.on_MenuO8_click);
             // 
             // minimizeMenuItem
             // 
             this.minimizeMenuItem.Name = "minimizeMenuItem";
             this.minimizeMenuItem.Size = new System.Drawing.Size(178, 22);
             this.minimizeMenuItem.Text = "Minimize(&N)";
-            this.minimizeMenuItem.Click += new System.EventHandler(this.minimizeMenuItem_Click);
+            this.minimizeMenuItem.Click += new System.EventHandler(this.on_MenuO9_click);
             // 
             // fileSeparator4
             // 
@@ -526,7 +533,7 @@ namespace HomeFinancing
             this.logOutMenuItem.Name = "logOutMenuItem";
             this.logOutMenuItem.Size = new System.Drawing.Size(178, 22);
             this.logOutMenuItem.Text = "Log Out(&L)";
-            this.logOutMenuItem.Click += new System.EventHandler(this.logOutMenuItem_Click);
+            this.logOutMenuItem.Click += new System.EventHandler(this.on_MenuO10_click);
             // 
             // fileSeparator5
             // 
@@ -538,6 +545,7 @@ namespace HomeFinancing
             this.reLoginMenuItem.Name = "reLoginMenuItem";
             this.reLoginMenuItem.Size = new System.Drawing.Size(178, 22);
             this.reLoginMenuItem.Text = "Re-Login(&R)";
+            this.reLoginMenuItem.Click += new System.EventHandler(this.on_MenuO29_click);
             // 
             // inquiryMenuItem
             // 
@@ -557,14 +565,14 @@ namespace HomeFinancing
             this.installInfoMenuItem.Name = "installInfoMenuItem";
             this.installInfoMenuItem.Size = new System.Drawing.Size(154, 22);
             this.installInfoMenuItem.Text = "Install Info";
-            this.installInfoMenuItem.Click += new System.EventHandler(this.installInfoMenuItem_Click);
+            this.installInfoMenuItem.Click += new System.EventHandler(this.openDataDirectoryToolStripMenuItem_Click);
             // 
             // versionInfoMenuItem
             // 
             this.versionInfoMenuItem.Name = "versionInfoMenuItem";
             this.versionInfoMenuItem.Size = new System.Drawing.Size(154, 22);
             this.versionInfoMenuItem.Text = "Version Info";
-            this.versionInfoMenuItem.Click += new System.EventHandler(this.versionInfoMenuItem_Click);
+            this.versionInfoMenuItem.Click += new System.EventHandler(this.on_MenuO11_click);
             // 
             // inquirySeparator1
             // 
@@ -576,21 +584,21 @@ namespace HomeFinancing
             this.systemInformationMenuItem.Name = "systemInformationMenuItem";
             this.systemInformationMenuItem.Size = new System.Drawing.Size(154, 22);
             this.systemInformationMenuItem.Text = "System Information";
-            this.systemInformationMenuItem.Click += new System.EventHandler(this.systemInformationMenuItem_Click);
+            this.systemInformationMenuItem.Click += new System.EventHandler(this.BasicInfo_ItemClick);
             // 
             // checkUpdateMenuItem
             // 
             this.checkUpdateMenuItem.Name = "checkUpdateMenuItem";
             this.checkUpdateMenuItem.Size = new System.Drawing.Size(154, 22);
             this.checkUpdateMenuItem.Text = "Check Update";
-            this.checkUpdateMenuItem.Click += new System.EventHandler(this.checkUpdateMenuItem_Click);
+            this.checkUpdateMenuItem.Click += new System.EventHandler(this.Upgrate_Click);
             // 
             // settingMenuItem
             // 
             this.settingMenuItem.Name = "settingMenuItem";
             this.settingMenuItem.Size = new System.Drawing.Size(154, 22);
             this.settingMenuItem.Text = "Setting(&S)...";
-            this.settingMenuItem.Click += new System.EventHandler(this.settingMenuItem_Click);
+            this.settingMenuItem.Click += new System.EventHandler(this.SetConfig_Click);
             // 
             // graphMenuItem
             // 
@@ -609,35 +617,35 @@ namespace HomeFinancing
             this.dailyTrendMenuItem.Name = "dailyTrendMenuItem";
             this.dailyTrendMenuItem.Size = new System.Drawing.Size(154, 22);
             this.dailyTrendMenuItem.Text = "Daiy Trend";
-            this.dailyTrendMenuItem.Click += new System.EventHandler(this.dailyTrendMenuItem_Click);
+            this.dailyTrendMenuItem.Click += new System.EventHandler(this.on_MenuO12_click);
             // 
             // costAnalysisMenuItem
             // 
             this.costAnalysisMenuItem.Name = "costAnalysisMenuItem";
             this.costAnalysisMenuItem.Size = new System.Drawing.Size(154, 22);
             this.costAnalysisMenuItem.Text = "Cost Analysis";
-            this.costAnalysisMenuItem.Click += new System.EventHandler(this.costAnalysisMenuItem_Click);
+            this.costAnalysisMenuItem.Click += new System.EventHandler(this.on_MenuO13_click);
             // 
             // allCategoryMenuItem
             // 
             this.allCategoryMenuItem.Name = "allCategoryMenuItem";
             this.allCategoryMenuItem.Size = new System.Drawing.Size(154, 22);
             this.allCategoryMenuItem.Text = "All Categroy";
-            this.allCategoryMenuItem.Click += new System.EventHandler(this.allCategoryMenuItem_Click);
+            this.allCategoryMenuItem.Click += new System.EventHandler(this.on_MenuO14_click);
             // 
             // category1MenuItem
             // 
             this.category1MenuItem.Name = "category1MenuItem";
             this.category1MenuItem.Size = new System.Drawing.Size(154, 22);
             this.category1MenuItem.Text = "Category 1";
-            this.category1MenuItem.Click += new System.EventHandler(this.category1MenuItem_Click);
+            this.category1MenuItem.Click += new System.EventHandler(this.on_MenuO15_click);
             // 
             // category2MenuItem
             // 
             this.category2MenuItem.Name = "category2MenuItem";
             this.category2MenuItem.Size = new System.Drawing.Size(154, 22);
             this.category2MenuItem.Text = "Category 2";
-            this.category2MenuItem.Click += new System.EventHandler(this.category2MenuItem_Click);
+            this.category2MenuItem.Click += new System.EventHandler(this.on_MenuO16_click);
             // 
             // windowMenuItem
             // 
@@ -663,14 +671,14 @@ namespace HomeFinancing
             this.windowListMenuItem.Name = "windowListMenuItem";
             this.windowListMenuItem.Size = new System.Drawing.Size(160, 22);
             this.windowListMenuItem.Text = "Window List";
-            this.windowListMenuItem.Click += new System.EventHandler(this.windowListMenuItem_Click);
+            this.windowListMenuItem.Click += new System.EventHandler(this.on_MenuO17_click);
             // 
             // singlePageMenuItem
             // 
             this.singlePageMenuItem.Name = "singlePageMenuItem";
             this.singlePageMenuItem.Size = new System.Drawing.Size(160, 22);
             this.singlePageMenuItem.Text = "Single Page(Er&n)";
-            this.singlePageMenuItem.Click += new System.EventHandler(this.singlePageMenuItem_Click);
+            this.singlePageMenuItem.Click += new System.EventHandler(this.on_MenuO18_click);
             // 
             // multiplePageMenuItem
             // 
@@ -688,14 +696,14 @@ namespace HomeFinancing
             this.recoverAllMenuItem.Name = "recoverAllMenuItem";
             this.recoverAllMenuItem.Size = new System.Drawing.Size(160, 22);
             this.recoverAllMenuItem.Text = "Recover All...(&r)";
-            this.recoverAllMenuItem.Click += new System.EventHandler(this.recoverAllMenuItem_Click);
+            this.recoverAllMenuItem.Click += new System.EventHandler(this.on_MenuO19_click);
             // 
             // closeAllMenuItem
             // 
             this.closeAllMenuItem.Name = "closeAllMenuItem";
             this.closeAllMenuItem.Size = new System.Drawing.Size(160, 22);
             this.closeAllMenuItem.Text = "Close All(&C)...";
-            this.closeAllMenuItem.Click += new System.EventHandler(this.closeAllMenuItem_Click);
+            this.closeAllMenuItem.Click += new System.EventHandler(this.on_MenuO20_click);
             // 
             // windowSeparator2
             // 
@@ -707,21 +715,21 @@ namespace HomeFinancing
             this.cascadeMenuItem.Name = "cascadeMenuItem";
             this.cascadeMenuItem.Size = new System.Drawing.Size(160, 22);
             this.cascadeMenuItem.Text = "Cascade(&C)...";
-            this.cascadeMenuItem.Click += new System.EventHandler(this.cascadeMenuItem_Click);
+            this.cascadeMenuItem.Click += new System.EventHandler(this.on_MenuO21_click);
             // 
             // tileMenuItem
             // 
             this.tileMenuItem.Name = "tileMenuItem";
             this.tileMenuItem.Size = new System.Drawing.Size(160, 22);
             this.tileMenuItem.Text = "Tile(&T)...";
-            this.tileMenuItem.Click += new System.EventHandler(this.tileMenuItem_Click);
+            this.tileMenuItem.Click += new System.EventHandler(this.on_MenuO22_click);
             // 
             // tileHorizontallyMenuItem
             // 
             this.tileHorizontallyMenuItem.Name = "tileHorizontallyMenuItem";
             this.tileHorizontallyMenuItem.Size = new System.Drawing.Size(160, 22);
             this.tileHorizontallyMenuItem.Text = "Tile Horizontally";
-            this.tileHorizontallyMenuItem.Click += new System.EventHandler(this.tileHorizontallyMenuItem_Click);
+            this.tileHorizontallyMenuItem.Click += new System.EventHandler(this.on_MenuO23_click);
             // 
             // windowSeparator3
             // 
@@ -733,7 +741,7 @@ namespace HomeFinancing
             this.donateMenuItem.Name = "donateMenuItem";
             this.donateMenuItem.Size = new System.Drawing.Size(160, 22);
             this.donateMenuItem.Text = "Donate Me...";
-            this.donateMenuItem.Click += new System.EventHandler(this.donateMenuItem_Click);
+            this.donateMenuItem.Click += new System.EventHandler(this.on_MenuO24_click);
             // 
             // helpMenuItem
             // 
@@ -752,14 +760,14 @@ namespace HomeFinancing
             this.helpContentMenuItem.Name = "helpContentMenuItem";
             this.helpContentMenuItem.Size = new System.Drawing.Size(136, 22);
             this.helpContentMenuItem.Text = "Help Content";
-            this.helpContentMenuItem.Click += new System.EventHandler(this.helpContentMenuItem_Click);
+            this.helpContentMenuItem.Click += new System.EventHandler(this.on_MenuO25_click);
             // 
             // helpIndexMenuItem
             // 
             this.helpIndexMenuItem.Name = "helpIndexMenuItem";
             this.helpIndexMenuItem.Size = new System.Drawing.Size(136, 22);
             this.helpIndexMenuItem.Text = "Help Index";
-            this.helpIndexMenuItem.Click += new System.EventHandler(this.helpIndexMenuItem_Click);
+            this.helpIndexMenuItem.Click += new System.EventHandler(this.HelpFile_Click);
             // 
             // helpSeparator1
             // 
@@ -771,20 +779,67 @@ namespace HomeFinancing
             this.feedbackMenuItem.Name = "feedbackMenuItem";
             this.feedbackMenuItem.Size = new System.Drawing.Size(136, 22);
             this.feedbackMenuItem.Text = "Feedback...";
-            this.feedbackMenuItem.Click += new System.EventHandler(this.feedbackMenuItem_Click);
+            this.feedbackMenuItem.Click += new System.EventHandler(this.on_MenuO26_click);
             // 
             // helpAboutMenuItem
             // 
             this.helpAboutMenuItem.Name = "helpAboutMenuItem";
             this.helpAboutMenuItem.Size = new System.Drawing.Size(136, 22);
             this.helpAboutMenuItem.Text = "About...";
-            this.helpAboutMenuItem.Click += new System.EventHandler(this.helpAboutMenuItem_Click);
+            this.helpAboutMenuItem.Click += new System.EventHandler(this.on_MenuO27_click);
             // 
             // aboutMenuItem
             // 
             this.aboutMenuItem.Name = "aboutMenuItem";
             this.aboutMenuItem.Size = new System.Drawing.Size(59, 20);
             this.aboutMenuItem.Text = "About";
+            // 
+            // basicMenuItem
+            // 
+            this.basicMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.personMenuItem,
+            this.subjectMenuItem,
+            this.payTypeMenuItem,
+            this.regularMenuItem,
+            this.initMenuItem});
+            this.basicMenuItem.Name = "basicMenuItem";
+            this.basicMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.basicMenuItem.Text = "Basic(&B)";
+            // 
+            // personMenuItem
+            // 
+            this.personMenuItem.Name = "personMenuItem";
+            this.personMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.personMenuItem.Text = "Persons...";
+            this.personMenuItem.Click += new System.EventHandler(this.on_btnPerson_click);
+            // 
+            // subjectMenuItem
+            // 
+            this.subjectMenuItem.Name = "subjectMenuItem";
+            this.subjectMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.subjectMenuItem.Text = "Subjects and Accounts...";
+            this.subjectMenuItem.Click += new System.EventHandler(this.Subject2Account_ItemClick);
+            // 
+            // payTypeMenuItem
+            // 
+            this.payTypeMenuItem.Name = "payTypeMenuItem";
+            this.payTypeMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.payTypeMenuItem.Text = "Pay Types...";
+            this.payTypeMenuItem.Click += new System.EventHandler(this.menuAction5_Click);
+            // 
+            // regularMenuItem
+            // 
+            this.regularMenuItem.Name = "regularMenuItem";
+            this.regularMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.regularMenuItem.Text = "Regular Income and Expense...";
+            this.regularMenuItem.Click += new System.EventHandler(this.regularSetting_Click);
+            // 
+            // initMenuItem
+            // 
+            this.initMenuItem.Name = "initMenuItem";
+            this.initMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.initMenuItem.Text = "Initialize Data...";
+            this.initMenuItem.Click += new System.EventHandler(this.InitSysSetting_ItemClick);
             // 
             // debugMenuItem
             // 
@@ -805,28 +860,28 @@ namespace HomeFinancing
             this.debugMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.debugMenuItem1.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem1.Text = "Test 1";
-            this.debugMenuItem1.Click += new System.EventHandler(this.debugMenuItem1_Click);
+            this.debugMenuItem1.Click += new System.EventHandler(this.menuAction1_Click);
             // 
             // debugMenuItem2
             // 
             this.debugMenuItem2.Name = "debugMenuItem2";
             this.debugMenuItem2.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem2.Text = "Test 2";
-            this.debugMenuItem2.Click += new System.EventHandler(this.debugMenuItem2_Click);
+            this.debugMenuItem2.Click += new System.EventHandler(this.menuAction2_Click);
             // 
             // contactMenuItem
             // 
             this.contactMenuItem.Name = "contactMenuItem";
             this.contactMenuItem.Size = new System.Drawing.Size(136, 22);
             this.contactMenuItem.Text = "Contact Me...";
-            this.contactMenuItem.Click += new System.EventHandler(this.contactMenuItem_Click);
+            this.contactMenuItem.Click += new System.EventHandler(this.on_MenuO28_click);
             // 
             // debugMenuItem3
             // 
             this.debugMenuItem3.Name = "debugMenuItem3";
             this.debugMenuItem3.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem3.Text = "Test 3";
-            this.debugMenuItem3.Click += new System.EventHandler(this.debugMenuItem3_Click);
+            this.debugMenuItem3.Click += new System.EventHandler(this.menuAction3_Click);
             // 
             // debugSeparator1
             // 
@@ -838,7 +893,7 @@ namespace HomeFinancing
             this.debugMenuItem4.Name = "debugMenuItem4";
             this.debugMenuItem4.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem4.Text = "Test 4";
-            this.debugMenuItem4.Click += new System.EventHandler(this.debugMenuItem4_Click);
+            this.debugMenuItem4.Click += new System.EventHandler(this.menuAction4_Click);
             // 
             // Main
             // 
@@ -928,6 +983,12 @@ namespace HomeFinancing
         private System.Windows.Forms.ToolStripMenuItem debugMenuItem3;
         private System.Windows.Forms.ToolStripSeparator debugSeparator1;
         private System.Windows.Forms.ToolStripMenuItem debugMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem basicMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem personMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem subjectMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem payTypeMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem regularMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem initMenuItem;
         private System.Windows.Forms.ToolStrip mainToolStrip;
         private System.Windows.Forms.ToolStripButton categorizeButton;
         private System.Windows.Forms.ToolStripSeparator toolSeparator1;

@@ -38,7 +38,7 @@ namespace HomeFinancing
 
 			// These shutdown steps run on every close, including an early close from Main_Load.
 			awmIq9IA7r9gEMCSkZd();
-			LEwuX58Jlt.Stop();
+			timer.Stop();
 			vMoyr6I9v6wEA8vmbnY(MymwU0I28Gs4eDkenBd());
 		}
 
@@ -64,9 +64,9 @@ namespace HomeFinancing
 				return;
 			}
 
-			LSj7hNQl0L.Text = string.Format("{0}", HoLgGDIOTUn9EBXrKGy());
+			connectStatusLabel.Text = string.Format("{0}", HoLgGDIOTUn9EBXrKGy());
 			this.Text = HoLgGDIOTUn9EBXrKGy();
-			coZuaBbS7a.Text = HoLgGDIOTUn9EBXrKGy();
+			notifyIcon.Text = HoLgGDIOTUn9EBXrKGy();
 
 			if( xGNKI9IWUn7SBIbqCTk(MymwU0I28Gs4eDkenBd()) ) {
 				v6D7iTIRngtIkQSAQSu("");
@@ -97,27 +97,27 @@ namespace HomeFinancing
 		private void setupPanelAction()
 		{
 		    DockContent dlg = new dlgCtrlSet(this);
-		    dlg.Show(sO27B15IR5, DockState.DockLeft);
+		    dlg.Show(dockPanel, DockState.DockLeft);
 		    // A value above 1 is read by DockPanel as a width in pixels, not a fraction.
-		    sO27B15IR5.DockLeftPortion = 180d;
+		    dockPanel.DockLeftPortion = 180d;
 
 		    dlg = new dlgHistoryDetail();
-		    dlg.Show(sO27B15IR5, DockState.Document);
+		    dlg.Show(dockPanel, DockState.Document);
 		}
 		private bool checkRegistration()
 		{
-		    wLFumSSijn.ShortcutKeys = Keys.F12;
-		    xtNuGmvYn9.ShortcutKeys = Keys.F11;
+		    defaultSkinMenuItem.ShortcutKeys = Keys.F12;
+		    defaultLayoutMenuItem.ShortcutKeys = Keys.F11;
 
 		    RegServer rs = new RegServer();
 		    if (MnZk2vI3F8O6PRdFs4j(rs))
 		    {
 		        Jc1TOuImSB1VuCOFwXU(true);
-		        jA2u0HUbAJ.Enabled = false;
+		        donateMenuItem.Enabled = false;
 		    }
 		    else
 		    {
-		        EN0uO9LJVI.Text = HoLgGDIOTUn9EBXrKGy();
+		        dbPathStatusLabel.Text = HoLgGDIOTUn9EBXrKGy();
 		    }
 		    this.Text = HoLgGDIOTUn9EBXrKGy();
 			// Always returns true, so Main_Load never stops at the registration step.
@@ -128,7 +128,7 @@ namespace HomeFinancing
 
 		private void startHeartbeat()
 		{
-			LEwuX58Jlt.Enabled = true;
+			timer.Enabled = true;
 			if(SysCfg.ENABLE_WEB_TIMER)
 			{
 				string sMsgInfo;
@@ -137,14 +137,14 @@ namespace HomeFinancing
 				// 1*40*1000 gives 40000.
 				CMDOBxIP1eM5BR9QEBF(1*40*1000, sMsgInfo);
 			}
-			coZuaBbS7a.ShowBalloonTip(100,
+			notifyIcon.ShowBalloonTip(100,
 			                                "Software Period",
-			                                string.Format("can use remain [ {0} days ]", HoLgGDIOTUn9EBXrKGy()),
+			                                string.Format("can use remain [ {0} days ]", getRemainDays()),
 			                                ToolTipIcon.Info);
 		}
 		private void reminderTip_Tick(object sender, EventArgs e)
 		{
-		    uOouZuAUVT.Text = (string)mfdjUNIlrPipQCJnkf6("Time: {0}", nDswJBI17wxQirKQacS());
+		    messageStatusLabel.Text = (string)mfdjUNIlrPipQCJnkf6("Time: {0}", nDswJBI17wxQirKQacS());
 		    if(true == SysCfg.m_bUseHourAlarm)
 		    {
 		        DateTime dtHour = DateTime.Now;
@@ -154,7 +154,7 @@ namespace HomeFinancing
 		        {
 		            string sInfo;
 		            sInfo = string.Format("Now:{0}", DateTime.Now.Hour);
-		            coZuaBbS7a.ShowBalloonTip(100, HoLgGDIOTUn9EBXrKGy(), sInfo, ToolTipIcon.Info);
+		            notifyIcon.ShowBalloonTip(100, HoLgGDIOTUn9EBXrKGy(), sInfo, ToolTipIcon.Info);
 		        }
 		    }
 		}

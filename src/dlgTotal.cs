@@ -2,16 +2,12 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Operations;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ZalneNex.Dev;
 using HomeFinancing.Data;
-using HomeFinancing.Database;
 using HomeFinancing.TempInstance;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Mask;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace HomeFinancing

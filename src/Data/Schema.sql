@@ -81,3 +81,11 @@ INSERT INTO T_OperateType (ID, Name, Type) VALUES (1, '收入', 0), (2, '支出'
 -- The licence end as a Julian day: the trial's 30 days from the database's creation.
 CREATE TABLE regist_code (liceTTl REAL NOT NULL);
 INSERT INTO regist_code (liceTTl) VALUES (julianday('now', 'localtime') + 30);
+
+-- Operators who may log in; the first one is created with an empty password.
+CREATE TABLE T_Operator (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT NOT NULL,
+    Password TEXT NOT NULL DEFAULT ''
+);
+INSERT INTO T_Operator (Name, Password) VALUES ('admin', '');

@@ -1,0 +1,48 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Windows.Forms;
+using HomeFinancing.Data;
+
+namespace HomeFinancing
+{
+    /// <summary>
+    /// 登录：操作员与口令取自 T_Operator
+    /// </summary>
+    public partial class dlgLogin : Form
+    {
+        public dlgLogin()
+        {
+            InitializeComponent();
+        }
+
+        private void dlgLogin_Load(object sender, EventArgs e)
+        {
+            DataTable dt = DataMgr.Instance.ExecuteForTable("SELECT Name FROM T_Operator ORDER BY ID");
+            foreach (DataRow row in dt.Rows)
+                cmbOperator.Items.Add(row["Name"]);
+            if (cmbOperator.Items.Count > 0)
+                cmbOperator.SelectedIndex = 0;
+            txtPassword.Select();
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string strName = cmbOperator.Text;
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM T_Operator WHERE Name=@name AND Password=@pwd", ZalneNex.Db.Sqlite.Connection))
+            {
+                cmd.Parameters.AddWithValue("@name", strName);
+                cmd.Parameters.AddWithValue("@pwd", txtPassword.Text);
+                if (Convert.ToInt64(cmd.ExecuteScalar()) == 0)
+                {
+                    ZalneNex.PublicFunc.MsgError("Wrong operator or password.");
+                    txtPassword.SelectAll();
+                    txtPassword.Select();
+                    return;
+                }
+            }
+            DataMgr.操作员 = strName;
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
