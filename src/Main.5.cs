@@ -100,11 +100,18 @@ namespace HomeFinancing
         {
             Text = SysCfg.AppCaption;
             notifyIcon.Text = SysCfg.AppCaption;
+            // Mono disposes a form closed while it loads and then fails to show it, so Main_Load
+            // closes through BeginInvoke, which needs the handle made here.
+            CreateHandle();
         }
 
-        private static void awmIq9IA7r9gEMCSkZd()
+        /// <summary>
+        /// 退出前保存设置、移去托盘图标
+        /// </summary>
+        private void awmIq9IA7r9gEMCSkZd()
         {
             SysCfg.Save();
+            notifyIcon.Dispose();
         }
 
         private void Kpv5nUIcNd7qwHmUOKl(string[] args)

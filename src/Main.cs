@@ -50,13 +50,13 @@ namespace HomeFinancing
 			string sDbFile = (string)mfdjUNIlrPipQCJnkf6(RLTLdrInkNVoM9h469l(mnJiOAI77dhsNBYsBdI()), "");
 			if( !PdcLQxINx5P33cPqRJ9(MymwU0I28Gs4eDkenBd(), sDbFile) ) {
 				v6D7iTIRngtIkQSAQSu("");
-				this.Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 
 			dlgLogin dlg = new dlgLogin();
 			if( dlg.ShowDialog() == DialogResult.Cancel ) {
-				this.Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 
@@ -70,7 +70,7 @@ namespace HomeFinancing
 
 			if( xGNKI9IWUn7SBIbqCTk(MymwU0I28Gs4eDkenBd()) ) {
 				v6D7iTIRngtIkQSAQSu("");
-				this.Close();
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 
@@ -78,7 +78,7 @@ namespace HomeFinancing
 				MessageBox.Show("", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				if( !ULdinVIFGp1KNNIicAZ(MymwU0I28Gs4eDkenBd()) ) {
 					v6D7iTIRngtIkQSAQSu("");
-					this.Close();
+					BeginInvoke(new MethodInvoker(Close));
 					return;
 				}
 			}
