@@ -133,6 +133,7 @@ namespace HomeFinancing.Tests
             string exe = typeof(Main).Assembly.Location;
             string db = Path.Combine(Path.GetDirectoryName(exe), "HomeFinancing.db");
             File.Delete(db);
+            File.Delete(Path.Combine(Path.GetDirectoryName(exe), "HomeFinancing.ini"));
             Assert.False(AppSingle.IsMutextExist(exe));
             Process copy = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false });
             try
