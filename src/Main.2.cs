@@ -104,42 +104,42 @@ namespace HomeFinancing
         {
             HomeFinancing.RecPay.dlgInOutIn dlg = new HomeFinancing.RecPay.dlgInOutIn();
             if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.Refresh();
+                Instance.RefreshAll();
         }
 
         private void ShowInOutOut()
         {
             HomeFinancing.RecPay.dlgInOutOut dlg = new HomeFinancing.RecPay.dlgInOutOut();
             if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.Refresh();
+                Instance.RefreshAll();
         }
 
         private void ShowTrans()
         {
             dlgTrans dlg = new dlgTrans();
             if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.Refresh();
+                Instance.RefreshAll();
         }
 
         private void ShowBorrow()
         {
             HomeFinancing.RecPay.dlgBorrow dlg = new HomeFinancing.RecPay.dlgBorrow();
             if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.Refresh();
+                Instance.RefreshAll();
         }
 
         private void ShowLend()
         {
             HomeFinancing.RecPay.dlgLend dlg = new HomeFinancing.RecPay.dlgLend();
             if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.Refresh();
+                Instance.RefreshAll();
         }
 
         private void ShowLendOnLoan()
         {
             HomeFinancing.RecPay.dlgLend dlg = new HomeFinancing.RecPay.dlgLend();
             if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.Refresh();
+                Instance.RefreshAll();
         }
 
         /// <summary>
