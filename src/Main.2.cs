@@ -3,7 +3,7 @@ using System.Data.SQLite;
 
 using DevExpress.XtraNavBar;
 
-
+using HomeFinancing.RecPay;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace HomeFinancing

@@ -16,6 +16,7 @@ namespace HomeFinancing.RecPay
     public class dlgInOutOut : System.Windows.Forms.Form { }
     public class dlgBorrow : System.Windows.Forms.Form { }
     public class dlgLend : System.Windows.Forms.Form { }
+    public class dlgTrans : System.Windows.Forms.Form { }
 }
 namespace HomeFinancing.SysManage
 {
@@ -49,7 +50,6 @@ namespace HomeFinancing.Data
 }
 namespace HomeFinancing
 {
-    public class dlgTrans : System.Windows.Forms.Form { }
     public class dlgAbout : System.Windows.Forms.Form { }
     public class dlgHistoryDetail : WeifenLuo.WinFormsUI.Docking.DockContent, ZalneNex.Interface.IRefresh
     {

@@ -26,22 +26,29 @@ namespace HomeFinancing
             txtPassword.Select();
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 操作员的口令是否正确
+        /// </summary>
+        public static bool IsRightPassword(string strName, string strPassword)
         {
-            string strName = cmbOperator.Text;
             using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM T_Operator WHERE Name=@name AND Password=@pwd", ZalneNex.Db.Sqlite.Connection))
             {
                 cmd.Parameters.AddWithValue("@name", strName);
-                cmd.Parameters.AddWithValue("@pwd", txtPassword.Text);
-                if (Convert.ToInt64(cmd.ExecuteScalar()) == 0)
-                {
-                    ZalneNex.PublicFunc.MsgError("Wrong operator or password.");
-                    txtPassword.SelectAll();
-                    txtPassword.Select();
-                    return;
-                }
+                cmd.Parameters.AddWithValue("@pwd", strPassword);
+                return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
             }
-            DataMgr.操作员 = strName;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!IsRightPassword(cmbOperator.Text, txtPassword.Text))
+            {
+                ZalneNex.PublicFunc.MsgError("Wrong operator or password.");
+                txtPassword.SelectAll();
+                txtPassword.Select();
+                return;
+            }
+            DataMgr.操作员 = cmbOperator.Text;
             DialogResult = DialogResult.OK;
         }
     }
