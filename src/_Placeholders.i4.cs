@@ -8,7 +8,6 @@ namespace HomeFinancing.Basic
     public class dlgNotebook : WeifenLuo.WinFormsUI.Docking.DockContent { }
     public class dlgRegular : WeifenLuo.WinFormsUI.Docking.DockContent { }
     public class dlgBasic : System.Windows.Forms.Form { }
-    public class dlgSubjectTemp { public static bool Show(HomeFinancing.Data.SubjectType t) { return false; } }
 }
 namespace HomeFinancing.RecPay
 {
@@ -32,13 +31,6 @@ namespace HomeFinancing.Help
 {
     public class dlgUpgrate : WeifenLuo.WinFormsUI.Docking.DockContent { }
     public class dlgBook : WeifenLuo.WinFormsUI.Docking.DockContent { }
-}
-namespace HomeFinancing.TempInstance
-{
-    public static class DevGridLookUpEditListInstance
-    {
-        public static object SubjectQuery(DevExpress.XtraEditors.GridLookUpEdit e, HomeFinancing.Data.SubjectType t) { return null; }
-    }
 }
 namespace HomeFinancing.Data
 {
