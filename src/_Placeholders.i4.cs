@@ -9,14 +9,6 @@ namespace HomeFinancing.Basic
     public class dlgRegular : WeifenLuo.WinFormsUI.Docking.DockContent { }
     public class dlgBasic : System.Windows.Forms.Form { }
 }
-namespace HomeFinancing.RecPay
-{
-    public class dlgInOutIn : System.Windows.Forms.Form { }
-    public class dlgInOutOut : System.Windows.Forms.Form { }
-    public class dlgBorrow : System.Windows.Forms.Form { }
-    public class dlgLend : System.Windows.Forms.Form { }
-    public class dlgTrans : System.Windows.Forms.Form { }
-}
 namespace HomeFinancing.SysManage
 {
     public class dlgLoadDb : System.Windows.Forms.Form { }
