@@ -22,6 +22,11 @@ namespace HomeFinancing.Data
         private SQLiteTransaction m_trans;
 
         /// <summary>
+        /// 当前打开的数据库文件
+        /// </summary>
+        public string FileName { get; private set; }
+
+        /// <summary>
         /// 打开数据库文件，文件不存在时按 Schema.sql 建库
         /// </summary>
         public bool Open(string strFile)
@@ -37,6 +42,7 @@ namespace HomeFinancing.Data
             }
             Close();
             m_conn = conn;
+            FileName = strFile;
             ZalneNex.Db.Sqlite.Connection = conn;
             return true;
         }
@@ -63,13 +69,19 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
-        /// 带参数执行，值不拼入 SQL
+        /// 执行带参数的 SQL：SQLiteParameter 按其名称，其它值依次为 @p0、@p1 ...
         /// </summary>
-        public int ExecuteNonQuery(string sSql, params SQLiteParameter[] parameters)
+        public int ExecuteNonQuery(string sSql, params object[] values)
         {
             using (SQLiteCommand cmd = Command(sSql))
             {
-                cmd.Parameters.AddRange(parameters);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    if (values[i] is SQLiteParameter)
+                        cmd.Parameters.Add(values[i]);
+                    else
+                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
                 return cmd.ExecuteNonQuery();
             }
         }

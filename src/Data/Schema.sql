@@ -89,3 +89,21 @@ CREATE TABLE T_Operator (
     Password TEXT NOT NULL DEFAULT ''
 );
 INSERT INTO T_Operator (Name, Password) VALUES ('admin', '');
+
+-- 记事本
+CREATE TABLE T_Notebook (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT NOT NULL,
+    Date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+    Memo TEXT DEFAULT ''
+);
+
+-- 定期收支：Type 0 收入、1 支出，Day 为每月的第几天
+CREATE TABLE T_Regular (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT NOT NULL,
+    Type INTEGER NOT NULL DEFAULT 0,
+    Money REAL NOT NULL DEFAULT 0,
+    Day INTEGER NOT NULL DEFAULT 1,
+    Memo TEXT DEFAULT ''
+);
