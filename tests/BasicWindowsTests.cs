@@ -20,9 +20,6 @@ namespace HomeFinancing.Tests
         public BasicWindowsTests()
         {
             TestDb.Open();
-            // The operator logged in re-enters the password "right" where a window asks for it.
-            DataMgr.操作员 = "admin";
-            DataMgr.Instance.ExecuteNonQuery("UPDATE T_Operator SET Password = @p0 WHERE Name = @p1", "right", "admin");
         }
 
         public void Dispose()

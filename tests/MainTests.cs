@@ -59,6 +59,7 @@ namespace HomeFinancing.Tests
             using (new Dialogs(DialogResult.Yes))
                 main.Close();
             main.Dispose();
+            Main.Instance = null;
         }
 
         [Fact]
@@ -216,6 +217,7 @@ namespace HomeFinancing.Tests
                 Assert.True(main.IsDisposed || !main.Visible);
             }
             main.Dispose();
+            Main.Instance = null;
         }
     }
 }
