@@ -20,6 +20,9 @@ namespace HomeFinancing.Tests
         public BasicWindowsTests()
         {
             TestDb.Open();
+            // The operator logged in answers the password check with "right".
+            DataMgr.操作员 = "admin";
+            DataMgr.Instance.ExecuteNonQuery("UPDATE T_Operator SET Password = @p0 WHERE Name = @p1", "right", "admin");
         }
 
         public void Dispose()

@@ -23,6 +23,9 @@ namespace HomeFinancing.Tests
         public HistoryTests()
         {
             TestDb.Open();
+            // The operator logged in answers the password check with "right".
+            DataMgr.操作员 = "admin";
+            DataMgr.Instance.ExecuteNonQuery("UPDATE T_Operator SET Password = @p0 WHERE Name = @p1", "right", "admin");
             if (Main.Instance == null)
                 new Main();
             cash = DataCRUD.SaveAccount(new AccountInfo { 账户名称 = "Cash", 账户余额 = 1000 });
