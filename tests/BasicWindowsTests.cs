@@ -194,6 +194,8 @@ namespace HomeFinancing.Tests
         [Fact]
         public void Accounts_PrintAndExportGoThroughThisPublic()
         {
+            if (Main.Instance == null)
+                new Main();
             AddAccount("Cash", 0, 0);
             dlgAccount f = Open<dlgAccount>();
             var forms = new System.Collections.Generic.List<string>();
