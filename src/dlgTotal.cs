@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZalneNex.Dev;
 using HomeFinancing.Data;
-using HomeFinancing.Database;
 using HomeFinancing.TempInstance;
 using DevExpress.XtraEditors.Controls;
 using WeifenLuo.WinFormsUI.Docking;

@@ -20,7 +20,9 @@ namespace HomeFinancing.Tests
         public BasicWindowsTests()
         {
             TestDb.Open();
+            // The operator logged in answers the password check with "right".
             DataMgr.操作员 = "admin";
+            DataMgr.Instance.ExecuteNonQuery("UPDATE T_Operator SET Password = @p0 WHERE Name = @p1", "right", "admin");
         }
 
         public void Dispose()
@@ -113,7 +115,7 @@ namespace HomeFinancing.Tests
             Set(f, "SWHO59kxd6", "Other Bank");
             Set(f, "QJOORS7Sfk", "300");
             Assert.Equal("700.00", ((Control)Field(f, "GIMOaB4CND")).Text);
-            using (Answer(DialogResult.OK, ""))
+            using (Answer(DialogResult.OK, "right"))
                 Click(f, "OnSaveClick");
             AccountInfo saved = DataCRUD.GetAccountInfo(cash);
             Assert.Equal("Wallet", saved.账户名称);
@@ -178,12 +180,12 @@ namespace HomeFinancing.Tests
             DataMgr.Instance.ExecuteNonQuery("INSERT INTO t_Bill (账户, 操作类型) VALUES (" + used + ", 1)");
             dlgAccount f = Open<dlgAccount>();
             Focus(f, "Tx8OXSjh33", 0);
-            using (Answer(DialogResult.Yes, ""))
+            using (Answer(DialogResult.Yes, "right"))
                 Click(f, "OnDeleteClick");
             Assert.NotNull(DataCRUD.GetAccountInfo(used));
 
             Focus(f, "Tx8OXSjh33", 1);
-            using (Answer(DialogResult.Yes, ""))
+            using (Answer(DialogResult.Yes, "right"))
                 Click(f, "OnDeleteClick");
             Assert.Null(DataCRUD.GetAccountInfo(free));
             Assert.Single(List(f, "Y56OIblPkx").Rows.Cast<DataRow>());

@@ -35,7 +35,7 @@ namespace HomeFinancing.SysManage
         /// </summary>
         private static bool IsRightPassword(string strPassword)
         {
-            return OperatorPlaceholder.IsRight(DataMgr.操作员, strPassword);
+            return dlgLogin.IsRightPassword(DataMgr.操作员, strPassword);
         }
     }
 }
