@@ -217,6 +217,7 @@ namespace HomeFinancing.Tests
             Assert.Equal(2, lines.Length);
             Assert.Contains("账户名称", lines[0]);
             Assert.Contains("Cash", lines[1]);
+            System.IO.File.Delete(file);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
