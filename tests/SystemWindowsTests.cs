@@ -137,6 +137,49 @@ namespace HomeFinancing.Tests
             Assert.Equal("/tmp/family.db", SysCfg.m_strDbFile);
         }
 
+        private static bool Login(string name, string password)
+        {
+            using (var d = new Dialogs(DialogResult.OK))
+            using (var f = new dlgLogin())
+            {
+                f.Show();
+                ((ComboBox)Ctl(f, "cmbOperator")).SelectedItem = name;
+                Ctl(f, "txtPassword").Text = password;
+                Click(f, "btnOK");
+                return f.DialogResult == DialogResult.OK;
+            }
+        }
+
+        [Fact]
+        public void Password_WrongOldOneIsRefusedAndTheNewOneIsAskedAtTheNextLogin()
+        {
+            DataMgr.操作员 = "admin";
+            using (var d = new Dialogs(DialogResult.OK))
+            using (var f = new dlgPassword())
+            {
+                f.Show();
+                Ctl(f, "textEdit原口令").Text = "wrong";
+                Ctl(f, "textEdit新口令").Text = "s3cret";
+                Ctl(f, "textEdit确认口令").Text = "s3cret";
+                Click(f, "btnOK");
+                Assert.Contains("原口令不正确", d.Messages.Single());
+                Assert.True(Login("admin", ""));
+
+                Ctl(f, "textEdit原口令").Text = "";
+                Ctl(f, "textEdit确认口令").Text = "other";
+                Click(f, "btnOK");
+                Assert.Single(d.Messages);
+                Assert.True(Login("admin", ""));
+
+                Ctl(f, "textEdit确认口令").Text = "s3cret";
+                Click(f, "btnOK");
+                Assert.Equal(2, d.Messages.Count);
+                Assert.True(f.IsDisposed);
+            }
+            Assert.False(Login("admin", ""));
+            Assert.True(Login("admin", "s3cret"));
+        }
+
         [Fact]
         public void DataCheck_ReportsASoundDatabaseAsSound()
         {
