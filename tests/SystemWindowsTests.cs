@@ -120,21 +120,31 @@ namespace HomeFinancing.Tests
         [Fact]
         public void Config_SavedSettingIsFoundAfterReload()
         {
+            string cfg = SysCfg.CfgFile, db = SysCfg.m_strDbFile;
             SysCfg.CfgFile = Path.Combine(Path.GetTempPath(), "hf-cfg-" + Guid.NewGuid().ToString("N") + ".ini");
             SysCfg.m_bUseHourAlarm = false;
-            using (var f = new dlgConfig())
+            try
             {
-                f.Show();
-                Assert.False(((CheckBox)Ctl(f, "checkEdit整点报时")).Checked);
-                ((CheckBox)Ctl(f, "checkEdit整点报时")).Checked = true;
-                Ctl(f, "textEdit数据库").Text = "/tmp/family.db";
-                Click(f, "btnOK");
+                using (var f = new dlgConfig())
+                {
+                    f.Show();
+                    Assert.False(((CheckBox)Ctl(f, "checkEdit整点报时")).Checked);
+                    ((CheckBox)Ctl(f, "checkEdit整点报时")).Checked = true;
+                    Ctl(f, "textEdit数据库").Text = "/tmp/family.db";
+                    Click(f, "btnOK");
+                }
+                SysCfg.m_bUseHourAlarm = false;
+                SysCfg.m_strDbFile = "";
+                SysCfg.Load();
+                Assert.True(SysCfg.m_bUseHourAlarm);
+                Assert.Equal("/tmp/family.db", SysCfg.m_strDbFile);
             }
-            SysCfg.m_bUseHourAlarm = false;
-            SysCfg.m_strDbFile = "";
-            SysCfg.Load();
-            Assert.True(SysCfg.m_bUseHourAlarm);
-            Assert.Equal("/tmp/family.db", SysCfg.m_strDbFile);
+            finally
+            {
+                SysCfg.CfgFile = cfg;
+                SysCfg.m_strDbFile = db;
+                SysCfg.m_bUseHourAlarm = false;
+            }
         }
 
         private static bool Login(string name, string password)
