@@ -13,18 +13,46 @@ namespace HomeFinancing.RecPay
     /// </summary>
     public class dlgBorrowIn : dlgBorrowBsae
     {
-        private const string SQL_INSERT = @"INSERT INTO t_Bill (日期, 账户, 支付方式, 经手人, 支出, 相关人员, 相关单据ID, 操作类型, 摘要)
-                             VALUES (@日期, @账户, @支付方式, @经手人, @支出, @相关人员, @相关单据ID, @操作类型, @摘要)";
-        private const string SQL_UPDATE = @"UPDATE t_Bill SET 日期 = @日期, 账户 = @账户, 支付方式 = @支付方式, 经手人 = @经手人, 支出 = @支出, 相关人员 = @相关人员, 相关单据ID = @相关单据ID, 摘要 = @摘要 WHERE ID = @ID";
-        private const string SQL_FUNDS_ADD = @"UPDATE t_Funds SET 账户余额 = 账户余额 - @支出 WHERE ID = @账户";
-        private const string SQL_FUNDS_UNDO = @"UPDATE t_Funds SET 账户余额 = 账户余额 + @支出 WHERE ID = @账户";
-        private const string SQL_REPAY_ADD = @"UPDATE t_Bill SET 已还 = 已还 + @支出, 欠款 = 欠款 - @支出 WHERE ID = @相关单据ID";
-        private const string SQL_REPAY_UNDO = @"UPDATE t_Bill SET 已还 = 已还 - @支出, 欠款 = 欠款 + @支出 WHERE ID = @相关单据ID";
+        private const string SQL_INSERT = @"INSERT INTO t_Bill (日期, 账户, 支付方式, 经手人, {0}, 相关人员, 相关单据ID, 操作类型, 摘要)
+                             VALUES (@日期, @账户, @支付方式, @经手人, @{0}, @相关人员, @相关单据ID, @操作类型, @摘要)";
+        private const string SQL_UPDATE = @"UPDATE t_Bill SET 日期 = @日期, 账户 = @账户, 支付方式 = @支付方式, 经手人 = @经手人, {0} = @{0}, 相关人员 = @相关人员, 相关单据ID = @相关单据ID, 摘要 = @摘要 WHERE ID = @ID";
+        private const string SQL_FUNDS = @"UPDATE t_Funds SET 账户余额 = 账户余额 {1} @{0} WHERE ID = @账户";
+        private const string SQL_REPAY_ADD = @"UPDATE t_Bill SET 已还 = 已还 + @{0}, 欠款 = 欠款 - @{0} WHERE ID = @相关单据ID";
+        private const string SQL_REPAY_UNDO = @"UPDATE t_Bill SET 已还 = 已还 - @{0}, 欠款 = 欠款 + @{0} WHERE ID = @相关单据ID";
+
+        /// <summary> 借入或借出：原单据的字样 </summary>
+        private readonly string m_word;
+        /// <summary> 归还记入的金额栏：借入归还为支出，借出归还为收入 </summary>
+        private readonly string m_column;
+        /// <summary> 原单据的金额栏 </summary>
+        private readonly string m_sourceColumn;
+        private readonly OperType m_sourceType;
+        private readonly OperType m_operType;
+        /// <summary> 付或收：账户、方式的字样 </summary>
+        private readonly string m_payWord;
+        private readonly string m_sqlFundsAdd;
+        private readonly string m_sqlFundsUndo;
 
         public dlgBorrowIn()
+            : this("借入", "支出", "收入", "-", "+", OperType.借入, OperType.借入归还, "付", "出 借 人")
         {
+        }
+
+        /// <summary> 借入归还、借出归还共用：字样，金额栏，记入、撤销时余额的加减号，原单据与本单据的操作类型，收付字样，相关人员字样 </summary>
+        protected dlgBorrowIn(string word, string column, string sourceColumn, string addSign, string undoSign,
+            OperType sourceType, OperType operType, string payWord, string personCaption)
+        {
+            m_word = word;
+            m_column = column;
+            m_sourceColumn = sourceColumn;
+            m_sourceType = sourceType;
+            m_operType = operType;
+            m_payWord = payWord;
+            m_sqlFundsAdd = String.Format(SQL_FUNDS, column, addSign);
+            m_sqlFundsUndo = String.Format(SQL_FUNDS, column, undoSign);
             InitializeComponent();
-            this.EditCaption = "修改借入归还";
+            this.labelControl9.Text = personCaption;
+            this.EditCaption = "修改" + word + "归还";
         }
 
         /// <summary> 修改一笔归还 </summary>
@@ -33,11 +61,12 @@ namespace HomeFinancing.RecPay
             this.EditID = operNum;
         }
 
-        /// <summary> 基础类构造函数：可归还的借入单 </summary>
+        /// <summary> 基础类构造函数：可归还的借入（借出）单 </summary>
         protected override void BaseLoadInit()
         {
             this.gridLookUpEdit相关单据.Properties.DataSource = DataMgr.Instance.ExecuteForTable(
-                @"SELECT ID, 日期, 相关人员, 收入 AS 借入金额, 已还, 欠额 FROM v_Bill WHERE 操作类型ID = 5 ORDER BY 日期");
+                String.Format(@"SELECT ID, 日期, 相关人员, {0} AS {1}金额, 已还, 欠额 FROM v_Bill WHERE 操作类型ID = {2} ORDER BY 日期",
+                m_sourceColumn, m_word, (long)m_sourceType));
             this.gridLookUpEdit相关单据.Properties.ValueMember = "ID";
             this.gridLookUpEdit相关单据.Properties.DisplayMember = "相关人员";
         }
@@ -52,7 +81,7 @@ namespace HomeFinancing.RecPay
             }
         }
 
-        /// <summary> 显示所选借入单的出借人、已还和欠款 </summary>
+        /// <summary> 显示所选借入（借出）单的出借人（借款人）、已还和欠款 </summary>
         private void gridLookUpEdit相关单据_EditValueChanged(object sender, EventArgs e)
         {
             if (!(this.gridLookUpEdit相关单据.EditValue is long))
@@ -68,7 +97,7 @@ namespace HomeFinancing.RecPay
             }
         }
 
-        /// <summary> 增加记录：写单据，账户余额减少，借入单欠款减少 </summary>
+        /// <summary> 增加记录：写单据，账户余额减少（借出归还为增加），原单欠款减少 </summary>
         protected override bool Add()
         {
             if (!CheckInput())
@@ -77,9 +106,9 @@ namespace HomeFinancing.RecPay
             }
 
             var info = GetInfo();
-            if (!ExecTrans((SQL_INSERT, info), (SQL_FUNDS_ADD, info), (SQL_REPAY_ADD, info)))
+            if (!ExecTrans((String.Format(SQL_INSERT, m_column), info), (m_sqlFundsAdd, info), (String.Format(SQL_REPAY_ADD, m_column), info)))
             {
-                PublicFunc.MsgError("插入借入归还记录出错!!!");
+                PublicFunc.MsgError("插入" + m_word + "归还记录出错!!!");
                 return false;
             }
 
@@ -87,7 +116,7 @@ namespace HomeFinancing.RecPay
             return true;
         }
 
-        /// <summary> 编辑记录：撤销原账户、原借入单上的原金额，再记入新的 </summary>
+        /// <summary> 编辑记录：撤销原账户、原借入（借出）单上的原金额，再记入新的 </summary>
         protected override bool Edit()
         {
             if (!CheckInput())
@@ -96,10 +125,10 @@ namespace HomeFinancing.RecPay
             }
 
             var info = GetInfo();
-            if (!ExecTrans((SQL_UPDATE, info), (SQL_FUNDS_UNDO, m_editInfo), (SQL_REPAY_UNDO, m_editInfo),
-                (SQL_FUNDS_ADD, info), (SQL_REPAY_ADD, info)))
+            if (!ExecTrans((String.Format(SQL_UPDATE, m_column), info), (m_sqlFundsUndo, m_editInfo),
+                (String.Format(SQL_REPAY_UNDO, m_column), m_editInfo), (m_sqlFundsAdd, info), (String.Format(SQL_REPAY_ADD, m_column), info)))
             {
-                PublicFunc.MsgError("修改借入归还记录出错!!!");
+                PublicFunc.MsgError("修改" + m_word + "归还记录出错!!!");
                 return false;
             }
 
@@ -124,23 +153,30 @@ namespace HomeFinancing.RecPay
             info.日期 = (DateTime)this.dateEdit日期.EditValue;
             info.相关单据ID = (Int64)this.gridLookUpEdit相关单据.EditValue;
             info.相关人员 = this.comboBoxEdit外部人员.Text.Trim();
-            info.支出 = Convert.ToDouble(this.calcEdit收支金额.Value);
-            info.操作类型 = OperType.借入归还;
+            if (m_column == "支出")
+            {
+                info.支出 = Convert.ToDouble(this.calcEdit收支金额.Value);
+            }
+            else
+            {
+                info.收入 = Convert.ToDouble(this.calcEdit收支金额.Value);
+            }
+            info.操作类型 = m_operType;
             return info;
         }
 
         private bool CheckInput()
         {
             // 简单的合法性检查
-            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit相关单据, "借入单据不能为空!!!"))
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit相关单据, m_word + "单据不能为空!!!"))
             {
                 return false;
             }
-            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit交易账户, "付款账户不能为空!!!"))
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit交易账户, m_payWord + "款账户不能为空!!!"))
             {
                 return false;
             }
-            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit支付方式, "付款方式不能为空!!!"))
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit支付方式, m_payWord + "款方式不能为空!!!"))
             {
                 return false;
             }
@@ -167,11 +203,10 @@ namespace HomeFinancing.RecPay
             this.gridLookUpEdit相关单据 = new DevExpress.XtraEditors.GridLookUpEdit();
             ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEdit相关单据.Properties)).BeginInit();
             this.SuspendLayout();
-            this.labelControl1.Text = "付款账户";
-            this.labelControl3.Text = "借入单据";
+            this.labelControl1.Text = m_payWord + "款账户";
+            this.labelControl3.Text = m_word + "单据";
             this.labelControl4.Text = "归还金额";
-            this.labelControl5.Text = "付款方式";
-            this.labelControl9.Text = "出 借 人";
+            this.labelControl5.Text = m_payWord + "款方式";
             this.labelControl12.Text = "已还金额";
             this.gridLookUpEdit收支项目.Visible = false;
             this.labelControl10.Visible = false;
@@ -208,8 +243,8 @@ namespace HomeFinancing.RecPay
             this.Controls.Add(this.gridLookUpEdit相关单据);
             this.LookAndFeel.SkinName = @"DevExpress Style";
             this.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.Name = "dlgBorrowIn";
-            this.Text = "借入归还";
+            this.Name = this.GetType().Name;
+            this.Text = m_word + "归还";
             this.Load += new System.EventHandler(this.dlgBorrowIn_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEdit相关单据.Properties)).EndInit();
             this.ResumeLayout(false);

@@ -14,26 +14,43 @@ namespace HomeFinancing.RecPay
     /// </summary>
     public class dlgInOutIn : dlgBorrowBsae
     {
-        private const string SQL_INSERT = @"INSERT INTO t_Bill (日期, 账户, 收支项目, 支付方式, 经手人, 收入, 操作类型, 摘要)
-                             VALUES (@日期, @账户, @收支项目, @支付方式, @经手人, @收入, @操作类型, @摘要)";
-        private const string SQL_UPDATE = @"UPDATE t_Bill SET 日期 = @日期, 账户 = @账户, 收支项目 = @收支项目, 支付方式 = @支付方式, 经手人 = @经手人, 收入 = @收入, 摘要 = @摘要 WHERE ID = @ID";
-        private const string SQL_FUNDS_ADD = @"UPDATE t_Funds SET 账户余额 = 账户余额 + @收入 WHERE ID = @账户";
-        private const string SQL_FUNDS_UNDO = @"UPDATE t_Funds SET 账户余额 = 账户余额 - @收入 WHERE ID = @账户";
+        private const string SQL_INSERT = @"INSERT INTO t_Bill (日期, 账户, 收支项目, 支付方式, 经手人, {0}, 操作类型, 摘要)
+                             VALUES (@日期, @账户, @收支项目, @支付方式, @经手人, @{0}, @操作类型, @摘要)";
+        private const string SQL_UPDATE = @"UPDATE t_Bill SET 日期 = @日期, 账户 = @账户, 收支项目 = @收支项目, 支付方式 = @支付方式, 经手人 = @经手人, {0} = @{0}, 摘要 = @摘要 WHERE ID = @ID";
+        private const string SQL_FUNDS = @"UPDATE t_Funds SET 账户余额 = 账户余额 {1} @{0} WHERE ID = @账户";
+
+        /// <summary> 收入或支出：单据的金额栏，也是界面上的字样 </summary>
+        private readonly string m_word;
+        private readonly OperType m_operType;
+        private readonly SubjectType m_subjectType;
+        private readonly string m_sqlFundsAdd;
+        private readonly string m_sqlFundsUndo;
 
         public dlgInOutIn()
+            : this("收入", "+", "-", OperType.收入, SubjectType.收入项目)
         {
+        }
+
+        /// <summary> 收入、支出共用：金额栏及字样，记入、撤销时余额的加减号，操作类型，收支项目类别 </summary>
+        protected dlgInOutIn(string word, string addSign, string undoSign, OperType operType, SubjectType subjectType)
+        {
+            m_word = word;
+            m_operType = operType;
+            m_subjectType = subjectType;
+            m_sqlFundsAdd = String.Format(SQL_FUNDS, word, addSign);
+            m_sqlFundsUndo = String.Format(SQL_FUNDS, word, undoSign);
             InitializeComponent();
-            this.EditCaption = "修改收入";
+            this.EditCaption = "修改" + word;
             this.HideBorrowItems();
         }
 
         /// <summary> 基础类构造函数 </summary>
         protected override void BaseLoadInit()
         {
-            DevGridLookUpEditListInstance.SubjectQuery(gridLookUpEdit收支项目, SubjectType.收入项目);
+            DevGridLookUpEditListInstance.SubjectQuery(gridLookUpEdit收支项目, m_subjectType);
         }
 
-        /// <summary> 增加记录：写单据，账户余额增加 </summary>
+        /// <summary> 增加记录：写单据，账户余额增加（支出为减少） </summary>
         protected override bool Add()
         {
             if (!CheckInput())
@@ -42,9 +59,9 @@ namespace HomeFinancing.RecPay
             }
 
             var info = GetInfo();
-            if (!ExecTrans((SQL_INSERT, info), (SQL_FUNDS_ADD, info)))
+            if (!ExecTrans((String.Format(SQL_INSERT, m_word), info), (m_sqlFundsAdd, info)))
             {
-                PublicFunc.MsgError("插入收入记录出错!!!");
+                PublicFunc.MsgError("插入" + m_word + "记录出错!!!");
                 return false;
             }
 
@@ -61,9 +78,9 @@ namespace HomeFinancing.RecPay
             }
 
             var info = GetInfo();
-            if (!ExecTrans((SQL_UPDATE, info), (SQL_FUNDS_UNDO, m_editInfo), (SQL_FUNDS_ADD, info)))
+            if (!ExecTrans((String.Format(SQL_UPDATE, m_word), info), (m_sqlFundsUndo, m_editInfo), (m_sqlFundsAdd, info)))
             {
-                PublicFunc.MsgError("修改收入记录出错!!!");
+                PublicFunc.MsgError("修改" + m_word + "记录出错!!!");
                 return false;
             }
 
@@ -87,23 +104,30 @@ namespace HomeFinancing.RecPay
             info.支付方式ID = (Int64)this.gridLookUpEdit支付方式.EditValue;
             info.经手人ID = (Int64)this.gridLookUpEdit操作人员.EditValue;
             info.日期 = (DateTime)this.dateEdit日期.EditValue;
-            info.收入 = Convert.ToDouble(this.calcEdit收支金额.Value);
-            info.操作类型 = OperType.收入;
+            if (m_operType == OperType.收入)
+            {
+                info.收入 = Convert.ToDouble(this.calcEdit收支金额.Value);
+            }
+            else
+            {
+                info.支出 = Convert.ToDouble(this.calcEdit收支金额.Value);
+            }
+            info.操作类型 = m_operType;
             return info;
         }
 
         private bool CheckInput()
         {
             // 简单的合法性检查
-            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit交易账户, "收入账户不能为空!!!"))
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit交易账户, m_word + "账户不能为空!!!"))
             {
                 return false;
             }
-            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit收支项目, "收入项目不能为空!!!"))
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit收支项目, m_word + "项目不能为空!!!"))
             {
                 return false;
             }
-            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit支付方式, "收入方式不能为空!!!"))
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit支付方式, m_word + "方式不能为空!!!"))
             {
                 return false;
             }
@@ -113,7 +137,7 @@ namespace HomeFinancing.RecPay
             }
             if (0 == this.calcEdit收支金额.Value)
             {
-                DevFunc.TextEditMsgError(this.calcEdit收支金额, "收入金额不能为零!!!");
+                DevFunc.TextEditMsgError(this.calcEdit收支金额, m_word + "金额不能为零!!!");
                 return false;
             }
 
@@ -128,10 +152,10 @@ namespace HomeFinancing.RecPay
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.labelControl1.Text = "收入账户";
-            this.labelControl3.Text = "收入项目";
-            this.labelControl4.Text = "收入金额";
-            this.labelControl5.Text = "收入方式";
+            this.labelControl1.Text = m_word + "账户";
+            this.labelControl3.Text = m_word + "项目";
+            this.labelControl4.Text = m_word + "金额";
+            this.labelControl5.Text = m_word + "方式";
             this.btnSave.Location = new System.Drawing.Point(330, 240);
             this.btnCancel.Location = new System.Drawing.Point(415, 240);
             this.calcEdit收支金额.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Bold);
@@ -147,8 +171,8 @@ namespace HomeFinancing.RecPay
             this.ClientSize = new System.Drawing.Size(507, 289);
             this.LookAndFeel.SkinName = @"DevExpress Style";
             this.LookAndFeel.UseDefaultLookAndFeel = false;
-            this.Name = "dlgInOutIn";
-            this.Text = "收入";
+            this.Name = this.GetType().Name;
+            this.Text = m_word;
             this.ResumeLayout(false);
         }
 
