@@ -28,7 +28,35 @@ namespace HomeFinancing
 
         public void RefreshTheData(object sender, EventArgs e)
         {
-            gridControl1.DataSource = DataCRUD.GetPerson();
+            gridControl1.DataSource = GetList();
+        }
+
+        /// <summary>
+        /// 以下为与表有关的部分，支付方式窗口（dlgPayType）换成自己的表
+        /// </summary>
+        protected virtual string TableName
+        {
+            get { return PersonInfo.TABLE_NAME; }
+        }
+
+        protected virtual DataTable GetList()
+        {
+            return DataCRUD.GetPerson();
+        }
+
+        protected virtual long SaveRecord(long nID, string sName, string sJP, string sMemo)
+        {
+            PersonInfo info = new PersonInfo();
+            info.ID = nID;
+            info.Name = sName;
+            info.JP = sJP;
+            info.Memo = sMemo;
+            return DataCRUD.SavePerson(info);
+        }
+
+        protected virtual void DeleteRecord(long nID)
+        {
+            DataCRUD.DeletePerson(nID);
         }
 
         private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -48,8 +76,8 @@ namespace HomeFinancing
             if (DevFunc.TextEditMsgEmpty(txtName, "请输入名称"))
                 return false;
 
-            bool bExist = dr == null ? Sqlite.IsExistToAdd(PersonInfo.TABLE_NAME, "Name", txtName.Text.Trim())
-                : Sqlite.IsExistToEdit(PersonInfo.TABLE_NAME, (long)dr["ID"], "Name", txtName.Text.Trim());
+            bool bExist = dr == null ? Sqlite.IsExistToAdd(TableName, "Name", txtName.Text.Trim())
+                : Sqlite.IsExistToEdit(TableName, (long)dr["ID"], "Name", txtName.Text.Trim());
             if (bExist)
             {
                 DevFunc.TextEditMsgError(txtName, "已存在相同名称的记录");
@@ -66,12 +94,8 @@ namespace HomeFinancing
             if (!CheckInput(dr))
                 return;
 
-            PersonInfo info = new PersonInfo();
-            info.ID = dr == null ? 0 : (long)dr["ID"];
-            info.Name = txtName.Text.Trim();
-            info.JP = JianPin2.GetJP(info.Name);
-            info.Memo = txtMemo.Text.Trim();
-            if (DataCRUD.SavePerson(info) <= 0)
+            string sName = txtName.Text.Trim();
+            if (SaveRecord(dr == null ? 0 : (long)dr["ID"], sName, JianPin2.GetJP(sName), txtMemo.Text.Trim()) <= 0)
             {
                 PublicFunc.MsgError("保存失败！");
                 return;
@@ -80,12 +104,12 @@ namespace HomeFinancing
             ZalneNex.PublicFunc.PlayOKSound();
         }
 
-        private void btnAdd_Click(object sender, EventArgs e)
+        protected void btnAdd_Click(object sender, EventArgs e)
         {
             Save(null);
         }
 
-        private void btnEdit_Click(object sender, EventArgs e)
+        protected void btnEdit_Click(object sender, EventArgs e)
         {
             DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
             if (dr == null)
@@ -96,20 +120,20 @@ namespace HomeFinancing
             Save(dr);
         }
 
-        private void btnDelete_Click(object sender, EventArgs e)
+        protected void btnDelete_Click(object sender, EventArgs e)
         {
             DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
             if (dr == null)
                 return;
             // 已被账单使用的记录不能删除
-            if (!DataMgr.Instance.CanDeleteRecord(PersonInfo.TABLE_NAME, (long)dr["ID"]))
+            if (!DataMgr.Instance.CanDeleteRecord(TableName, (long)dr["ID"]))
             {
                 PublicFunc.MsgError("该记录已被使用，不能删除");
                 return;
             }
             if (!PublicFunc.MsgQuestion("确定要删除该记录吗？"))
                 return;
-            DataCRUD.DeletePerson((long)dr["ID"]);
+            DeleteRecord((long)dr["ID"]);
             RefreshTheData(null, EventArgs.Empty);
         }
     }

@@ -1,116 +1,44 @@
-using System;
 using System.Data;
-using DevExpress.XtraGrid.Views.Base;
-using WeifenLuo.WinFormsUI.Docking;
-using ZalneNex.Db;
-using ZalneNex.Dev;
-using ZalneNex.Interface;
-using ZalneNex.Utility;
 using HomeFinancing.Data;
 using HomeFinancing.Data.Model;
 
 namespace HomeFinancing.Basic
 {
     /// <summary>
-    /// 支付方式
+    /// 支付方式：与人员窗口相同，只是表和 DataCRUD 的调用不同
     /// </summary>
-    public partial class dlgPayType : DockContent, IRefresh
+    public class dlgPayType : dlgPerson
     {
         public dlgPayType()
         {
-            InitializeComponent();
+            this.Name = "dlgPayType";
+            this.TabText = "支付方式";
+            this.Text = "支付方式";
         }
 
-        private void dlgPayType_Load(object sender, EventArgs e)
+        protected override string TableName
         {
-            RefreshTheData(null, EventArgs.Empty);
+            get { return PayTypeInfo.TABLE_NAME; }
         }
 
-        public void RefreshTheData(object sender, EventArgs e)
+        protected override DataTable GetList()
         {
-            gridControl1.DataSource = DataCRUD.GetPayType();
+            return DataCRUD.GetPayType();
         }
 
-        private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        protected override long SaveRecord(long nID, string sName, string sJP, string sMemo)
         {
-            DataRow dr = gridView1.GetDataRow(e.FocusedRowHandle);
-            if (dr == null)
-                return;
-            txtName.Text = dr["Name"].ToString();
-            txtMemo.Text = dr["Memo"].ToString();
-        }
-
-        /// <summary>
-        /// 检查输入：名称不能为空，也不能与其它记录重名
-        /// </summary>
-        private bool CheckInput(DataRow dr)
-        {
-            if (DevFunc.TextEditMsgEmpty(txtName, "请输入名称"))
-                return false;
-
-            bool bExist = dr == null ? Sqlite.IsExistToAdd(PayTypeInfo.TABLE_NAME, "Name", txtName.Text.Trim())
-                : Sqlite.IsExistToEdit(PayTypeInfo.TABLE_NAME, (long)dr["ID"], "Name", txtName.Text.Trim());
-            if (bExist)
-            {
-                DevFunc.TextEditMsgError(txtName, "已存在相同名称的记录");
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// 保存：dr 为空时新增，否则修改 dr 的记录
-        /// </summary>
-        private void Save(DataRow dr)
-        {
-            if (!CheckInput(dr))
-                return;
-
             PayTypeInfo info = new PayTypeInfo();
-            info.ID = dr == null ? 0 : (long)dr["ID"];
-            info.Name = txtName.Text.Trim();
-            info.JP = JianPin2.GetJP(info.Name);
-            info.Memo = txtMemo.Text.Trim();
-            if (DataCRUD.SavePayType(info) <= 0)
-            {
-                PublicFunc.MsgError("保存失败！");
-                return;
-            }
-            RefreshTheData(null, EventArgs.Empty);
-            ZalneNex.PublicFunc.PlayOKSound();
+            info.ID = nID;
+            info.Name = sName;
+            info.JP = sJP;
+            info.Memo = sMemo;
+            return DataCRUD.SavePayType(info);
         }
 
-        private void btnAdd_Click(object sender, EventArgs e)
+        protected override void DeleteRecord(long nID)
         {
-            Save(null);
-        }
-
-        private void btnEdit_Click(object sender, EventArgs e)
-        {
-            DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-            if (dr == null)
-            {
-                PublicFunc.MsgError("请选择要修改的记录");
-                return;
-            }
-            Save(dr);
-        }
-
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-            if (dr == null)
-                return;
-            // 已被账单使用的记录不能删除
-            if (!DataMgr.Instance.CanDeleteRecord(PayTypeInfo.TABLE_NAME, (long)dr["ID"]))
-            {
-                PublicFunc.MsgError("该记录已被使用，不能删除");
-                return;
-            }
-            if (!PublicFunc.MsgQuestion("确定要删除该记录吗？"))
-                return;
-            DataCRUD.DeletePayType((long)dr["ID"]);
-            RefreshTheData(null, EventArgs.Empty);
+            DataCRUD.DeletePayType(nID);
         }
     }
 }
