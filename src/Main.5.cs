@@ -313,9 +313,16 @@ namespace HomeFinancing
 
         private static void pTVq30Z7Mn6rkkmvBLY(string strFile, bool bWait)
         {
-            Process p = Process.Start(strFile);
-            if (bWait && p != null)
-                p.WaitForExit();
+            try
+            {
+                Process p = Process.Start(strFile);
+                if (bWait && p != null)
+                    p.WaitForExit();
+            }
+            catch (Exception ex)
+            {
+                ZalneNex.PublicFunc.MsgError(ex.Message);
+            }
         }
 
         /// <summary>
