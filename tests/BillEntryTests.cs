@@ -17,7 +17,7 @@ namespace HomeFinancing.Tests
     /// </summary>
     public class BillEntryTests
     {
-        private long m_acct1, m_acct2, m_inSubject, m_outSubject, m_payType, m_person;
+        internal long m_acct1, m_acct2, m_inSubject, m_outSubject, m_payType, m_person;
         private System.Collections.Generic.List<string> m_messages;
 
         public BillEntryTests()
@@ -48,12 +48,12 @@ namespace HomeFinancing.Tests
             return (long)TestDb.Scalar("SELECT COUNT(*) FROM t_Bill");
         }
 
-        private static T Ctl<T>(Form dlg, string name) where T : Control
+        internal static T Ctl<T>(Form dlg, string name) where T : Control
         {
             return (T)dlg.Controls.Find(name, true)[0];
         }
 
-        private static void Set(Form dlg, string name, object value)
+        internal static void Set(Form dlg, string name, object value)
         {
             Ctl<DevExpress.XtraEditors.BaseEdit>(dlg, name).EditValue = value;
         }
@@ -66,7 +66,7 @@ namespace HomeFinancing.Tests
         }
 
         /// <summary> Opens the dialog, fills the common editors, lets the test fill the rest, saves. </summary>
-        private bool Save(dlgBaseAddEdit dlg, long? acct, decimal amount, Action<Form> fill = null)
+        internal bool Save(dlgBaseAddEdit dlg, long? acct, decimal amount, Action<Form> fill = null)
         {
             dlg.Show();
             Application.DoEvents();

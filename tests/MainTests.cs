@@ -20,7 +20,7 @@ namespace HomeFinancing.Tests
             public void RefreshTheData(object sender, EventArgs e) { Refreshed++; }
         }
 
-        private static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -43,7 +43,7 @@ namespace HomeFinancing.Tests
         }
 
         /// <summary>Starts the main window on a new database file, logging in as the default operator.</summary>
-        private static Main Start(out string dbFile)
+        internal static Main Start(out string dbFile)
         {
             Main main = new Main();
             dbFile = Path.Combine(Path.GetTempPath(), "hf-main-" + Guid.NewGuid().ToString("N") + ".db");
@@ -54,7 +54,7 @@ namespace HomeFinancing.Tests
             return main;
         }
 
-        private static void Quit(Main main)
+        internal static void Quit(Main main)
         {
             using (new Dialogs(DialogResult.Yes))
                 main.Close();

@@ -86,17 +86,21 @@ namespace HomeFinancing.Data
         /// </summary>
         public int ExecuteNonQuery(string sSql, params object[] values)
         {
-            using (SQLiteCommand cmd = Command(sSql))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    if (values[i] is SQLiteParameter)
-                        cmd.Parameters.Add(values[i]);
-                    else
-                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
+            using (SQLiteCommand cmd = Command(sSql, values))
                 return cmd.ExecuteNonQuery();
+        }
+
+        private SQLiteCommand Command(string sSql, object[] values)
+        {
+            SQLiteCommand cmd = Command(sSql);
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (values[i] is SQLiteParameter)
+                    cmd.Parameters.Add(values[i]);
+                else
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
             }
+            return cmd;
         }
 
         /// <summary>
@@ -113,10 +117,13 @@ namespace HomeFinancing.Data
             }
         }
 
-        public DataTable ExecuteForTable(string sSql)
+        /// <summary>
+        /// 执行带参数的查询，参数同 ExecuteNonQuery
+        /// </summary>
+        public DataTable ExecuteForTable(string sSql, params object[] values)
         {
             DataTable dt = new DataTable();
-            using (SQLiteCommand cmd = Command(sSql))
+            using (SQLiteCommand cmd = Command(sSql, values))
             using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
                 adapter.Fill(dt);
             return dt;

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using HomeFinancing.Data;
@@ -25,9 +26,15 @@ namespace HomeFinancing.Report
             set { gridView1.OptionsView.ShowFooter = value; }
         }
 
-        public void SetData(string strSql)
+        /// <summary>
+        /// 列出查询结果；未设列时按结果设列（见 dlgReport.LayoutColumns）
+        /// </summary>
+        public void SetData(string strSql, params object[] values)
         {
-            gridControl1.DataSource = DataMgr.Instance.ExecuteForTable(strSql);
+            DataTable dt = DataMgr.Instance.ExecuteForTable(strSql, values);
+            if (gridView1.Columns.Count == 0)
+                dlgReport.LayoutColumns(gridView1, dt);
+            gridControl1.DataSource = dt;
         }
     }
 }
