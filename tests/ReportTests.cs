@@ -118,6 +118,8 @@ namespace HomeFinancing.Tests
             Income(30m, new DateTime(2026, 3, 6));
             Bill(new dlgInOutOut(), 40m, new DateTime(2026, 3, 5), m_bills.m_outSubject);
             dlgReport report = Open("收款统计");
+            Assert.True(Ctl<DevExpress.XtraEditors.DateEdit>(report, "dateEdit从").Visible);
+            Assert.False(Ctl<NumericUpDown>(report, "numericUpDown年份").Visible);
             Range(report, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
             Assert.Equal(new[] { "2026-03-05|2|150", "2026-03-06|1|30" }, Rows(report));
             DataTable detail = Detail(report, 0);

@@ -64,6 +64,8 @@ namespace HomeFinancing.Report
             // dateEdit从
             // 
             this.dateEdit从.Name = "dateEdit从";
+            this.dateEdit从.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dateEdit从.Size = new System.Drawing.Size(110, 21);
             this.dateEdit从.EditValueChanged += new System.EventHandler(this.RefreshTheData);
             // 
@@ -76,6 +78,8 @@ namespace HomeFinancing.Report
             // dateEdit到
             // 
             this.dateEdit到.Name = "dateEdit到";
+            this.dateEdit到.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.dateEdit到.Size = new System.Drawing.Size(110, 21);
             this.dateEdit到.EditValueChanged += new System.EventHandler(this.RefreshTheData);
             // 
@@ -103,7 +107,9 @@ namespace HomeFinancing.Report
             // gridLookUpEdit收支项目
             // 
             this.gridLookUpEdit收支项目.Name = "gridLookUpEdit收支项目";
-            this.gridLookUpEdit收支项目.Size = new System.Drawing.Size(150, 21);
+            this.gridLookUpEdit收支项目.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.gridLookUpEdit收支项目.Size = new System.Drawing.Size(220, 21);
             this.gridLookUpEdit收支项目.EditValueChanged += new System.EventHandler(this.RefreshTheData);
             // 
             // gridControl

@@ -39,12 +39,13 @@ namespace HomeFinancing.Report
             dateEdit从.DateTime = new DateTime(today.Year, today.Month, 1);
             dateEdit到.DateTime = today;
             numericUpDown年份.Value = today.Year;
-            labelControl从.Visible = dateEdit从.Visible = labelControl到.Visible = dateEdit到.Visible = strSql.Contains("@from");
-            labelControl年份.Visible = numericUpDown年份.Visible = strSql.Contains("@year");
-            labelControl收支项目.Visible = gridLookUpEdit收支项目.Visible = strSql.Contains("@subject");
-            if (gridLookUpEdit收支项目.Visible)
+            bool bRange = strSql.Contains("@from"), bYear = strSql.Contains("@year"), bSubject = strSql.Contains("@subject");
+            labelControl从.Visible = dateEdit从.Visible = labelControl到.Visible = dateEdit到.Visible = bRange;
+            labelControl年份.Visible = numericUpDown年份.Visible = bYear;
+            labelControl收支项目.Visible = gridLookUpEdit收支项目.Visible = bSubject;
+            if (bSubject)
                 DevGridLookUpEditListInstance.SubjectQuery(gridLookUpEdit收支项目, SubjectType.全部);
-            panelFilter.Visible = dateEdit从.Visible || numericUpDown年份.Visible || gridLookUpEdit收支项目.Visible;
+            panelFilter.Visible = bRange || bYear || bSubject;
         }
 
         private void dlgReport_Load(object sender, EventArgs e)
