@@ -33,9 +33,9 @@ namespace HomeFinancing.Tests
             MainTests.Quit(m_main);
         }
 
-        private void Bill(dlgBaseAddEdit dlg, decimal amount, DateTime date, long subject, long? acct = null)
+        private void Bill(dlgBaseAddEdit dlg, decimal amount, DateTime date, long subject)
         {
-            Assert.True(m_bills.Save(dlg, acct ?? m_bills.m_acct1, amount, d =>
+            Assert.True(m_bills.Save(dlg, m_bills.m_acct1, amount, d =>
             {
                 BillEntryTests.Set(d, "gridLookUpEdit收支项目", subject);
                 BillEntryTests.Set(d, "dateEdit日期", date);
