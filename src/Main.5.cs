@@ -308,7 +308,7 @@ namespace HomeFinancing
 
         private static void gbo4KKZEoNEQ6w4xqdO(string strUrl)
         {
-            Process.Start(strUrl);
+            pTVq30Z7Mn6rkkmvBLY(strUrl, false);
         }
 
         private static void pTVq30Z7Mn6rkkmvBLY(string strFile, bool bWait)

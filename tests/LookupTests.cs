@@ -47,7 +47,7 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
-        public void PersonLookup_PickRowOrSaveTypedName()
+        public void PersonAndPayTypeLookups_PickRowOrSaveTypedName()
         {
             DevGridLookUpEditList list = DevGridLookUpEditListInstance.PersonQuery(m_edit, true, true);
             m_edit.EditValue = m_li;
@@ -64,6 +64,15 @@ namespace HomeFinancing.Tests
             Assert.Equal("WW", TestDb.Scalar("SELECT JP FROM T_Person WHERE ID=" + id));
             Assert.Equal(2, Rows.Rows.Count);
             Assert.Equal("WW", m_edit.Text);
+
+            // A typed pay type is saved as a pay type.
+            var payType = new GridLookUpEdit();
+            m_form.Controls.Add(payType);
+            list = DevGridLookUpEditListInstance.PayTypeQuery(payType, true, true);
+            payType.Text = "支票";
+            Assert.True(list.SaveNewData());
+            Assert.Equal("支票", TestDb.Scalar("SELECT Name FROM T_PayType WHERE ID=" + payType.EditValue));
+            Assert.Equal(2, Count(PersonInfo.TABLE_NAME));
         }
 
         [Fact]

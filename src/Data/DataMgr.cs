@@ -44,12 +44,23 @@ namespace HomeFinancing.Data
         {
             bool bNew = !File.Exists(strFile);
             SQLiteConnection conn = new SQLiteConnection("Data Source=" + strFile);
-            conn.Open();
-            if (bNew)
+            try
             {
-                using (StreamReader reader = new StreamReader(typeof(DataMgr).Assembly.GetManifestResourceStream("HomeFinancing.Schema.sql")))
-                using (SQLiteCommand cmd = new SQLiteCommand(reader.ReadToEnd(), conn))
+                conn.Open();
+                string sSql = "SELECT COUNT(*) FROM sqlite_master";
+                if (bNew)
+                {
+                    using (StreamReader reader = new StreamReader(typeof(DataMgr).Assembly.GetManifestResourceStream("HomeFinancing.Schema.sql")))
+                        sSql = reader.ReadToEnd();
+                }
+                // SQLite reads the file only at the first statement: one is run before the database in use is closed.
+                using (SQLiteCommand cmd = new SQLiteCommand(sSql, conn))
                     cmd.ExecuteNonQuery();
+            }
+            catch
+            {
+                conn.Dispose();
+                throw;
             }
             Close();
             m_conn = conn;

@@ -181,8 +181,7 @@ namespace HomeFinancing.TempInstance
             editList.AllowInputNew = bAllowInputNew;
             if (bAllowSaveNew)
             {
-                // The handler attached here is the person saver.
-                editList.SaveNewHandler = new DevGridLookUpEditList.DeleSaveNew(DevGridLookUpEditListSaver.SaveNewPerson);
+                editList.SaveNewHandler = new DevGridLookUpEditList.DeleSaveNew(DevGridLookUpEditListSaver.SaveNewPayType);
             }
             return editList;
         }

@@ -92,6 +92,42 @@ namespace HomeFinancing.TempInstance
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool SaveNewPayType(GridLookUpEdit list, object argSave)
+        {
+            if (list.EditValue == null)
+            {
+                return false;
+            }
+            long key = (long) list.EditValue;
+            if (key >= 0L)
+            {
+                return false;
+            }
+            string newValue = ((string) list.Text).Trim();
+            if (newValue == "")
+            {
+                return false;
+            }
+            if (Sqlite.IsExistToAdd(PayTypeInfo.TABLE_NAME, "Name", newValue))
+            {
+                list.EditValue = DataMgr.Instance.GetRecordID(PayTypeInfo.TABLE_NAME, "Name", newValue);
+                return true;
+            }
+            PayTypeInfo info = new PayTypeInfo {
+                Name = newValue
+            };
+            info.JP = (string) JianPin2.GetJP((string) newValue);
+            long num2 = DataCRUD.SavePayType(info);
+            if (num2 <= 0L)
+            {
+                return false;
+            }
+            list.Properties.DataSource = DataCRUD.GetPayType();
+            list.EditValue = num2;
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool SaveNewSubject(GridLookUpEdit list, object argSave)
         {
             // Subjects are never added from typed text; callers always get false.

@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
 
-        internal readonly DataGridView grid = new DataGridView
+        internal readonly DataGridView grid = new RowGrid
         {
             Dock = DockStyle.Fill,
             ReadOnly = true,
@@ -106,6 +106,16 @@ namespace DevExpress.XtraGrid
         {
             grid.ContextMenuStrip = ContextMenuStrip;
             base.OnContextMenuStripChanged(e);
+        }
+        // A right-click on a row that is already selected keeps the whole selection for the row menu.
+        class RowGrid : DataGridView
+        {
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                int row = HitTest(e.X, e.Y).RowIndex;
+                if (e.Button != MouseButtons.Right || row < 0 || !Rows[row].Selected)
+                    base.OnMouseDown(e);
+            }
         }
     }
 }
