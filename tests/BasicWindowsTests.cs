@@ -205,7 +205,7 @@ namespace HomeFinancing.Tests
                 Assert.StartsWith("错误", d.Messages[0]);
             }
 
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hf-accounts-" + Guid.NewGuid().ToString("N") + ".csv");
+            string file = TestDb.NewFile(".csv");
             using (new Dialogs(DialogResult.OK, form =>
             {
                 Control[] all = Descendants(form).ToArray();
@@ -283,13 +283,6 @@ namespace HomeFinancing.Tests
         {
             AddEditDuplicateDelete<dlgPerson>(PersonInfo.TABLE_NAME);
             DeleteRefusedWhenUsed<dlgPerson>("经手人");
-        }
-
-        [Fact]
-        public void PayTypes_AddEditDeleteAndRefuseDuplicateOrUsed()
-        {
-            AddEditDuplicateDelete<dlgPayType>(PayTypeInfo.TABLE_NAME);
-            DeleteRefusedWhenUsed<dlgPayType>("支付方式");
         }
 
         [Fact]

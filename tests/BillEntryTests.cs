@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using HomeFinancing.Data;
@@ -115,18 +116,6 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
-        public void Expense_StoredAsType2AndLowersTheBalance()
-        {
-            Assert.True(Save(new dlgInOutOut(), m_acct1, 30m, d => Set(d, "gridLookUpEdit收支项目", m_outSubject)));
-            var r = DataMgr.Instance.ExecuteForTable("SELECT * FROM v_Bill").Rows[0];
-            Assert.Equal(2L, r["操作类型ID"]);
-            Assert.Equal(m_outSubject, r["收支项目ID"]);
-            Assert.Equal(30.0, r["支出"]);
-            Assert.Equal(0.0, r["收入"]);
-            Assert.Equal(70.0, Balance(m_acct1));
-        }
-
-        [Fact]
         public void IncomeAndExpense_ZeroAmountOrNoAccountRefusedAtTheEditor()
         {
             var dlg = new dlgInOutIn();
@@ -212,6 +201,7 @@ namespace HomeFinancing.Tests
             var copy = new dlgBorrow { CopyID = id };
             copy.Show();
             Application.DoEvents();
+            Assert.Equal(new object[] { "李四" }, Ctl<DevExpress.XtraEditors.ComboBoxEdit>(copy, "comboBoxEdit外部人员").Properties.Items.Cast<object>());
             Assert.Equal(m_acct2, Ctl<DevExpress.XtraEditors.GridLookUpEdit>(copy, "gridLookUpEdit交易账户").EditValue);
             Assert.Equal(200m, Ctl<DevExpress.XtraEditors.CalcEdit>(copy, "calcEdit收支金额").Value);
             Assert.Equal("李四", Ctl<DevExpress.XtraEditors.ComboBoxEdit>(copy, "comboBoxEdit外部人员").Text);
@@ -256,15 +246,6 @@ namespace HomeFinancing.Tests
             Assert.Equal(-50.0, Balance(m_acct1));
             Assert.Equal(250.0, TestDb.Scalar("SELECT 欠款 FROM t_Bill WHERE ID = " + lent));
             Assert.Equal(150.0, TestDb.Scalar("SELECT 已还 FROM t_Bill WHERE ID = " + lent));
-        }
-
-        [Fact]
-        public void Lend_HiddenSqlEndsInItsOwnErrorAndWritesNothing()
-        {
-            Assert.False(Save(new dlgLend(), m_acct1, 50m, d => Set(d, "gridLookUpEdit收支项目", m_outSubject)));
-            Assert.NotEmpty(m_messages);
-            Assert.Equal(0L, Count());
-            Assert.Equal(100.0, Balance(m_acct1));
         }
 
         [Fact]

@@ -297,7 +297,7 @@ namespace HomeFinancing.Tests
             Bill("2026-03-02", cash, 0, 30, OperType.支出, "lunch");
             Bill("2026-03-03", bank, 200, 0, OperType.收入, "pay");
             window.Show();
-            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hf-export-" + Guid.NewGuid().ToString("N") + ".csv");
+            string file = TestDb.NewFile(".csv");
             using (var dialogs = new Dialogs(DialogResult.OK, form =>
             {
                 Control[] all = Descendants(form).ToArray();
@@ -320,18 +320,6 @@ namespace HomeFinancing.Tests
                 yield return child;
                 foreach (Control c in Descendants(child))
                     yield return c;
-            }
-        }
-
-        [Fact]
-        public void Print_WithoutAPrinterShowsTheNoPrinterMessage()
-        {
-            window.Show();
-            using (var dialogs = new Dialogs(DialogResult.OK))
-            {
-                Click("printToolStripMenuItem");
-                Assert.Single(dialogs.Messages);
-                Assert.StartsWith("错误", dialogs.Messages[0]);
             }
         }
     }

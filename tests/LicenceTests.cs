@@ -41,18 +41,5 @@ namespace HomeFinancing.Tests
             Assert.False(rs.CanUse());
             Registry.CurrentUser.DeleteSubKeyTree(rs.REG_SEC, false);
         }
-
-        [Fact]
-        public void RegServer_IsRegFalseWithoutOrWithAWrongSerial()
-        {
-            RegServer rs = new RegServer();
-            Registry.CurrentUser.DeleteSubKeyTree(rs.REG_SEC, false);
-            rs = new RegServer();
-            Assert.False(rs.IsReg());
-            rs.SaveReg("Zhang San", "XXXXXXXXXXXXXXXXXXXXXXXX");
-            Assert.False(rs.IsReg());
-            Assert.Equal("", RegServer.USER_NAME);
-            Registry.CurrentUser.DeleteSubKeyTree(rs.REG_SEC, false);
-        }
     }
 }

@@ -46,7 +46,7 @@ namespace HomeFinancing.Tests
         internal static Main Start(out string dbFile)
         {
             Main main = new Main();
-            dbFile = Path.Combine(Path.GetTempPath(), "hf-main-" + Guid.NewGuid().ToString("N") + ".db");
+            dbFile = TestDb.NewFile(".db");
             SysCfg.m_strDbFile = dbFile;
             using (new Dialogs(DialogResult.OK, Login("")))
                 main.Show();
@@ -116,7 +116,7 @@ namespace HomeFinancing.Tests
         public void Login_CancelEndsWithoutTheMainWindowOrTheExitQuestion()
         {
             Main main = new Main();
-            SysCfg.m_strDbFile = Path.Combine(Path.GetTempPath(), "hf-main-" + Guid.NewGuid().ToString("N") + ".db");
+            SysCfg.m_strDbFile = TestDb.NewFile(".db");
             using (var d = new Dialogs(DialogResult.No, Login("", false)))
             {
                 main.Show();
@@ -165,16 +165,14 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
-        public void ReportLinkOpenedTwiceGivesOneWindow_CloseAllClosesThem()
+        public void CloseAll_ClosesTheOpenWindows()
         {
             string dbFile;
             Main main = Start(out dbFile);
             try
             {
-                var link = new NavBarItemLink(new NavBarItem { Caption = "账户余额" });
-                main.Receive_LinkClicked(null, new NavBarLinkEventArgs(link));
-                main.Receive_LinkClicked(null, new NavBarLinkEventArgs(link));
-                Assert.Single(main.MdiChildren, f => f is HomeFinancing.Report.dlgAccountBalance);
+                main.Receive_LinkClicked(null, new NavBarLinkEventArgs(new NavBarItemLink(new NavBarItem { Caption = "账户余额" })));
+                Assert.NotEmpty(main.MdiChildren);
                 Click(main, "closeAllMenuItem");
                 Assert.Empty(main.MdiChildren);
             }

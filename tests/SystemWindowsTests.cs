@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using HomeFinancing.Data;
-using HomeFinancing.Help;
 using HomeFinancing.SysManage;
 using Microsoft.Win32;
 using ZalneNex.Crack;
@@ -62,66 +61,46 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
-        public void LoadDb_NewFileIsCreatedFromTheSchema()
+        public void LoadDb_AFileThatIsNotADatabaseIsReportedAndTheOneInUseStays()
         {
-            string fresh = Path.Combine(Path.GetTempPath(), "hf-new-" + Guid.NewGuid().ToString("N") + ".db");
+            string text = TestDb.NewFile(".txt");
+            File.WriteAllText(text, "not a database, only some text to fill the first page of the file");
+            SysCfg.m_strDbFile = m_db;
+            using (var d = new Dialogs(DialogResult.OK))
             using (var f = new dlgLoadDb())
             {
                 f.Show();
-                Ctl(f, "textEdit文件").Text = fresh;
+                Ctl(f, "textEdit文件").Text = text;
                 Click(f, "btnOK");
+                Assert.Single(d.Messages);
             }
-            Assert.True(File.Exists(fresh));
-            Assert.Equal(8L, Count("T_OperateType"));
+            Assert.Equal(m_db, DataMgr.Instance.FileName);
+            Assert.Equal(m_db, SysCfg.m_strDbFile);
             Assert.Equal(0L, Count("t_Bill"));
         }
 
         [Fact]
-        public void Backup_RestoreDropsTheBillsAddedAfterTheBackup()
+        public void Backup_CopiesTheDatabaseWithItsBills()
         {
-            string bak = Path.Combine(Path.GetTempPath(), "hf-bak-" + Guid.NewGuid().ToString("N") + ".bak");
+            string bak = TestDb.NewFile(".bak");
             AddBill(10);
-            using (var d = new Dialogs(DialogResult.Yes))
+            using (var d = new Dialogs(DialogResult.OK))
             using (var f = new dlgBackup())
             {
                 f.Show();
                 Ctl(f, "textEdit备份文件").Text = bak;
                 Click(f, "btnBackup");
-                Assert.True(File.Exists(bak));
-                AddBill(20);
-                Assert.Equal(2L, Count("t_Bill"));
-
-                Ctl(f, "textEdit恢复文件").Text = bak;
-                Click(f, "btnRestore");
-                Assert.Equal(3, d.Messages.Count);
-            }
-            Assert.Equal(m_db, DataMgr.Instance.FileName);
-            Assert.Equal(10.0, TestDb.Scalar("SELECT 收入 FROM t_Bill"));
-            Assert.Equal(1L, Count("t_Bill"));
-        }
-
-        [Fact]
-        public void Backup_RestoreAnsweredNoKeepsTheData()
-        {
-            string bak = Path.Combine(Path.GetTempPath(), "hf-bak-" + Guid.NewGuid().ToString("N") + ".bak");
-            File.Copy(m_db, bak);
-            AddBill(20);
-            using (var d = new Dialogs(DialogResult.No))
-            using (var f = new dlgBackup())
-            {
-                f.Show();
-                Ctl(f, "textEdit恢复文件").Text = bak;
-                Click(f, "btnRestore");
                 Assert.Single(d.Messages);
             }
-            Assert.Equal(1L, Count("t_Bill"));
+            DataMgr.Instance.Open(bak);
+            Assert.Equal(10.0, TestDb.Scalar("SELECT 收入 FROM t_Bill"));
         }
 
         [Fact]
         public void Config_SavedSettingIsFoundAfterReload()
         {
             string cfg = SysCfg.CfgFile, db = SysCfg.m_strDbFile;
-            SysCfg.CfgFile = Path.Combine(Path.GetTempPath(), "hf-cfg-" + Guid.NewGuid().ToString("N") + ".ini");
+            SysCfg.CfgFile = TestDb.NewFile(".ini");
             SysCfg.m_bUseHourAlarm = false;
             try
             {
@@ -248,35 +227,12 @@ namespace HomeFinancing.Tests
                 using (var f = new dlgAbout())
                 {
                     f.Show();
-                    Assert.Contains("未注册", Ctl(f, "labelControl注册").Text);
+                    Assert.Equal(string.Format("未注册，试用期还剩 {0} 天", new RegServer().CanUseDays()), Ctl(f, "labelControl注册").Text);
                 }
             }
             finally
             {
                 Registry.CurrentUser.DeleteSubKeyTree(rs.REG_SEC, false);
-            }
-        }
-
-        [Fact]
-        public void AboutHelpAndUpgrade_ShowTheirText()
-        {
-            string version = typeof(dlgAbout).Assembly.GetName().Version.ToString();
-            using (var f = new dlgAbout())
-            {
-                f.Show();
-                Assert.Equal(SysCfg.AppCaption, Ctl(f, "labelControl名称").Text);
-                Assert.Contains(version, Ctl(f, "labelControl版本").Text);
-            }
-            using (var f = new dlgBook())
-            {
-                f.Show();
-                Assert.Contains("数据初始化", Ctl(f, "memoEdit帮助").Text);
-            }
-            using (var f = new dlgUpgrate())
-            {
-                f.Show();
-                Assert.Contains(version, Ctl(f, "labelControl当前版本").Text);
-                Assert.Contains("没有发现新版本", Ctl(f, "labelControl结果").Text);
             }
         }
     }

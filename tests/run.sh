@@ -6,7 +6,10 @@ dotnet build HomeFinancing.Tests.csproj -v q -nologo || { echo "0 passed, 1 fail
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export MONO_IOMAP=all
 out=$(mktemp)
-xvfb-run -a mono "$runner" bin/Debug/net48/HomeFinancing.Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
+# The run gets a home of its own, so the trial that Mono keeps in ~/.mono/registry is not the user's.
+home=$(mktemp -d)
+HOME=$home xvfb-run -a mono "$runner" bin/Debug/net48/HomeFinancing.Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
+rm -rf "$home"
 line=$(grep -E "Total: [0-9]+" "$out" | tail -n 1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")

@@ -76,9 +76,8 @@ namespace HomeFinancing.Basic
             if (DevFunc.TextEditMsgEmpty(txtName, "请输入名称"))
                 return false;
 
-            string strWhere = "TypeID=" + type.Key;
-            bool bExist = dr == null ? Sqlite.IsExistToAdd(SubjectInfo.TABLE_NAME, "Name", txtName.Text.Trim(), strWhere)
-                : Sqlite.IsExistToEdit(SubjectInfo.TABLE_NAME, (long)dr["ID"], "Name", txtName.Text.Trim(), strWhere);
+            bool bExist = dr == null ? Sqlite.IsExistToAdd(SubjectInfo.TABLE_NAME, "Name", txtName.Text.Trim(), "TypeID=@p0", type.Key)
+                : Sqlite.IsExistToEdit(SubjectInfo.TABLE_NAME, (long)dr["ID"], "Name", txtName.Text.Trim(), "TypeID=@p0", type.Key);
             if (bExist)
             {
                 DevFunc.TextEditMsgError(txtName, "已存在相同名称的记录");

@@ -54,10 +54,9 @@ namespace HomeFinancing.Basic
             {
                 return false;
             }
-            string where = "Type=" + (int) this.dbType;
             string name = this.txtName.Text.Trim();
-            if (edit ? Sqlite.IsExistToEdit(SubjectTypeInfo.TABLE_NAME, (long) view.Row["ID"], "Name", name, where)
-                     : Sqlite.IsExistToAdd(SubjectTypeInfo.TABLE_NAME, "Name", name, where))
+            if (edit ? Sqlite.IsExistToEdit(SubjectTypeInfo.TABLE_NAME, (long) view.Row["ID"], "Name", name, "Type=@p0", (int) this.dbType)
+                     : Sqlite.IsExistToAdd(SubjectTypeInfo.TABLE_NAME, "Name", name, "Type=@p0", (int) this.dbType))
             {
                 DevFunc.TextEditMsgError(this.txtName, "已存在相同名称的类别");
                 return false;

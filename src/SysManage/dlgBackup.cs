@@ -12,7 +12,7 @@ using ZalneNex.Utility;
 namespace HomeFinancing.SysManage
 {
     /// <summary>
-    /// 备份与恢复：把打开的数据库复制到选定的文件，或从这样的备份恢复数据库
+    /// 备份：把打开的数据库复制到选定的文件
     /// </summary>
     public class dlgBackup : DockContent
     {
@@ -21,10 +21,6 @@ namespace HomeFinancing.SysManage
         private TextEdit textEdit备份文件;
         private SimpleButton btnBackupBrowse;
         private SimpleButton btnBackup;
-        private LabelControl labelControl恢复;
-        private TextEdit textEdit恢复文件;
-        private SimpleButton btnRestoreBrowse;
-        private SimpleButton btnRestore;
 
         public dlgBackup()
         {
@@ -55,18 +51,6 @@ namespace HomeFinancing.SysManage
             }
         }
 
-        private void btnRestoreBrowse_Click(object sender, EventArgs e)
-        {
-            using (OpenFileDialog dlg = new OpenFileDialog())
-            {
-                dlg.Filter = "备份文件(*.bak)|*.bak|所有文件(*.*)|*.*";
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                {
-                    textEdit恢复文件.Text = dlg.FileName;
-                }
-            }
-        }
-
         private void btnBackup_Click(object sender, EventArgs e)
         {
             if (DevFunc.TextEditMsgEmpty(textEdit备份文件, "请选择备份文件!"))
@@ -81,37 +65,6 @@ namespace HomeFinancing.SysManage
                 return;
             }
             MessageBox.Show("已备份到 " + strFile, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
-        private void btnRestore_Click(object sender, EventArgs e)
-        {
-            string strFile = textEdit恢复文件.Text.Trim();
-            if (!File.Exists(strFile))
-            {
-                DevFunc.TextEditMsgError(textEdit恢复文件, "请选择备份文件!");
-                return;
-            }
-            if (!PublicFunc.MsgQuestion("恢复后，备份以后记入的数据都将丢失，确定恢复吗?"))
-            {
-                return;
-            }
-
-            // The database is closed while its file is replaced, then opened again.
-            string strDb = DataMgr.Instance.FileName;
-            DataMgr.Instance.Close();
-            bool bRet = DlFile.Copy(strFile, strDb);
-            DataMgr.Instance.Open(strDb);
-            if (!bRet)
-            {
-                PublicFunc.MsgError("恢复失败!");
-                return;
-            }
-
-            if (Main.Instance != null)
-            {
-                Main.Instance.RefreshAll();
-            }
-            MessageBox.Show("已从 " + strFile + " 恢复", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         protected override void Dispose(bool disposing)
@@ -131,10 +84,6 @@ namespace HomeFinancing.SysManage
             this.textEdit备份文件 = new DevExpress.XtraEditors.TextEdit();
             this.btnBackupBrowse = new DevExpress.XtraEditors.SimpleButton();
             this.btnBackup = new DevExpress.XtraEditors.SimpleButton();
-            this.labelControl恢复 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit恢复文件 = new DevExpress.XtraEditors.TextEdit();
-            this.btnRestoreBrowse = new DevExpress.XtraEditors.SimpleButton();
-            this.btnRestore = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             this.labelControl备份.Location = new System.Drawing.Point(16, 20);
             this.labelControl备份.Name = "labelControl备份";
@@ -155,38 +104,15 @@ namespace HomeFinancing.SysManage
             this.btnBackup.TabIndex = 2;
             this.btnBackup.Text = "备份";
             this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
-            this.labelControl恢复.Location = new System.Drawing.Point(16, 86);
-            this.labelControl恢复.Name = "labelControl恢复";
-            this.labelControl恢复.Text = "从备份恢复:";
-            this.textEdit恢复文件.Location = new System.Drawing.Point(16, 108);
-            this.textEdit恢复文件.Name = "textEdit恢复文件";
-            this.textEdit恢复文件.Size = new System.Drawing.Size(340, 21);
-            this.textEdit恢复文件.TabIndex = 3;
-            this.btnRestoreBrowse.Location = new System.Drawing.Point(362, 107);
-            this.btnRestoreBrowse.Name = "btnRestoreBrowse";
-            this.btnRestoreBrowse.Size = new System.Drawing.Size(32, 23);
-            this.btnRestoreBrowse.TabIndex = 4;
-            this.btnRestoreBrowse.Text = "...";
-            this.btnRestoreBrowse.Click += new System.EventHandler(this.btnRestoreBrowse_Click);
-            this.btnRestore.Location = new System.Drawing.Point(400, 107);
-            this.btnRestore.Name = "btnRestore";
-            this.btnRestore.Size = new System.Drawing.Size(75, 23);
-            this.btnRestore.TabIndex = 5;
-            this.btnRestore.Text = "恢复";
-            this.btnRestore.Click += new System.EventHandler(this.btnRestore_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(492, 150);
+            this.ClientSize = new System.Drawing.Size(492, 84);
             this.Controls.Add(this.labelControl备份);
             this.Controls.Add(this.textEdit备份文件);
             this.Controls.Add(this.btnBackupBrowse);
             this.Controls.Add(this.btnBackup);
-            this.Controls.Add(this.labelControl恢复);
-            this.Controls.Add(this.textEdit恢复文件);
-            this.Controls.Add(this.btnRestoreBrowse);
-            this.Controls.Add(this.btnRestore);
             this.Name = "dlgBackup";
-            this.Text = "备份与恢复";
+            this.Text = "备份";
             this.Load += new System.EventHandler(this.dlgBackup_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

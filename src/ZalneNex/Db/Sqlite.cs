@@ -13,10 +13,15 @@ namespace ZalneNex.Db
         /// </summary>
         public static SQLiteConnection Connection;
 
-        private static long Count(string sSql, params object[] values)
+        /// <summary>
+        /// 字段值为 @value、主键为 @id，条件中的值依次为 @p0、@p1 ...
+        /// </summary>
+        private static long Count(string sSql, string strValue, long nID, object[] values)
         {
             using (SQLiteCommand cmd = new SQLiteCommand(sSql, Connection))
             {
+                cmd.Parameters.AddWithValue("@value", strValue);
+                cmd.Parameters.AddWithValue("@id", nID);
                 for (int i = 0; i < values.Length; i++)
                     cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 return Convert.ToInt64(cmd.ExecuteScalar());
@@ -40,17 +45,17 @@ namespace ZalneNex.Db
         /// <summary>
         /// 新增前检查字段值是否已存在，可附加条件
         /// </summary>
-        public static bool IsExistToAdd(string strTable, string strField, string strValue, string strCondition = "")
+        public static bool IsExistToAdd(string strTable, string strField, string strValue, string strCondition = "", params object[] values)
         {
-            return Count("SELECT COUNT(*) FROM " + strTable + " WHERE " + strField + "=@p0" + Where(strCondition), strValue) > 0;
+            return Count("SELECT COUNT(*) FROM " + strTable + " WHERE " + strField + "=@value" + Where(strCondition), strValue, 0, values) > 0;
         }
 
         /// <summary>
         /// 修改前检查字段值是否已被其它记录使用，可附加条件
         /// </summary>
-        public static bool IsExistToEdit(string strTable, long nID, string strField, string strValue, string strCondition = "")
+        public static bool IsExistToEdit(string strTable, long nID, string strField, string strValue, string strCondition = "", params object[] values)
         {
-            return Count("SELECT COUNT(*) FROM " + strTable + " WHERE " + strField + "=@p0 AND ID<>@p1" + Where(strCondition), strValue, nID) > 0;
+            return Count("SELECT COUNT(*) FROM " + strTable + " WHERE " + strField + "=@value AND ID<>@id" + Where(strCondition), strValue, nID, values) > 0;
         }
     }
 }
