@@ -107,6 +107,7 @@ namespace DevExpress.XtraGrid
             grid.ContextMenuStrip = ContextMenuStrip;
             base.OnContextMenuStripChanged(e);
         }
+
         // A right-click on a row that is already selected keeps the whole selection for the row menu.
         class RowGrid : DataGridView
         {
