@@ -115,11 +115,11 @@ namespace HomeFinancing.Data
         }
 
         /// <summary>
-        /// 返回第一行第一列；INSERT 返回新记录的主键
+        /// 返回第一行第一列，参数同 ExecuteNonQuery；INSERT 返回新记录的主键
         /// </summary>
-        public object ExecuteScale(string sSql)
+        public object ExecuteScale(string sSql, params object[] values)
         {
-            using (SQLiteCommand cmd = Command(sSql))
+            using (SQLiteCommand cmd = Command(sSql, values))
             {
                 object result = cmd.ExecuteScalar();
                 if (result == null && sSql.TrimStart().StartsWith("INSERT", StringComparison.OrdinalIgnoreCase))
@@ -166,18 +166,14 @@ namespace HomeFinancing.Data
             string sSql;
             switch (strTable)
             {
-                case AccountInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 账户=@id OR 相关账户ID=@id"; break;
-                case SubjectInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 收支项目=@id"; break;
-                case PayTypeInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 支付方式=@id"; break;
-                case PersonInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 经手人=@id"; break;
-                case SubjectTypeInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM T_Subject WHERE TypeID=@id"; break;
+                case AccountInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 账户=@p0 OR 相关账户ID=@p0"; break;
+                case SubjectInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 收支项目=@p0"; break;
+                case PayTypeInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 支付方式=@p0"; break;
+                case PersonInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM t_Bill WHERE 经手人=@p0"; break;
+                case SubjectTypeInfo.TABLE_NAME: sSql = "SELECT COUNT(*) FROM T_Subject WHERE TypeID=@p0"; break;
                 default: return true;
             }
-            using (SQLiteCommand cmd = Command(sSql))
-            {
-                cmd.Parameters.AddWithValue("@id", nID);
-                return Convert.ToInt64(cmd.ExecuteScalar()) == 0;
-            }
+            return Convert.ToInt64(ExecuteScale(sSql, nID)) == 0;
         }
 
         /// <summary>
@@ -185,12 +181,9 @@ namespace HomeFinancing.Data
         /// </summary>
         public object GetRecordID(string strTable, string strField, string strValue)
         {
-            using (SQLiteCommand cmd = Command("SELECT ID FROM " + strTable + " WHERE " + strField + "=@value"))
-            {
-                cmd.Parameters.AddWithValue("@value", strValue);
-                return cmd.ExecuteScalar();
-            }
+            return ExecuteScale("SELECT ID FROM " + strTable + " WHERE " + strField + "=@p0", strValue);
         }
+
         /// <summary>
         /// 为下一条执行的语句加一个参数值，返回其参数名
         /// </summary>
@@ -231,22 +224,10 @@ namespace HomeFinancing.Data
         public bool DeleteOperationNoCheck(DataRow dr)
         {
             long nID = (long)dr.FieldValue(DbField.b_operNum);
-            using (SQLiteCommand cmd = Command("UPDATE t_Funds SET 账户余额 = 账户余额 - (SELECT 收入 - 支出 FROM t_Bill WHERE ID=@id) WHERE ID = (SELECT 账户 FROM t_Bill WHERE ID=@id)"))
-            {
-                cmd.Parameters.AddWithValue("@id", nID);
-                cmd.ExecuteNonQuery();
-            }
+            ExecuteNonQuery("UPDATE t_Funds SET 账户余额 = 账户余额 - (SELECT 收入 - 支出 FROM t_Bill WHERE ID=@p0) WHERE ID = (SELECT 账户 FROM t_Bill WHERE ID=@p0)", nID);
             // 归还单还要撤销它在原借入、借出单上记的已还
-            using (SQLiteCommand cmd = Command("UPDATE t_Bill SET 已还 = 已还 - (SELECT 收入 + 支出 FROM t_Bill WHERE ID=@id), 欠款 = 欠款 + (SELECT 收入 + 支出 FROM t_Bill WHERE ID=@id) WHERE ID = (SELECT 相关单据ID FROM t_Bill WHERE ID=@id AND 操作类型 IN (7, 8))"))
-            {
-                cmd.Parameters.AddWithValue("@id", nID);
-                cmd.ExecuteNonQuery();
-            }
-            using (SQLiteCommand cmd = Command("DELETE FROM t_Bill WHERE ID=@id"))
-            {
-                cmd.Parameters.AddWithValue("@id", nID);
-                return cmd.ExecuteNonQuery() > 0;
-            }
+            ExecuteNonQuery("UPDATE t_Bill SET 已还 = 已还 - (SELECT 收入 + 支出 FROM t_Bill WHERE ID=@p0), 欠款 = 欠款 + (SELECT 收入 + 支出 FROM t_Bill WHERE ID=@p0) WHERE ID = (SELECT 相关单据ID FROM t_Bill WHERE ID=@p0 AND 操作类型 IN (7, 8))", nID);
+            return ExecuteNonQuery("DELETE FROM t_Bill WHERE ID=@p0", nID) > 0;
         }
 
         /// <summary>
