@@ -46,11 +46,11 @@ namespace HomeFinancing
         }
 
         /// <summary>
-        /// 起止日期（含两端）的条件，日期作参数
+        /// 起止日期（含两端）的 WHERE 子句，日期作参数
         /// </summary>
-        private string GetTimeWhere(DateEdit from, DateEdit to)
+        internal static string GetTimeWhere(DateEdit from, DateEdit to)
         {
-            return "date(Date) BETWEEN " + DataMgr.Instance.AddParam(from.DateTime.ToString("yyyy-MM-dd"))
+            return " WHERE date(Date) BETWEEN " + DataMgr.Instance.AddParam(from.DateTime.ToString("yyyy-MM-dd"))
                 + " AND " + DataMgr.Instance.AddParam(to.DateTime.ToString("yyyy-MM-dd"));
         }
 
@@ -93,7 +93,7 @@ namespace HomeFinancing
             {
                 return;
             }
-            gridControl1.DataSource = DataMgr.Instance.GetOperationRecord(" WHERE " + GetTimeWhere(dateEditFrom, dateEditTo) + " order by b_operNum");
+            gridControl1.DataSource = DataMgr.Instance.GetOperationRecord(GetTimeWhere(dateEditFrom, dateEditTo) + " order by b_operNum");
             UpdateWhere();
         }
 

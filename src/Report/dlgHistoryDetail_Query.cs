@@ -30,8 +30,7 @@ namespace HomeFinancing.Report
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            WhereStr = " WHERE date(Date) BETWEEN " + DataMgr.Instance.AddParam(dateEditFrom.DateTime.ToString("yyyy-MM-dd"))
-                + " AND " + DataMgr.Instance.AddParam(dateEditTo.DateTime.ToString("yyyy-MM-dd"));
+            WhereStr = dlgHistoryDetail.GetTimeWhere(dateEditFrom, dateEditTo);
             ItemKeyValue<long, string> type = comboBoxEditType.SelectedItem as ItemKeyValue<long, string>;
             if (type != null && type.Key != 0)
             {
