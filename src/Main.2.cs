@@ -98,7 +98,7 @@ namespace HomeFinancing
         /// <summary>
         /// The entry dialogs below are all modal and follow one rule: the main view is refreshed
         /// only when the dialog returns OK, so a cancelled entry leaves the displayed data
-        /// untouched.
+        /// untouched. ShowLendOnLoan, the last, opens the outstanding-loan view instead.
         /// </summary>
         private void ShowInOutIn()
         {
@@ -137,9 +137,9 @@ namespace HomeFinancing
 
         private void ShowLendOnLoan()
         {
-            HomeFinancing.RecPay.dlgLend dlg = new HomeFinancing.RecPay.dlgLend();
-            if (dlg.ShowDialog() == DialogResult.OK)
-                Instance.RefreshAll();
+            if (IsFormOpened(typeof(dlgOnLoan).Name)) return;
+            dlgOnLoan dlg = new dlgOnLoan();
+            dlg.Show(dockPanel);
         }
 
         /// <summary>
@@ -184,8 +184,8 @@ namespace HomeFinancing
 
         private void ShowOnLoanLedger()
         {
-            // Uses the same dlgOnLoan type check as ShowOnLoanSettlement, so while a view opened
-            // from either link is open, both links do nothing.
+            // Uses the same dlgOnLoan type check as ShowOnLoanSettlement and ShowLendOnLoan, so
+            // while a view opened from any of these links is open, they all do nothing.
             if (IsFormOpened(typeof(dlgOnLoan).Name)) return;
             dlgOnLoan dlg = new dlgOnLoan();
             dlg.Show(dockPanel);

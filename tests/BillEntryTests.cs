@@ -116,7 +116,7 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
-        public void IncomeAndExpense_ZeroAmountOrNoAccountRefusedAtTheEditor()
+        public void Entry_ZeroAmountNoAccountOrNoItemRefusedAtTheEditor()
         {
             var dlg = new dlgInOutIn();
             Assert.False(Save(dlg, m_acct1, 0m, d => Set(d, "gridLookUpEdit收支项目", m_inSubject)));
@@ -124,6 +124,11 @@ namespace HomeFinancing.Tests
             var dlgOut = new dlgInOutOut();
             Assert.False(Save(dlgOut, null, 10m, d => Set(d, "gridLookUpEdit收支项目", m_outSubject)));
             Assert.Equal("支出账户不能为空!!!", ErrorAt(dlgOut, "gridLookUpEdit交易账户"));
+            foreach (dlgBaseAddEdit noItem in new dlgBaseAddEdit[] { new dlgBorrow(), new dlgLend() })
+            {
+                Assert.False(Save(noItem, m_acct1, 10m));
+                Assert.Equal("收支项目不能为空!!!", ErrorAt(noItem, "gridLookUpEdit收支项目"));
+            }
             Assert.Equal(0L, Count());
             Assert.Equal(100.0, Balance(m_acct1));
         }
@@ -185,17 +190,19 @@ namespace HomeFinancing.Tests
             Assert.Equal(600.0, Balance(m_acct1));
             long id = (long)r["ID"];
 
-            // Editing: 200 on account 2 instead of 500 on account 1.
+            // Editing: 200 on account 2 under another subject instead of 500 on account 1.
+            long bonus = Insert("INSERT INTO T_Subject (Name, TypeID) SELECT '奖金', TypeID FROM T_Subject WHERE ID = " + m_inSubject);
             EnsureMain();
             var dlg = new dlgBorrow { EditID = id };
             dlg.Show();
             Application.DoEvents();
             Assert.Equal(500m, Ctl<DevExpress.XtraEditors.CalcEdit>(dlg, "calcEdit收支金额").Value);
             Assert.Equal("李四", Ctl<DevExpress.XtraEditors.ComboBoxEdit>(dlg, "comboBoxEdit外部人员").Text);
-            Assert.True(Save(dlg, m_acct2, 200m));
+            Assert.True(Save(dlg, m_acct2, 200m, d => Set(d, "gridLookUpEdit收支项目", bonus)));
             Assert.Equal(100.0, Balance(m_acct1));
             Assert.Equal(1200.0, Balance(m_acct2));
             Assert.Equal(200.0, TestDb.Scalar("SELECT 收入 FROM t_Bill WHERE ID = " + id));
+            Assert.Equal(bonus, TestDb.Scalar("SELECT 收支项目 FROM t_Bill WHERE ID = " + id));
 
             // A copy opens with the stored bill's values and saves a new bill.
             var copy = new dlgBorrow { CopyID = id };

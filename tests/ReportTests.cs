@@ -182,7 +182,7 @@ namespace HomeFinancing.Tests
         }
 
         [Fact]
-        public void OnLoan_BothLinksOneWindow_RepaidAndOwed_DetailListsTheRepayments()
+        public void OnLoan_EachLinkOneWindow_RepaidAndOwed_DetailListsTheRepayments()
         {
             Assert.True(m_bills.Save(new dlgBorrow(), m_bills.m_acct1, 500m, d =>
             {
@@ -192,7 +192,10 @@ namespace HomeFinancing.Tests
             }));
             long borrowed = (long)TestDb.Scalar("SELECT ID FROM t_Bill");
             Assert.True(m_bills.Save(new dlgBorrowIn(), m_bills.m_acct1, 200m, d => BillEntryTests.Set(d, "gridLookUpEdit相关单据", borrowed)));
-            dlgReport report = Open("往来结算");
+            dlgReport report;
+            using (new Dialogs(DialogResult.Cancel))
+                report = Open("在借往来款");
+            Assert.Same(report, Open("往来结算"));
             Assert.Same(report, Open("往来款台帐"));
             Assert.Equal(new[] { "2026-03-05|借入|李四|500|200|300" }, Rows(report).Select(r => string.Join("|", r.Split('|').Take(6))));
             Assert.Equal(new[] { 200.0 }, Detail(report, 0).Rows.Cast<DataRow>().Select(r => (double)r["支出"]));

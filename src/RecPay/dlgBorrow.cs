@@ -131,12 +131,12 @@ namespace HomeFinancing.RecPay
                 // 开启事务
                 DataMgr.Instance.BeginTrans();
                 sSql = String.Format(
-                    @"UPDATE t_Bill SET 日期 = '{0}', 账户 = {1}, 支付方式 = {2}, 经手人 = {3}, 收入 = {4}, 操作类型 = {5}, 摘要 = '{6}', 相关人员 = '{7}', 还款日期 = '{8}', 欠款 = {9} WHERE ID = {10}",
+                    @"UPDATE t_Bill SET 日期 = '{0}', 账户 = {1}, 支付方式 = {2}, 经手人 = {3}, 收入 = {4}, 操作类型 = {5}, 摘要 = '{6}', 相关人员 = '{7}', 还款日期 = '{8}', 欠款 = {9}, 收支项目 = {11} WHERE ID = {10}",
                     info.日期.ToString(@"yyyy-MM-dd"), info.账户ID,
                     info.支付方式ID, info.经手人ID, info.收入, info.操作类型ID,
                     SqlText(info.摘要), SqlText(info.相关人员),
                     info.还款日期.ToString(@"yyyy-MM-dd 00:00:00"), info.欠额,
-                    m_editInfo.ID);
+                    m_editInfo.ID, info.收支项目ID);
 
                 // The stored row is updated first; if it matches nothing, the balance is never
                 // touched and the transaction is rolled back.
@@ -218,6 +218,10 @@ namespace HomeFinancing.RecPay
                 return false;
             }
             if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit交易账户, @"收支账户不能为空!!!"))
+            {
+                return false;
+            }
+            if (DevFunc.GridLookUpEditMsgEmpty(this.gridLookUpEdit收支项目, @"收支项目不能为空!!!"))
             {
                 return false;
             }

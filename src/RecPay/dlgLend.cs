@@ -149,8 +149,7 @@ namespace HomeFinancing.RecPay
 			BillInfo info = new BillInfo();
 			info.操作类型 = OperType.借出;
 			info.日期 = (DateTime)dateEdit日期.EditValue;
-			// These casts throw if a lookup is empty, so CheckInput must pass first. 收支项目 is not
-			// checked there.
+			// These casts throw if a lookup is empty, so CheckInput must pass first.
 			info.账户ID = (long)gridLookUpEdit交易账户.EditValue;
 			info.支付方式ID = (long)gridLookUpEdit支付方式.EditValue;
 			info.经手人ID = (long)gridLookUpEdit操作人员.EditValue;
@@ -178,6 +177,10 @@ namespace HomeFinancing.RecPay
 				return false;
 			}
 			if (DevFunc.GridLookUpEditMsgEmpty(gridLookUpEdit交易账户, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(19576) ) )
+			{
+				return false;
+			}
+			if (DevFunc.GridLookUpEditMsgEmpty(gridLookUpEdit收支项目, "收支项目不能为空!!!" ) )
 			{
 				return false;
 			}
