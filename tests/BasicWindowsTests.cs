@@ -111,6 +111,15 @@ namespace HomeFinancing.Tests
             Assert.Equal("Cash", ((Control)Field(f, "mLdOvpKxmO")).Text);
             Assert.Equal("Bank", ((Control)Field(f, "SWHO59kxd6")).Text);
 
+            // Saved with the name and opening amount as shown: only the bank changes.
+            Set(f, "SWHO59kxd6", "Other Bank");
+            using (Answer(DialogResult.OK, "right"))
+                Click(f, "OnSaveClick");
+            AccountInfo kept = DataCRUD.GetAccountInfo(cash);
+            Assert.Equal("Other Bank", kept.开户银行);
+            Assert.Equal(100d, kept.初始金额);
+            Assert.Equal(500d, kept.账户余额);
+
             Set(f, "mLdOvpKxmO", "Wallet");
             Set(f, "SWHO59kxd6", "Other Bank");
             Set(f, "QJOORS7Sfk", "300");

@@ -85,8 +85,11 @@ namespace HomeFinancing.Tests
             Assert.Equal(1L, Count("Name='午餐' AND JP='WC' AND TypeID=" + m_food));
             Assert.True(m_dlg.Modified);
 
+            // Picking the subject shows its own type, whatever the type box held.
+            Field<ComboBoxEdit>(m_dlg, "cboType").SelectedIndex = 1;
             Field<ListBoxControl>(m_dlg, "lstSubject").SelectedIndex = 0;
             Assert.Equal("午餐", Field<TextEdit>(m_dlg, "txtName").Text);
+            Assert.Equal(m_food, ((ItemKeyValue<long, string>)Field<ComboBoxEdit>(m_dlg, "cboType").SelectedItem).Key);
             Type("晚餐", "btnEdit");
             Assert.Equal(new[] { "晚餐" }, Names("lstSubject"));
             Assert.Equal(1L, Count("Name='晚餐' AND JP='WC' AND TypeID=" + m_food));
