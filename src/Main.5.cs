@@ -451,7 +451,7 @@ namespace HomeFinancing
         private void MenuAction14() { ShowStaSubject(); }
         private void MenuAction15() { ShowStaPerson(); }
         private void MenuAction16() { ShowCollectMonth(); }
-        private void MenuAction17() { aboutMenuItem.ShowDropDown(); }
+        private void MenuAction17() { BeginInvoke((MethodInvoker)windowMenuItem.ShowDropDown); }
 
         private void MenuAction18()
         {

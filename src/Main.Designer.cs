@@ -420,7 +420,7 @@ namespace HomeFinancing
             this.aboutMenuItem,
             this.debugMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip.MdiWindowListItem = this.aboutMenuItem;
+            this.menuStrip.MdiWindowListItem = this.windowMenuItem;
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(703, 24);
             this.menuStrip.TabIndex = 3;

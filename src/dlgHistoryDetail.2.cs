@@ -604,7 +604,7 @@ namespace HomeFinancing
             this.columnCurrentBalance.FieldName = "AccountBalance";
             this.columnCurrentBalance.Name = "columnCurrentBalance";
             this.columnCurrentBalance.SummaryItem.DisplayFormat = "";
-            this.columnCurrentBalance.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            this.columnCurrentBalance.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
             this.columnCurrentBalance.Visible = true;
             this.columnCurrentBalance.VisibleIndex = 6;
             this.columnCurrentBalance.Width = 100;

@@ -50,6 +50,7 @@ namespace HomeFinancing.Basic
                 SubjectType = dbType
             };
             temp.ShowDialog();
+            temp.Dispose();
             return temp.Modified;
         }
 

@@ -90,7 +90,7 @@ namespace HomeFinancing.Data
             }
             // The switch above either assigns form or returns false, so form is never null here;
             // only an OK result counts as an edit, and Cancel or closing the dialog returns false.
-            return form.ShowDialog() == DialogResult.OK;
+            using (form) return form.ShowDialog() == DialogResult.OK;
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace HomeFinancing.Data
             }
             // Returns true only when the copy dialog closed with OK; Cancel leaves the data
             // unchanged as far as this method knows.
-            return form.ShowDialog() == DialogResult.OK;
+            using (form) return form.ShowDialog() == DialogResult.OK;
         }
 
         /// <summary>
@@ -311,6 +311,7 @@ namespace HomeFinancing.Data
             ThisPublic.ShowDetailList_Init(dlgDetailList.GridV);
             dlgDetailList.SetData(strSql);
             dlgDetailList.ShowDialog();
+            dlgDetailList.Dispose();
         }
 
         /// <summary>
