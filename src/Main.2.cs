@@ -137,9 +137,7 @@ namespace HomeFinancing
 
         private void ShowLendOnLoan()
         {
-            if (IsFormOpened(typeof(dlgOnLoan).Name)) return;
-            dlgOnLoan dlg = new dlgOnLoan();
-            dlg.Show(dockPanel);
+            ShowOnLoanSettlement();
         }
 
         /// <summary>
