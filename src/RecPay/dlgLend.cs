@@ -110,6 +110,11 @@ namespace HomeFinancing.RecPay
 				flag = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
 				if (flag)
 				{
+					// The update above takes no expense item, so the chosen one is saved here.
+					flag = DataMgr.Instance.ExecuteNonQuery("UPDATE t_Bill SET 收支项目 = @p0 WHERE ID = @p1", info.收支项目ID, m_editInfo.ID) > 0;
+				}
+				if (flag)
+				{
 					// Edit path: the stored old amount goes back to the old account before the new
 					// amount is applied, so an edit that changes both amount and account stays
 					// balanced. Each update must touch a row, else the whole edit rolls back.
