@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using HomeFinancing.Data;
 
@@ -31,12 +30,7 @@ namespace HomeFinancing
         /// </summary>
         public static bool IsRightPassword(string strName, string strPassword)
         {
-            using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM T_Operator WHERE Name=@name AND Password=@pwd", ZalneNex.Db.Sqlite.Connection))
-            {
-                cmd.Parameters.AddWithValue("@name", strName);
-                cmd.Parameters.AddWithValue("@pwd", strPassword);
-                return Convert.ToInt64(cmd.ExecuteScalar()) > 0;
-            }
+            return Convert.ToInt64(DataMgr.Instance.ExecuteScale("SELECT COUNT(*) FROM T_Operator WHERE Name=@p0 AND Password=@p1", strName, strPassword)) > 0;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

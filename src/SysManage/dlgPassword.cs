@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using HomeFinancing.Data;
@@ -50,12 +49,7 @@ namespace HomeFinancing.SysManage
                 return;
             }
 
-            using (SQLiteCommand cmd = new SQLiteCommand("UPDATE T_Operator SET Password=@pwd WHERE Name=@name", ZalneNex.Db.Sqlite.Connection))
-            {
-                cmd.Parameters.AddWithValue("@pwd", textEdit新口令.Text);
-                cmd.Parameters.AddWithValue("@name", DataMgr.操作员);
-                cmd.ExecuteNonQuery();
-            }
+            DataMgr.Instance.ExecuteNonQuery("UPDATE T_Operator SET Password=@p0 WHERE Name=@p1", textEdit新口令.Text, DataMgr.操作员);
 
             MessageBox.Show("口令已修改，下次登录时使用新口令。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();
