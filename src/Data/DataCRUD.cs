@@ -477,7 +477,7 @@ namespace HomeFinancing.Data
         {
             // DISTINCT gives each borrower name once, however many borrow bills refer to it; a
             // name stored as NULL can still appear as one row.
-            string sSql = "SELECT DISTINCT 相关人员 FROM " + BillInfo.TABLE_NAME + " B, " + OperateTypeInfo.TABLE_NANE + " T WHERE B.操作类型ID = T.ID AND T.Type = " + (int)OperateTypeInfo.OperateType.Borrow;
+            string sSql = "SELECT DISTINCT 相关人员 FROM " + BillInfo.TABLE_NAME + " B, " + OperateTypeInfo.TABLE_NAME + " T WHERE B.操作类型ID = T.ID AND T.Type = " + (int)OperateTypeInfo.OperateType.Borrow;
 
             DataTable dt = DataMgr.Instance.ExecuteForTable(sSql);
             return dt;

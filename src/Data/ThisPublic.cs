@@ -357,11 +357,11 @@ namespace HomeFinancing.Data
         /// </summary>
         public static void BackupBeforeUpdate()
         {
-            string text = ZalneNex.Utility.App.GetAppParentFullPath() + F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105746);
+            string strSrc = ZalneNex.Utility.App.GetAppParentFullPath() + F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105746);
             // The time stamp makes each backup name unique, so earlier backups are not overwritten
             // unless two run within the format's resolution.
-            string text2 = ZalneNex.Utility.App.GetAppParentFullPath() + string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105760), DateTime.Now.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105792)));
-            ZalneNex.Utility.DlFile.Copy(text, text2);
+            string strDest = ZalneNex.Utility.App.GetAppParentFullPath() + string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105760), DateTime.Now.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105792)));
+            ZalneNex.Utility.DlFile.Copy(strSrc, strDest);
         }
 
         /// <summary>
@@ -370,9 +370,9 @@ namespace HomeFinancing.Data
         /// </summary>
         public static bool BackupBeforeImport()
         {
-            string text = ZalneNex.Utility.App.GetAppParentFullPath() + F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105826);
-            string text2 = ZalneNex.Utility.App.GetAppParentFullPath() + string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105840), DateTime.Now.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105872)));
-            return ZalneNex.Utility.DlFile.Copy(text, text2);
+            string strSrc = ZalneNex.Utility.App.GetAppParentFullPath() + F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105826);
+            string strDest = ZalneNex.Utility.App.GetAppParentFullPath() + string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105840), DateTime.Now.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(105872)));
+            return ZalneNex.Utility.DlFile.Copy(strSrc, strDest);
         }
 
         public static bool Print(GridControl grid, string strTitle)

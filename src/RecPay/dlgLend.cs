@@ -43,14 +43,14 @@ namespace HomeFinancing.RecPay
 		protected override bool Add()
 		{
 			BillInfo info;
-			bool flag;
+			bool bRet;
 			string sql = "";
 			if (!CheckInput() )
 			{
 				return false;
 			}
 			info = GetInfo();
-			flag = false;
+			bRet = false;
 			sql = "";
 			try
 			{
@@ -58,15 +58,15 @@ namespace HomeFinancing.RecPay
 				sql = string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(18518) , info.日期.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(18824) ) , info.账户ID , info.支付方式ID , info.经手人ID, info.支出 , info.操作类型ID , EscapeSql(info.摘要) , EscapeSql(info.相关人员) , info.还款日期.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(18866) ) , info.欠额 , info.收支项目ID );
 				// A zero row count is treated as failure and leads to rollback, not only an
 				// exception.
-				flag = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
-				if (flag)
+				bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
+				if (bRet)
 				{
 					// The lend amount is charged to the chosen account inside the same transaction
 					// as the insert, so the bill row and the balance never disagree.
 					sql = string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(18890) , info.支出 , info.账户ID);
-					flag = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
+					bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
 				}
-				if (flag)
+				if (bRet)
 				{
 					DataMgr.Instance.Commit();
 				}
@@ -77,13 +77,13 @@ namespace HomeFinancing.RecPay
 			}
 			catch (Exception ee)
 			{
-				flag = false;
+				bRet = false;
 				// Rollback runs here as well because the exception may come after BeginTrans and
 				// before Commit.
 				DataMgr.Instance.Rollback();
 				PublicFunc.ShowExceptionErr(ee , MethodBase.GetCurrentMethod() , new string[] { sql });
 			}
-			if (!flag)
+			if (!bRet)
 			{
 				PublicFunc.MsgError(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(18978) );
 				return false;
@@ -94,39 +94,39 @@ namespace HomeFinancing.RecPay
 		protected override bool Edit()
 		{
 			BillInfo info;
-			bool flag;
+			bool bRet;
 			string sql = "";
 			if (!CheckInput() )
 			{
 				return false;
 			}
 			info = GetInfo();
-			flag = false;
+			bRet = false;
 			sql = "";
 			try
 			{
 				DataMgr.Instance.BeginTrans();
 				sql = string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(18992) , info.日期.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(19264) ) , info.账户ID , info.支付方式ID , info.经手人ID, info.支出 , info.操作类型ID , EscapeSql(info.摘要) , EscapeSql(info.相关人员) , info.还款日期.ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(19306) ) , info.欠额 , m_editInfo.ID );
-				flag = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
-				if (flag)
+				bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
+				if (bRet)
 				{
 					// The update above takes no expense item, so the chosen one is saved here.
-					flag = DataMgr.Instance.ExecuteNonQuery("UPDATE t_Bill SET 收支项目 = @p0 WHERE ID = @p1", info.收支项目ID, m_editInfo.ID) > 0;
+					bRet = DataMgr.Instance.ExecuteNonQuery("UPDATE t_Bill SET 收支项目 = @p0 WHERE ID = @p1", info.收支项目ID, m_editInfo.ID) > 0;
 				}
-				if (flag)
+				if (bRet)
 				{
 					// Edit path: the stored old amount goes back to the old account before the new
 					// amount is applied, so an edit that changes both amount and account stays
 					// balanced. Each update must touch a row, else the whole edit rolls back.
 					sql = string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(19330) , m_editInfo.支出 , m_editInfo.账户ID);
-					flag = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
+					bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
 				}
-				if (flag)
+				if (bRet)
 				{
 					sql = string.Format(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(19418) , info.支出 , info.账户ID);
-					flag = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
+					bRet = DataMgr.Instance.ExecuteNonQuery(sql) > 0;
 				}
-				if (flag)
+				if (bRet)
 				{
 					DataMgr.Instance.Commit();
 				}
@@ -137,11 +137,11 @@ namespace HomeFinancing.RecPay
 			}
 			catch (Exception ee)
 			{
-				flag = false;
+				bRet = false;
 				DataMgr.Instance.Rollback();
 				PublicFunc.ShowExceptionErr(ee , MethodBase.GetCurrentMethod() , new string[] { sql });
 			}
-			if (!flag)
+			if (!bRet)
 			{
 				PublicFunc.MsgError(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(19506) );
 				return false;

@@ -146,7 +146,7 @@ namespace HomeFinancing.Temp
             lookUpEdit.Properties.CustomDisplayText -= new CustomDisplayTextEventHandler(lookUpEdit_CustomDisplayText);
             lookUpEdit.EditValue = null;
 
-            lookUpEdit.Properties.View.FocusedRowChanged -= new FocusedRowChangedEventHandler(lookUp_testList_FocusedRowChanged);
+            lookUpEdit.Properties.View.FocusedRowChanged -= new FocusedRowChangedEventHandler(View_FocusedRowChanged);
             // Index 1 is the "+" button added in InitLookUpEdit, after the editor's own dropdown
             // button at index 0; calling Reset twice removes a different button or fails.
             lookUpEdit.Properties.Buttons.RemoveAt(1);
@@ -158,7 +158,7 @@ namespace HomeFinancing.Temp
         protected void InitLookUpEdit()
         {
             lookUpEdit.Properties.View.FocusedRowChanged +=
-                new FocusedRowChangedEventHandler(lookUp_testList_FocusedRowChanged);
+                new FocusedRowChangedEventHandler(View_FocusedRowChanged);
 
             EditorButton button;
             {
@@ -293,7 +293,7 @@ namespace HomeFinancing.Temp
             return;
         }
 
-        private void lookUp_testList_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        private void View_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
            
             // When no data row is focused, focus moves to the first row if the list is not empty.

@@ -26,7 +26,7 @@ namespace HomeFinancing.TempInstance
             {
                 return false;
             }
-            string newValue = ((string) list.Text).Trim();
+            string newValue = list.Text.Trim();
             if (newValue == "")
             {
                 return false;
@@ -40,18 +40,18 @@ namespace HomeFinancing.TempInstance
             }
             AccountInfo info = new AccountInfo();
             info.账户名称 = newValue;
-            info.简拼 = (string) JianPin2.GetJP((string) newValue);
-            long num2 = DataCRUD.SaveAccount(info);
+            info.简拼 = JianPin2.GetJP(newValue);
+            long nID = DataCRUD.SaveAccount(info);
             // A non-positive id means the save failed; the edit value stays negative and the
             // caller gets false.
-            if (num2 <= 0L)
+            if (nID <= 0L)
             {
                 return false;
             }
             // The data source is reloaded before assigning the new id, because the lookup can only
             // select an id present in the list.
             list.Properties.DataSource = DataCRUD.GetAccount();
-            list.EditValue = num2;
+            list.EditValue = nID;
             return true;
         }
 
@@ -67,7 +67,7 @@ namespace HomeFinancing.TempInstance
             {
                 return false;
             }
-            string newValue = ((string) list.Text).Trim();
+            string newValue = list.Text.Trim();
             if (newValue == "")
             {
                 return false;
@@ -80,14 +80,14 @@ namespace HomeFinancing.TempInstance
             PersonInfo info = new PersonInfo {
                 Name = newValue
             };
-            info.JP = (string) JianPin2.GetJP((string) newValue);
-            long num2 = DataCRUD.SavePerson(info);
-            if (num2 <= 0L)
+            info.JP = JianPin2.GetJP(newValue);
+            long nID = DataCRUD.SavePerson(info);
+            if (nID <= 0L)
             {
                 return false;
             }
             list.Properties.DataSource = DataCRUD.GetPerson();
-            list.EditValue = num2;
+            list.EditValue = nID;
             return true;
         }
 
@@ -103,7 +103,7 @@ namespace HomeFinancing.TempInstance
             {
                 return false;
             }
-            string newValue = ((string) list.Text).Trim();
+            string newValue = list.Text.Trim();
             if (newValue == "")
             {
                 return false;
@@ -116,14 +116,14 @@ namespace HomeFinancing.TempInstance
             PayTypeInfo info = new PayTypeInfo {
                 Name = newValue
             };
-            info.JP = (string) JianPin2.GetJP((string) newValue);
-            long num2 = DataCRUD.SavePayType(info);
-            if (num2 <= 0L)
+            info.JP = JianPin2.GetJP(newValue);
+            long nID = DataCRUD.SavePayType(info);
+            if (nID <= 0L)
             {
                 return false;
             }
             list.Properties.DataSource = DataCRUD.GetPayType();
-            list.EditValue = num2;
+            list.EditValue = nID;
             return true;
         }
 

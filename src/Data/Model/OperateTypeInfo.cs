@@ -5,7 +5,7 @@ namespace HomeFinancing.Data.Model
     /// </summary>
     public class OperateTypeInfo
     {
-        public const string TABLE_NANE = "T_OperateType";
+        public const string TABLE_NAME = "T_OperateType";
 
         /// <summary>
         /// 操作类型所属的大类，存于 T_OperateType.Type
