@@ -183,7 +183,7 @@ namespace HomeFinancing
             // notifyIcon
             // 
             this.notifyIcon.ContextMenuStrip = this.trayContextMenuStrip;
-            this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("coZuaBbS7a.Icon")));
+            this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
             this.notifyIcon.Text = "VelsaRio";
             this.notifyIcon.Visible = true;
             this.notifyIcon.DoubleClick += new System.EventHandler(this.ShowMain_Click);
@@ -261,7 +261,7 @@ namespace HomeFinancing
             // 
             // budgetButton
             // 
-            this.budgetButton.Image = ((System.Drawing.Image)(resources.GetObject("ySc73g1wBI.Image")));
+            this.budgetButton.Image = ((System.Drawing.Image)(resources.GetObject("budgetButton.Image")));
             this.budgetButton.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.budgetButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.budgetButton.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -274,7 +274,7 @@ namespace HomeFinancing
             // 
             // payButton
             // 
-            this.payButton.Image = ((System.Drawing.Image)(resources.GetObject("zytuxYFM07.Image")));
+            this.payButton.Image = ((System.Drawing.Image)(resources.GetObject("payButton.Image")));
             this.payButton.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.payButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.payButton.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -287,7 +287,7 @@ namespace HomeFinancing
             // 
             // reportsButton
             // 
-            this.reportsButton.Image = ((System.Drawing.Image)(resources.GetObject("TVB71e9b5k.Image")));
+            this.reportsButton.Image = ((System.Drawing.Image)(resources.GetObject("reportsButton.Image")));
             this.reportsButton.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.reportsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -305,7 +305,7 @@ namespace HomeFinancing
             // 
             // rebalanceButton
             // 
-            this.rebalanceButton.Image = ((System.Drawing.Image)(resources.GetObject("YZS7YJlSvW.Image")));
+            this.rebalanceButton.Image = ((System.Drawing.Image)(resources.GetObject("rebalanceButton.Image")));
             this.rebalanceButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.rebalanceButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.rebalanceButton.Name = "rebalanceButton";
@@ -316,7 +316,7 @@ namespace HomeFinancing
             // 
             // incomeButton
             // 
-            this.incomeButton.Image = ((System.Drawing.Image)(resources.GetObject("nOk7NcAP4L.Image")));
+            this.incomeButton.Image = ((System.Drawing.Image)(resources.GetObject("incomeButton.Image")));
             this.incomeButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.incomeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.incomeButton.Name = "incomeButton";
@@ -328,7 +328,7 @@ namespace HomeFinancing
             // 
             // reportButton
             // 
-            this.reportButton.Image = ((System.Drawing.Image)(resources.GetObject("Wd97LBRXt0.Image")));
+            this.reportButton.Image = ((System.Drawing.Image)(resources.GetObject("reportButton.Image")));
             this.reportButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.reportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.reportButton.Name = "reportButton";
@@ -344,7 +344,7 @@ namespace HomeFinancing
             // 
             // transferButton
             // 
-            this.transferButton.Image = ((System.Drawing.Image)(resources.GetObject("vFcubj9pEc.Image")));
+            this.transferButton.Image = ((System.Drawing.Image)(resources.GetObject("transferButton.Image")));
             this.transferButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.transferButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.transferButton.Name = "transferButton";
@@ -355,7 +355,7 @@ namespace HomeFinancing
             // 
             // overviewButton
             // 
-            this.overviewButton.Image = ((System.Drawing.Image)(resources.GetObject("q917tAMkr8.Image")));
+            this.overviewButton.Image = ((System.Drawing.Image)(resources.GetObject("overviewButton.Image")));
             this.overviewButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.overviewButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.overviewButton.Name = "overviewButton";
@@ -366,7 +366,7 @@ namespace HomeFinancing
             // 
             // exitButton
             // 
-            this.exitButton.Image = ((System.Drawing.Image)(resources.GetObject("Rjgu3bTaTl.Image")));
+            this.exitButton.Image = ((System.Drawing.Image)(resources.GetObject("exitButton.Image")));
             this.exitButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.exitButton.Name = "exitButton";
@@ -382,7 +382,7 @@ namespace HomeFinancing
             // 
             // incomeEntryButton
             // 
-            this.incomeEntryButton.Image = ((System.Drawing.Image)(resources.GetObject("Ppj79VYjWm.Image")));
+            this.incomeEntryButton.Image = ((System.Drawing.Image)(resources.GetObject("incomeEntryButton.Image")));
             this.incomeEntryButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.incomeEntryButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.incomeEntryButton.Name = "incomeEntryButton";
@@ -398,7 +398,7 @@ namespace HomeFinancing
             // 
             // helpButton
             // 
-            this.helpButton.Image = ((System.Drawing.Image)(resources.GetObject("NCMuqA82cO.Image")));
+            this.helpButton.Image = ((System.Drawing.Image)(resources.GetObject("helpButton.Image")));
             this.helpButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.helpButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.helpButton.Name = "helpButton";
