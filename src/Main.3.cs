@@ -136,9 +136,9 @@ namespace HomeFinancing
 
 		private void ShowMainForm()
 		{
-			xtrGEmZbeJvwfIsKOC9(this);
-			uDuOT0ZGMvN8wNTubFC(this);
-			fFHJ7UIwTRA5MDox2Xx(this, true);
+			ShowForm(this);
+			FocusForm(this);
+			SetMaximized(this, true);
 		}
 
 		private void ShowMain_Click(object sender, EventArgs e)
@@ -148,24 +148,24 @@ namespace HomeFinancing
 
 		private void MaximizeForm()
 		{
-			if (v7EsaiZpPh3HbpWrcqh(this))
+			if (HasActiveChild(this))
 			{
-				swrSSFZxrwudxVNJRK1(this).WindowState = FormWindowState.Maximized;
+				GetActiveChild(this).WindowState = FormWindowState.Maximized;
 			}
-			else if (uDuOT0ZGMvN8wNTubFC(this))
+			else if (FocusForm(this))
 			{
-				fFHJ7UIwTRA5MDox2Xx(this, true);
+				SetMaximized(this, true);
 			}
 		}
 
 		private static void OpenLinkOne()
 		{
-			gbo4KKZEoNEQ6w4xqdO("");
+			OpenUrl("");
 		}
 
 		private static void OpenLinkTwo()
 		{
-			gbo4KKZEoNEQ6w4xqdO("");
+			OpenUrl("");
 		}
 
 		private void menuAction1_Click(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace HomeFinancing
 			}
 			else
 			{
-				pTVq30Z7Mn6rkkmvBLY(sFile, false);
+				StartFile(sFile, false);
 			}
 		}
 
@@ -263,7 +263,7 @@ namespace HomeFinancing
 			if (dDataClear.ShowDialog() == DialogResult.OK)
 			{
 				// Runs only when the check dialog returns OK; cancelling skips it.
-				acTamwZ0yfmDsu5BGct(Instance);
+				RefreshMain(Instance);
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace HomeFinancing
 		//----收支项目设置----
 		private void OutBudge_ItemClick(object sender, EventArgs e)
 		{
-			nRI2FdZnCJVDKROXdkp(SubjectType.收入项目);
+			ShowSubjectEditor(SubjectType.收入项目);
 		}
 
 		//----账户管理----
@@ -371,7 +371,7 @@ namespace HomeFinancing
 		//----定期收支设置----
 		private void regularSetting_Click(object sender, EventArgs e)
 		{
-			NAXsgamEsd();
+			ShowRegularSetting();
 		}
 
 		//----添加一笔收支----
@@ -385,7 +385,7 @@ namespace HomeFinancing
 		//----收支项目统计----
 		private void ProjectStatistics_ItemClick(object sender, EventArgs e)
 		{
-			BDksObXvo2();
+			ToggleStatistics();
 		}
 
 		#endregion

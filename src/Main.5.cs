@@ -22,7 +22,7 @@ namespace HomeFinancing
         /// <summary>
         /// 启动未完成时为 true，关闭时不再询问
         /// </summary>
-        private bool TDwS2kw82X;
+        private bool m_bStarting;
 
         /// <summary>
         /// 已注册
@@ -86,17 +86,17 @@ namespace HomeFinancing
 
         #region 启动、注册
 
-        private static void sxXFF8IpBHS244fdNAV(DevLocalization loc)
+        private static void SetLocalization(DevLocalization loc)
         {
             DevLocalization.Active = loc;
         }
 
-        private static void hwUDIqIxTDNHHmBffWC()
+        private static void LoadConfig()
         {
             SysCfg.Load();
         }
 
-        private void PhfxFDI51TIH7iQUReb()
+        private void InitMainWindow()
         {
             Text = SysCfg.AppCaption;
             notifyIcon.Text = SysCfg.AppCaption;
@@ -108,13 +108,13 @@ namespace HomeFinancing
         /// <summary>
         /// 退出前保存设置、移去托盘图标
         /// </summary>
-        private void awmIq9IA7r9gEMCSkZd()
+        private void SaveConfigAndRemoveTray()
         {
             SysCfg.Save();
             notifyIcon.Dispose();
         }
 
-        private void Kpv5nUIcNd7qwHmUOKl(string[] args)
+        private void HandleArgs(string[] args)
         {
             ShowMainForm();
         }
@@ -122,7 +122,7 @@ namespace HomeFinancing
         /// <summary>
         /// 数据目录
         /// </summary>
-        private static string mnJiOAI77dhsNBYsBdI()
+        private static string GetDataFolder()
         {
             return App.GetAppParentFullPath();
         }
@@ -130,17 +130,17 @@ namespace HomeFinancing
         /// <summary>
         /// 数据目录下的数据库文件
         /// </summary>
-        private static string RLTLdrInkNVoM9h469l(string strFolder)
+        private static string GetDbFilePath(string strFolder)
         {
             return Path.Combine(strFolder, SysCfg.m_strDbFile);
         }
 
-        private static string mfdjUNIlrPipQCJnkf6(object format, object arg)
+        private static string FormatText(object format, object arg)
         {
             return string.Format((string)format, arg);
         }
 
-        private static object nDswJBI17wxQirKQacS()
+        private static object GetNowText()
         {
             return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
@@ -150,7 +150,7 @@ namespace HomeFinancing
             return DataMgr.Instance;
         }
 
-        private static bool PdcLQxINx5P33cPqRJ9(DataMgr mgr, string strFile)
+        private static bool TryOpenDatabase(DataMgr mgr, string strFile)
         {
             try
             {
@@ -162,7 +162,7 @@ namespace HomeFinancing
             }
         }
 
-        private static void vMoyr6I9v6wEA8vmbnY(DataMgr mgr)
+        private static void CloseDatabase(DataMgr mgr)
         {
             mgr.Close();
         }
@@ -244,7 +244,7 @@ namespace HomeFinancing
             ZalneNex.PublicFunc.MsgError(strMsg);
         }
 
-        private static bool wVgxEoIMJDcjlpIZ7cL(string strMsg)
+        private static bool MsgQuestion(string strMsg)
         {
             return ZalneNex.PublicFunc.MsgQuestion(strMsg);
         }
@@ -277,27 +277,27 @@ namespace HomeFinancing
 
         #region 窗口状态
 
-        private void xtrGEmZbeJvwfIsKOC9(Form f)
+        private void ShowForm(Form f)
         {
             f.Show();
         }
 
-        private static bool uDuOT0ZGMvN8wNTubFC(Form f)
+        private static bool FocusForm(Form f)
         {
             return f.Focus();
         }
 
-        private static void fFHJ7UIwTRA5MDox2Xx(Form f, bool bMaximized)
+        private static void SetMaximized(Form f, bool bMaximized)
         {
             f.WindowState = bMaximized ? FormWindowState.Maximized : FormWindowState.Normal;
         }
 
-        private static bool v7EsaiZpPh3HbpWrcqh(Form f)
+        private static bool HasActiveChild(Form f)
         {
             return f.ActiveMdiChild != null;
         }
 
-        private static Form swrSSFZxrwudxVNJRK1(Form f)
+        private static Form GetActiveChild(Form f)
         {
             return f.ActiveMdiChild;
         }
@@ -306,12 +306,12 @@ namespace HomeFinancing
 
         #region 文件、链接
 
-        private static void gbo4KKZEoNEQ6w4xqdO(string strUrl)
+        private static void OpenUrl(string strUrl)
         {
-            pTVq30Z7Mn6rkkmvBLY(strUrl, false);
+            StartFile(strUrl, false);
         }
 
-        private static void pTVq30Z7Mn6rkkmvBLY(string strFile, bool bWait)
+        private static void StartFile(string strFile, bool bWait)
         {
             try
             {
@@ -328,16 +328,16 @@ namespace HomeFinancing
         /// <summary>
         /// 打开数据目录
         /// </summary>
-        private void hqUs5ahoYe()
+        private void OpenDataFolder()
         {
-            pTVq30Z7Mn6rkkmvBLY(mnJiOAI77dhsNBYsBdI(), false);
+            StartFile(GetDataFolder(), false);
         }
 
         #endregion
 
         #region 菜单动作
 
-        private static void acTamwZ0yfmDsu5BGct(Main main)
+        private static void RefreshMain(Main main)
         {
             main.RefreshAll();
         }
@@ -345,7 +345,7 @@ namespace HomeFinancing
         /// <summary>
         /// 某类收支项目的编辑
         /// </summary>
-        private static void nRI2FdZnCJVDKROXdkp(SubjectType type)
+        private static void ShowSubjectEditor(SubjectType type)
         {
             HomeFinancing.Basic.dlgSubjectTemp.Show(type);
         }
@@ -353,7 +353,7 @@ namespace HomeFinancing
         /// <summary>
         /// 收支项目统计：左侧的统计详情，再点一次关闭
         /// </summary>
-        private void BDksObXvo2()
+        private void ToggleStatistics()
         {
             foreach (DockContent content in dockPanel.Contents)
             {
@@ -369,7 +369,7 @@ namespace HomeFinancing
         /// <summary>
         /// 定期收支设置
         /// </summary>
-        private void NAXsgamEsd()
+        private void ShowRegularSetting()
         {
             if (ChildIsOpened(typeof(HomeFinancing.Basic.dlgRegular).FullName))
                 return;
@@ -436,7 +436,7 @@ namespace HomeFinancing
             Visible = false;
             if (new dlgLogin().ShowDialog() == DialogResult.Cancel)
             {
-                TDwS2kw82X = true;
+                m_bStarting = true;
                 Close();
                 return;
             }

@@ -12,34 +12,34 @@ namespace HomeFinancing
 		public Main()
 		{
 			InitializeComponent();
-			sxXFF8IpBHS244fdNAV(new DevLocalization());
-			hwUDIqIxTDNHHmBffWC();
-			PhfxFDI51TIH7iQUReb();
+			SetLocalization(new DevLocalization());
+			LoadConfig();
+			InitMainWindow();
 			Instance = this;
 
 			// Stays true until Main_Load passes every check, so any Close during startup skips the
 			// exit confirmation in Main_FormClosing.
-			TDwS2kw82X = true;
+			m_bStarting = true;
 		}
 
 		private void relayArgs(params string[] args)
 		{
-			Kpv5nUIcNd7qwHmUOKl(args);
+			HandleArgs(args);
 		}
 
 		private void Main_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// The prompt is shown only after a finished startup; a false answer cancels the close
 			// and leaves the database and timer untouched.
-			if( !TDwS2kw82X && !wVgxEoIMJDcjlpIZ7cL(string.Format("Exit System?", HoLgGDIOTUn9EBXrKGy())) ) {
+			if( !m_bStarting && !MsgQuestion(string.Format("Exit System?", HoLgGDIOTUn9EBXrKGy())) ) {
 				e.Cancel = true;
 				return;
 			}
 
 			// These shutdown steps run on every close, including an early close from Main_Load.
-			awmIq9IA7r9gEMCSkZd();
+			SaveConfigAndRemoveTray();
 			timer.Stop();
-			vMoyr6I9v6wEA8vmbnY(MymwU0I28Gs4eDkenBd());
+			CloseDatabase(MymwU0I28Gs4eDkenBd());
 		}
 
 		private void Main_Load(object sender, EventArgs e)
@@ -47,8 +47,8 @@ namespace HomeFinancing
 			// The window stays hidden until the database, login and licence checks have passed.
 			this.Visible = false;
 
-			string sDbFile = (string)mfdjUNIlrPipQCJnkf6(RLTLdrInkNVoM9h469l(mnJiOAI77dhsNBYsBdI()), "");
-			if( !PdcLQxINx5P33cPqRJ9(MymwU0I28Gs4eDkenBd(), sDbFile) ) {
+			string sDbFile = (string)FormatText(GetDbFilePath(GetDataFolder()), "");
+			if( !TryOpenDatabase(MymwU0I28Gs4eDkenBd(), sDbFile) ) {
 				v6D7iTIRngtIkQSAQSu("");
 				BeginInvoke(new MethodInvoker(Close));
 				return;
@@ -85,7 +85,7 @@ namespace HomeFinancing
 
 			cnsgZ8IBZXul5IH3ueh();
 			// Cleared before the window is shown, so from here on closing asks for confirmation.
-			TDwS2kw82X = false;
+			m_bStarting = false;
 			this.Visible = true;
 			startHeartbeat();
 
@@ -144,7 +144,7 @@ namespace HomeFinancing
 		}
 		private void reminderTip_Tick(object sender, EventArgs e)
 		{
-		    messageStatusLabel.Text = (string)mfdjUNIlrPipQCJnkf6("Time: {0}", nDswJBI17wxQirKQacS());
+		    messageStatusLabel.Text = (string)FormatText("Time: {0}", GetNowText());
 		    if(true == SysCfg.m_bUseHourAlarm)
 		    {
 		        DateTime dtHour = DateTime.Now;
@@ -202,7 +202,7 @@ namespace HomeFinancing
 
 		private void openDataDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-		    hqUs5ahoYe();
+		    OpenDataFolder();
 		}
 
 		#endregion
