@@ -158,43 +158,43 @@ namespace HomeFinancing
 			}
 		}
 
-		private static void OpenLinkOne()
+		private static void OpenFeedbackLink()
 		{
 			OpenUrl("");
 		}
 
-		private static void OpenLinkTwo()
+		private static void OpenContactLink()
 		{
 			OpenUrl("");
 		}
 
-		private void menuAction1_Click(object sender, EventArgs e)
+		private void debugMenuItem1_Click(object sender, EventArgs e)
 		{
-			BctsIEGIbt();
+			PrintAction();
 		}
 
-		private void menuAction2_Click(object sender, EventArgs e)
+		private void debugMenuItem2_Click(object sender, EventArgs e)
 		{
-			Jvus6QtKiT();
+			ExportAction();
 		}
 
-		private void menuAction3_Click(object sender, EventArgs e)
+		private void debugMenuItem3_Click(object sender, EventArgs e)
 		{
-			zYqsMQU33A();
+			CheckDatabaseAction();
 		}
 
-		private void menuAction4_Click(object sender, EventArgs e)
+		private void debugMenuItem4_Click(object sender, EventArgs e)
 		{
-			IG0sXeY1vZ();
+			NotepadAction();
 		}
 
 		private void emptyAction_Click(object sender, EventArgs e)
 		{
 		}
 
-		private void menuAction5_Click(object sender, EventArgs e)
+		private void payTypeMenuItem_Click(object sender, EventArgs e)
 		{
-			VGss4BuJeB();
+			PayWaysAction();
 		}
 
 		#endregion

@@ -30,136 +30,136 @@ namespace HomeFinancing
         /// In these handlers e is the sender and f the event arguments; neither is read, so each
         /// handler can be bound to any control's click.
         /// </summary>
-        void on_tmp_click(object e, EventArgs f )
+        void overviewButton_Click(object e, EventArgs f )
         {
             account_summary();
         }
 
         /// <summary>
-        /// The button goes through show_person, so it shares the once-only check with every other
+        /// The menu item goes through show_person, so it shares the once-only check with every other
         /// caller.
         /// </summary>
-        void on_btnPerson_click(object e, EventArgs f)
+        void personMenuItem_Click(object e, EventArgs f)
         {
             show_person();
         }
 
         /// <summary>
-        /// Each on_MenuO handler calls the MenuAction with the same number; keep the two numberings
-        /// matched when adding or moving entries.
+        /// Each handler below is named after the menu item or button it is wired to and calls one
+        /// action; keep the two matched when adding or moving entries.
         /// </summary>
-        void on_MenuO1_click(object e, EventArgs f)
+        void budgetButton_Click(object e, EventArgs f)
         {
-            MenuAction1();
+            BudgetAction();
         }
 
-        void on_MenuO2_click(object e, EventArgs f)
+        void payButton_Click(object e, EventArgs f)
         {
-            MenuAction2();
+            PayAction();
         }
 
-        void on_MenuO3_click(object e, EventArgs f)
+        void incomeEntryButton_Click(object e, EventArgs f)
         {
-            MenuAction3();
+            IncomeAction();
         }
 
-        void on_MenuO4_click(object e, EventArgs f)
+        void reportButton_Click(object e, EventArgs f)
         {
-            MenuAction4();
+            OnLoanLedgerAction();
         }
 
-        void on_MenuO5_click(object e, EventArgs f)
+        void transferButton_Click(object e, EventArgs f)
         {
-            MenuAction5();
+            TransferAction();
         }
 
-        void on_MenuO6_click(object e, EventArgs f)
+        void changePasswordMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction6();
+            ChangePasswordAction();
         }
 
-        void on_MenuO7_click(object e, EventArgs f)
+        void maximizeMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction7();
+            MaximizeAction();
         }
 
-        void on_MenuO8_click(object e, EventArgs f)
+        void fullScreenMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction8();
+            ToggleFullScreen();
         }
 
-        void on_MenuO9_click(object e, EventArgs f)
+        void minimizeMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction9();
+            MinimizeWindow();
         }
 
-        void on_MenuO10_click(object e, EventArgs f)
+        void logOutMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction10();
+            LogOut();
         }
 
-        void on_MenuO11_click(object e, EventArgs f)
+        void versionInfoMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction11();
+            VersionInfoAction();
         }
 
-        void on_MenuO12_click(object e, EventArgs f)
+        void dailyTrendMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction12();
+            CollectDateAction();
         }
 
-        void on_MenuO13_click(object e, EventArgs f)
+        void costAnalysisMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction13();
+            SubjectTrendAnalyseAction();
         }
 
-        void on_MenuO14_click(object e, EventArgs f)
+        void allCategoryMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction14();
+            StaSubjectAction();
         }
 
-        void on_MenuO15_click(object e, EventArgs f)
+        void category1MenuItem_Click(object e, EventArgs f)
         {
-            MenuAction15();
+            StaPersonAction();
         }
 
-        void on_MenuO16_click(object e, EventArgs f)
+        void category2MenuItem_Click(object e, EventArgs f)
         {
-            MenuAction16();
+            CollectMonthAction();
         }
 
-        void on_MenuO17_click(object e, EventArgs f)
+        void windowListMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction17();
+            ShowWindowList();
         }
 
-        void on_MenuO18_click(object e, EventArgs f)
+        void singlePageMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction18();
+            MaximizeActiveChild();
         }
 
         void on_none_click(object e, EventArgs f)
         {
         }
 
-        void on_MenuO19_click(object e, EventArgs f)
+        void recoverAllMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction19();
+            RestoreAllChildren();
         }
 
-        void on_MenuO20_click(object e, EventArgs f)
+        void closeAllMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction20();
+            CloseAllAction();
         }
 
-        void on_MenuO21_click(object e, EventArgs f)
+        void cascadeMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction21();
+            CascadeWindows();
         }
 
-        void on_MenuO22_click(object e, EventArgs f)
+        void tileMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction22();
+            TileWindowsVertically();
         }
 
         void on_refresh_click(object e, EventArgs f)
@@ -167,39 +167,39 @@ namespace HomeFinancing
             刷新();
         }
 
-        void on_MenuO23_click(object e, EventArgs f)
+        void tileHorizontallyMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction23();
+            TileWindowsHorizontally();
         }
 
-        void on_MenuO24_click(object e, EventArgs f)
+        void donateMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction24();
+            RegisterAction();
         }
 
-        void on_MenuO25_click(object e, EventArgs f)
+        void helpContentMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction25();
+            HelpBookAction();
         }
 
-        void on_MenuO26_click(object e, EventArgs f)
+        void feedbackMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction26();
+            FeedbackAction();
         }
 
-        void on_MenuO27_click(object e, EventArgs f)
+        void helpAboutMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction27();
+            HelpAboutAction();
         }
 
-        void on_MenuO28_click(object e, EventArgs f)
+        void contactMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction28();
+            ContactAction();
         }
 
-        void on_MenuO29_click(object e, EventArgs f)
+        void reLoginMenuItem_Click(object e, EventArgs f)
         {
-            MenuAction29();
+            ReLoginAction();
         }
     }
 }

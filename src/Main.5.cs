@@ -376,43 +376,43 @@ namespace HomeFinancing
             new HomeFinancing.Basic.dlgRegular().Show(dockPanel);
         }
 
-        private void BctsIEGIbt()
+        private void PrintAction()
         {
             PrintActiveForm();
         }
 
-        private void Jvus6QtKiT()
+        private void ExportAction()
         {
             ExportActiveForm();
         }
 
-        private void zYqsMQU33A()
+        private void CheckDatabaseAction()
         {
             CheckDatabase();
         }
 
-        private void IG0sXeY1vZ()
+        private void NotepadAction()
         {
             ShowNotepadSet();
         }
 
-        private void VGss4BuJeB()
+        private void PayWaysAction()
         {
             ShowPayWays();
         }
 
-        private void MenuAction1() { ShowBudget(); }
-        private void MenuAction2() { ShowInOutOut(); }
-        private void MenuAction3() { ShowInOutIn(); }
-        private void MenuAction4() { ShowOnLoanLedger(); }
-        private void MenuAction5() { ShowTrans(); }
-        private void MenuAction6() { ShowPassword(); }
-        private void MenuAction7() { MaximizeForm(); }
+        private void BudgetAction() { ShowBudget(); }
+        private void PayAction() { ShowInOutOut(); }
+        private void IncomeAction() { ShowInOutIn(); }
+        private void OnLoanLedgerAction() { ShowOnLoanLedger(); }
+        private void TransferAction() { ShowTrans(); }
+        private void ChangePasswordAction() { ShowPassword(); }
+        private void MaximizeAction() { MaximizeForm(); }
 
         /// <summary>
         /// 全屏：去掉边框并最大化，再点一次还原
         /// </summary>
-        private void MenuAction8()
+        private void ToggleFullScreen()
         {
             if (FormBorderStyle == FormBorderStyle.None)
             {
@@ -426,12 +426,12 @@ namespace HomeFinancing
             WindowState = FormWindowState.Maximized;
         }
 
-        private void MenuAction9() { WindowState = FormWindowState.Minimized; }
+        private void MinimizeWindow() { WindowState = FormWindowState.Minimized; }
 
         /// <summary>
         /// 注销：隐藏主窗口重新登录，取消则退出
         /// </summary>
-        private void MenuAction10()
+        private void LogOut()
         {
             Visible = false;
             if (new dlgLogin().ShowDialog() == DialogResult.Cancel)
@@ -445,36 +445,36 @@ namespace HomeFinancing
             Visible = true;
         }
 
-        private void MenuAction11() { ShowAbout(); }
-        private void MenuAction12() { ShowCollectDate(); }
-        private void MenuAction13() { ShowSubjectTrendAnalyse(); }
-        private void MenuAction14() { ShowStaSubject(); }
-        private void MenuAction15() { ShowStaPerson(); }
-        private void MenuAction16() { ShowCollectMonth(); }
-        private void MenuAction17() { BeginInvoke((MethodInvoker)windowMenuItem.ShowDropDown); }
+        private void VersionInfoAction() { ShowAbout(); }
+        private void CollectDateAction() { ShowCollectDate(); }
+        private void SubjectTrendAnalyseAction() { ShowSubjectTrendAnalyse(); }
+        private void StaSubjectAction() { ShowStaSubject(); }
+        private void StaPersonAction() { ShowStaPerson(); }
+        private void CollectMonthAction() { ShowCollectMonth(); }
+        private void ShowWindowList() { BeginInvoke((MethodInvoker)windowMenuItem.ShowDropDown); }
 
-        private void MenuAction18()
+        private void MaximizeActiveChild()
         {
             if (ActiveMdiChild != null)
                 ActiveMdiChild.WindowState = FormWindowState.Maximized;
         }
 
-        private void MenuAction19()
+        private void RestoreAllChildren()
         {
             foreach (Form f in MdiChildren)
                 f.WindowState = FormWindowState.Normal;
         }
 
-        private void MenuAction20() { CloseAllChild(); }
-        private void MenuAction21() { LayoutMdi(MdiLayout.Cascade); }
-        private void MenuAction22() { LayoutMdi(MdiLayout.TileVertical); }
-        private void MenuAction23() { LayoutMdi(MdiLayout.TileHorizontal); }
-        private void MenuAction24() { ShowRegister(); }
-        private void MenuAction25() { ShowHelpBook(); }
-        private void MenuAction26() { OpenLinkOne(); }
-        private void MenuAction27() { ShowAbout(); }
-        private void MenuAction28() { OpenLinkTwo(); }
-        private void MenuAction29() { MenuAction10(); }
+        private void CloseAllAction() { CloseAllChild(); }
+        private void CascadeWindows() { LayoutMdi(MdiLayout.Cascade); }
+        private void TileWindowsVertically() { LayoutMdi(MdiLayout.TileVertical); }
+        private void TileWindowsHorizontally() { LayoutMdi(MdiLayout.TileHorizontal); }
+        private void RegisterAction() { ShowRegister(); }
+        private void HelpBookAction() { ShowHelpBook(); }
+        private void FeedbackAction() { OpenFeedbackLink(); }
+        private void HelpAboutAction() { ShowAbout(); }
+        private void ContactAction() { OpenContactLink(); }
+        private void ReLoginAction() { LogOut(); }
 
         #endregion
     }

@@ -270,7 +270,7 @@ namespace HomeFinancing
             this.budgetButton.Text = "Budget";
             this.budgetButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.budgetButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.budgetButton.Click += new System.EventHandler(this.on_MenuO1_click);
+            this.budgetButton.Click += new System.EventHandler(this.budgetButton_Click);
             // 
             // payButton
             // 
@@ -283,7 +283,7 @@ namespace HomeFinancing
             this.payButton.Text = "Pay";
             this.payButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.payButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.payButton.Click += new System.EventHandler(this.on_MenuO2_click);
+            this.payButton.Click += new System.EventHandler(this.payButton_Click);
             // 
             // reportsButton
             // 
@@ -335,7 +335,7 @@ namespace HomeFinancing
             this.reportButton.Size = new System.Drawing.Size(57, 48);
             this.reportButton.Text = "Report";
             this.reportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reportButton.Click += new System.EventHandler(this.on_MenuO4_click);
+            this.reportButton.Click += new System.EventHandler(this.reportButton_Click);
             // 
             // toolSeparator3
             // 
@@ -351,7 +351,7 @@ namespace HomeFinancing
             this.transferButton.Size = new System.Drawing.Size(36, 48);
             this.transferButton.Text = "Transfer";
             this.transferButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.transferButton.Click += new System.EventHandler(this.on_MenuO5_click);
+            this.transferButton.Click += new System.EventHandler(this.transferButton_Click);
             // 
             // overviewButton
             // 
@@ -362,7 +362,7 @@ namespace HomeFinancing
             this.overviewButton.Size = new System.Drawing.Size(36, 48);
             this.overviewButton.Text = "Overview";
             this.overviewButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.overviewButton.Click += new System.EventHandler(this.on_tmp_click);
+            this.overviewButton.Click += new System.EventHandler(this.overviewButton_Click);
             // 
             // exitButton
             // 
@@ -389,7 +389,7 @@ namespace HomeFinancing
             this.incomeEntryButton.Size = new System.Drawing.Size(57, 48);
             this.incomeEntryButton.Text = "Income";
             this.incomeEntryButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.incomeEntryButton.Click += new System.EventHandler(this.on_MenuO3_click);
+            this.incomeEntryButton.Click += new System.EventHandler(this.incomeEntryButton_Click);
             // 
             // toolSeparator5
             // 
@@ -488,7 +488,7 @@ namespace HomeFinancing
             this.changePasswordMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.changePasswordMenuItem.Size = new System.Drawing.Size(178, 22);
             this.changePasswordMenuItem.Text = "Change Password(&P)";
-            this.changePasswordMenuItem.Click += new System.EventHandler(this.on_MenuO6_click);
+            this.changePasswordMenuItem.Click += new System.EventHandler(this.changePasswordMenuItem_Click);
             // 
             // fileSeparator3
             // 
@@ -507,21 +507,21 @@ namespace HomeFinancing
             this.maximizeMenuItem.Name = "maximizeMenuItem";
             this.maximizeMenuItem.Size = new System.Drawing.Size(178, 22);
             this.maximizeMenuItem.Text = "Maxmize(&M)";
-            this.maximizeMenuItem.Click += new System.EventHandler(this.on_MenuO7_click);
+            this.maximizeMenuItem.Click += new System.EventHandler(this.maximizeMenuItem_Click);
             // 
             // fullScreenMenuItem
             // 
             this.fullScreenMenuItem.Name = "fullScreenMenuItem";
             this.fullScreenMenuItem.Size = new System.Drawing.Size(178, 22);
             this.fullScreenMenuItem.Text = "Full Screen(F)";
-            this.fullScreenMenuItem.Click += new System.EventHandler(this.on_MenuO8_click);
+            this.fullScreenMenuItem.Click += new System.EventHandler(this.fullScreenMenuItem_Click);
             // 
             // minimizeMenuItem
             // 
             this.minimizeMenuItem.Name = "minimizeMenuItem";
             this.minimizeMenuItem.Size = new System.Drawing.Size(178, 22);
             this.minimizeMenuItem.Text = "Minimize(&N)";
-            this.minimizeMenuItem.Click += new System.EventHandler(this.on_MenuO9_click);
+            this.minimizeMenuItem.Click += new System.EventHandler(this.minimizeMenuItem_Click);
             // 
             // fileSeparator4
             // 
@@ -533,7 +533,7 @@ namespace HomeFinancing
             this.logOutMenuItem.Name = "logOutMenuItem";
             this.logOutMenuItem.Size = new System.Drawing.Size(178, 22);
             this.logOutMenuItem.Text = "Log Out(&L)";
-            this.logOutMenuItem.Click += new System.EventHandler(this.on_MenuO10_click);
+            this.logOutMenuItem.Click += new System.EventHandler(this.logOutMenuItem_Click);
             // 
             // fileSeparator5
             // 
@@ -545,7 +545,7 @@ namespace HomeFinancing
             this.reLoginMenuItem.Name = "reLoginMenuItem";
             this.reLoginMenuItem.Size = new System.Drawing.Size(178, 22);
             this.reLoginMenuItem.Text = "Re-Login(&R)";
-            this.reLoginMenuItem.Click += new System.EventHandler(this.on_MenuO29_click);
+            this.reLoginMenuItem.Click += new System.EventHandler(this.reLoginMenuItem_Click);
             // 
             // inquiryMenuItem
             // 
@@ -572,7 +572,7 @@ namespace HomeFinancing
             this.versionInfoMenuItem.Name = "versionInfoMenuItem";
             this.versionInfoMenuItem.Size = new System.Drawing.Size(154, 22);
             this.versionInfoMenuItem.Text = "Version Info";
-            this.versionInfoMenuItem.Click += new System.EventHandler(this.on_MenuO11_click);
+            this.versionInfoMenuItem.Click += new System.EventHandler(this.versionInfoMenuItem_Click);
             // 
             // inquirySeparator1
             // 
@@ -617,35 +617,35 @@ namespace HomeFinancing
             this.dailyTrendMenuItem.Name = "dailyTrendMenuItem";
             this.dailyTrendMenuItem.Size = new System.Drawing.Size(154, 22);
             this.dailyTrendMenuItem.Text = "Daiy Trend";
-            this.dailyTrendMenuItem.Click += new System.EventHandler(this.on_MenuO12_click);
+            this.dailyTrendMenuItem.Click += new System.EventHandler(this.dailyTrendMenuItem_Click);
             // 
             // costAnalysisMenuItem
             // 
             this.costAnalysisMenuItem.Name = "costAnalysisMenuItem";
             this.costAnalysisMenuItem.Size = new System.Drawing.Size(154, 22);
             this.costAnalysisMenuItem.Text = "Cost Analysis";
-            this.costAnalysisMenuItem.Click += new System.EventHandler(this.on_MenuO13_click);
+            this.costAnalysisMenuItem.Click += new System.EventHandler(this.costAnalysisMenuItem_Click);
             // 
             // allCategoryMenuItem
             // 
             this.allCategoryMenuItem.Name = "allCategoryMenuItem";
             this.allCategoryMenuItem.Size = new System.Drawing.Size(154, 22);
             this.allCategoryMenuItem.Text = "All Categroy";
-            this.allCategoryMenuItem.Click += new System.EventHandler(this.on_MenuO14_click);
+            this.allCategoryMenuItem.Click += new System.EventHandler(this.allCategoryMenuItem_Click);
             // 
             // category1MenuItem
             // 
             this.category1MenuItem.Name = "category1MenuItem";
             this.category1MenuItem.Size = new System.Drawing.Size(154, 22);
             this.category1MenuItem.Text = "Category 1";
-            this.category1MenuItem.Click += new System.EventHandler(this.on_MenuO15_click);
+            this.category1MenuItem.Click += new System.EventHandler(this.category1MenuItem_Click);
             // 
             // category2MenuItem
             // 
             this.category2MenuItem.Name = "category2MenuItem";
             this.category2MenuItem.Size = new System.Drawing.Size(154, 22);
             this.category2MenuItem.Text = "Category 2";
-            this.category2MenuItem.Click += new System.EventHandler(this.on_MenuO16_click);
+            this.category2MenuItem.Click += new System.EventHandler(this.category2MenuItem_Click);
             // 
             // windowMenuItem
             // 
@@ -671,14 +671,14 @@ namespace HomeFinancing
             this.windowListMenuItem.Name = "windowListMenuItem";
             this.windowListMenuItem.Size = new System.Drawing.Size(160, 22);
             this.windowListMenuItem.Text = "Window List";
-            this.windowListMenuItem.Click += new System.EventHandler(this.on_MenuO17_click);
+            this.windowListMenuItem.Click += new System.EventHandler(this.windowListMenuItem_Click);
             // 
             // singlePageMenuItem
             // 
             this.singlePageMenuItem.Name = "singlePageMenuItem";
             this.singlePageMenuItem.Size = new System.Drawing.Size(160, 22);
             this.singlePageMenuItem.Text = "Single Page(Er&n)";
-            this.singlePageMenuItem.Click += new System.EventHandler(this.on_MenuO18_click);
+            this.singlePageMenuItem.Click += new System.EventHandler(this.singlePageMenuItem_Click);
             // 
             // multiplePageMenuItem
             // 
@@ -696,14 +696,14 @@ namespace HomeFinancing
             this.recoverAllMenuItem.Name = "recoverAllMenuItem";
             this.recoverAllMenuItem.Size = new System.Drawing.Size(160, 22);
             this.recoverAllMenuItem.Text = "Recover All...(&r)";
-            this.recoverAllMenuItem.Click += new System.EventHandler(this.on_MenuO19_click);
+            this.recoverAllMenuItem.Click += new System.EventHandler(this.recoverAllMenuItem_Click);
             // 
             // closeAllMenuItem
             // 
             this.closeAllMenuItem.Name = "closeAllMenuItem";
             this.closeAllMenuItem.Size = new System.Drawing.Size(160, 22);
             this.closeAllMenuItem.Text = "Close All(&C)...";
-            this.closeAllMenuItem.Click += new System.EventHandler(this.on_MenuO20_click);
+            this.closeAllMenuItem.Click += new System.EventHandler(this.closeAllMenuItem_Click);
             // 
             // windowSeparator2
             // 
@@ -715,21 +715,21 @@ namespace HomeFinancing
             this.cascadeMenuItem.Name = "cascadeMenuItem";
             this.cascadeMenuItem.Size = new System.Drawing.Size(160, 22);
             this.cascadeMenuItem.Text = "Cascade(&C)...";
-            this.cascadeMenuItem.Click += new System.EventHandler(this.on_MenuO21_click);
+            this.cascadeMenuItem.Click += new System.EventHandler(this.cascadeMenuItem_Click);
             // 
             // tileMenuItem
             // 
             this.tileMenuItem.Name = "tileMenuItem";
             this.tileMenuItem.Size = new System.Drawing.Size(160, 22);
             this.tileMenuItem.Text = "Tile(&T)...";
-            this.tileMenuItem.Click += new System.EventHandler(this.on_MenuO22_click);
+            this.tileMenuItem.Click += new System.EventHandler(this.tileMenuItem_Click);
             // 
             // tileHorizontallyMenuItem
             // 
             this.tileHorizontallyMenuItem.Name = "tileHorizontallyMenuItem";
             this.tileHorizontallyMenuItem.Size = new System.Drawing.Size(160, 22);
             this.tileHorizontallyMenuItem.Text = "Tile Horizontally";
-            this.tileHorizontallyMenuItem.Click += new System.EventHandler(this.on_MenuO23_click);
+            this.tileHorizontallyMenuItem.Click += new System.EventHandler(this.tileHorizontallyMenuItem_Click);
             // 
             // windowSeparator3
             // 
@@ -741,7 +741,7 @@ namespace HomeFinancing
             this.donateMenuItem.Name = "donateMenuItem";
             this.donateMenuItem.Size = new System.Drawing.Size(160, 22);
             this.donateMenuItem.Text = "Donate Me...";
-            this.donateMenuItem.Click += new System.EventHandler(this.on_MenuO24_click);
+            this.donateMenuItem.Click += new System.EventHandler(this.donateMenuItem_Click);
             // 
             // helpMenuItem
             // 
@@ -760,7 +760,7 @@ namespace HomeFinancing
             this.helpContentMenuItem.Name = "helpContentMenuItem";
             this.helpContentMenuItem.Size = new System.Drawing.Size(136, 22);
             this.helpContentMenuItem.Text = "Help Content";
-            this.helpContentMenuItem.Click += new System.EventHandler(this.on_MenuO25_click);
+            this.helpContentMenuItem.Click += new System.EventHandler(this.helpContentMenuItem_Click);
             // 
             // helpIndexMenuItem
             // 
@@ -779,14 +779,14 @@ namespace HomeFinancing
             this.feedbackMenuItem.Name = "feedbackMenuItem";
             this.feedbackMenuItem.Size = new System.Drawing.Size(136, 22);
             this.feedbackMenuItem.Text = "Feedback...";
-            this.feedbackMenuItem.Click += new System.EventHandler(this.on_MenuO26_click);
+            this.feedbackMenuItem.Click += new System.EventHandler(this.feedbackMenuItem_Click);
             // 
             // helpAboutMenuItem
             // 
             this.helpAboutMenuItem.Name = "helpAboutMenuItem";
             this.helpAboutMenuItem.Size = new System.Drawing.Size(136, 22);
             this.helpAboutMenuItem.Text = "About...";
-            this.helpAboutMenuItem.Click += new System.EventHandler(this.on_MenuO27_click);
+            this.helpAboutMenuItem.Click += new System.EventHandler(this.helpAboutMenuItem_Click);
             // 
             // aboutMenuItem
             // 
@@ -811,7 +811,7 @@ namespace HomeFinancing
             this.personMenuItem.Name = "personMenuItem";
             this.personMenuItem.Size = new System.Drawing.Size(200, 22);
             this.personMenuItem.Text = "Persons...";
-            this.personMenuItem.Click += new System.EventHandler(this.on_btnPerson_click);
+            this.personMenuItem.Click += new System.EventHandler(this.personMenuItem_Click);
             // 
             // subjectMenuItem
             // 
@@ -825,7 +825,7 @@ namespace HomeFinancing
             this.payTypeMenuItem.Name = "payTypeMenuItem";
             this.payTypeMenuItem.Size = new System.Drawing.Size(200, 22);
             this.payTypeMenuItem.Text = "Pay Types...";
-            this.payTypeMenuItem.Click += new System.EventHandler(this.menuAction5_Click);
+            this.payTypeMenuItem.Click += new System.EventHandler(this.payTypeMenuItem_Click);
             // 
             // regularMenuItem
             // 
@@ -860,28 +860,28 @@ namespace HomeFinancing
             this.debugMenuItem1.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.debugMenuItem1.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem1.Text = "Test 1";
-            this.debugMenuItem1.Click += new System.EventHandler(this.menuAction1_Click);
+            this.debugMenuItem1.Click += new System.EventHandler(this.debugMenuItem1_Click);
             // 
             // debugMenuItem2
             // 
             this.debugMenuItem2.Name = "debugMenuItem2";
             this.debugMenuItem2.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem2.Text = "Test 2";
-            this.debugMenuItem2.Click += new System.EventHandler(this.menuAction2_Click);
+            this.debugMenuItem2.Click += new System.EventHandler(this.debugMenuItem2_Click);
             // 
             // contactMenuItem
             // 
             this.contactMenuItem.Name = "contactMenuItem";
             this.contactMenuItem.Size = new System.Drawing.Size(136, 22);
             this.contactMenuItem.Text = "Contact Me...";
-            this.contactMenuItem.Click += new System.EventHandler(this.on_MenuO28_click);
+            this.contactMenuItem.Click += new System.EventHandler(this.contactMenuItem_Click);
             // 
             // debugMenuItem3
             // 
             this.debugMenuItem3.Name = "debugMenuItem3";
             this.debugMenuItem3.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem3.Text = "Test 3";
-            this.debugMenuItem3.Click += new System.EventHandler(this.menuAction3_Click);
+            this.debugMenuItem3.Click += new System.EventHandler(this.debugMenuItem3_Click);
             // 
             // debugSeparator1
             // 
@@ -893,7 +893,7 @@ namespace HomeFinancing
             this.debugMenuItem4.Name = "debugMenuItem4";
             this.debugMenuItem4.Size = new System.Drawing.Size(136, 22);
             this.debugMenuItem4.Text = "Test 4";
-            this.debugMenuItem4.Click += new System.EventHandler(this.menuAction4_Click);
+            this.debugMenuItem4.Click += new System.EventHandler(this.debugMenuItem4_Click);
             // 
             // Main
             // 
