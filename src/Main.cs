@@ -47,7 +47,7 @@ namespace HomeFinancing
 			// The window stays hidden until the database, login and licence checks have passed.
 			this.Visible = false;
 
-			string sDbFile = (string)FormatText(GetDbFilePath(GetDataFolder()), "");
+			string sDbFile = FormatText(GetDbFilePath(GetDataFolder()), "");
 			if( !TryOpenDatabase(MymwU0I28Gs4eDkenBd(), sDbFile) ) {
 				v6D7iTIRngtIkQSAQSu("");
 				BeginInvoke(new MethodInvoker(Close));
@@ -144,7 +144,7 @@ namespace HomeFinancing
 		}
 		private void reminderTip_Tick(object sender, EventArgs e)
 		{
-		    messageStatusLabel.Text = (string)FormatText("Time: {0}", GetNowText());
+		    messageStatusLabel.Text = FormatText("Time: {0}", GetNowText());
 		    if(true == SysCfg.m_bUseHourAlarm)
 		    {
 		        DateTime dtHour = DateTime.Now;
