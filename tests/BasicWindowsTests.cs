@@ -104,15 +104,15 @@ namespace HomeFinancing.Tests
             long cash = AddAccount("Cash", 100, 500);
             AddAccount("Card", 0, 20);
             dlgAccount f = Open<dlgAccount>();
-            Assert.Equal(new[] { "Cash", "Card" }, List(f, "Y56OIblPkx").Rows.Cast<DataRow>().Select(r => (string)r["账户名称"]));
+            Assert.Equal(new[] { "Cash", "Card" }, List(f, "gridControl1").Rows.Cast<DataRow>().Select(r => (string)r["账户名称"]));
 
-            Focus(f, "Tx8OXSjh33", 1);
-            Focus(f, "Tx8OXSjh33", 0);
-            Assert.Equal("Cash", ((Control)Field(f, "mLdOvpKxmO")).Text);
-            Assert.Equal("Bank", ((Control)Field(f, "SWHO59kxd6")).Text);
+            Focus(f, "gridView1", 1);
+            Focus(f, "gridView1", 0);
+            Assert.Equal("Cash", ((Control)Field(f, "txtName")).Text);
+            Assert.Equal("Bank", ((Control)Field(f, "txtBank")).Text);
 
             // Saved with the name and opening amount as shown: only the bank changes.
-            Set(f, "SWHO59kxd6", "Other Bank");
+            Set(f, "txtBank", "Other Bank");
             using (Answer(DialogResult.OK, "right"))
                 Click(f, "OnSaveClick");
             AccountInfo kept = DataCRUD.GetAccountInfo(cash);
@@ -120,10 +120,10 @@ namespace HomeFinancing.Tests
             Assert.Equal(100d, kept.初始金额);
             Assert.Equal(500d, kept.账户余额);
 
-            Set(f, "mLdOvpKxmO", "Wallet");
-            Set(f, "SWHO59kxd6", "Other Bank");
-            Set(f, "QJOORS7Sfk", "300");
-            Assert.Equal("700.00", ((Control)Field(f, "GIMOaB4CND")).Text);
+            Set(f, "txtName", "Wallet");
+            Set(f, "txtBank", "Other Bank");
+            Set(f, "txtInitAmount", "300");
+            Assert.Equal("700.00", ((Control)Field(f, "txtBalance")).Text);
             using (Answer(DialogResult.OK, "right"))
                 Click(f, "OnSaveClick");
             AccountInfo saved = DataCRUD.GetAccountInfo(cash);
@@ -138,17 +138,17 @@ namespace HomeFinancing.Tests
         {
             long cash = AddAccount("Cash", 100, 500);
             dlgAccount f = Open<dlgAccount>();
-            Focus(f, "Tx8OXSjh33", 0);
+            Focus(f, "gridView1", 0);
 
-            Set(f, "mLdOvpKxmO", "");
+            Set(f, "txtName", "");
             bool asked = false;
             using (new Dialogs(DialogResult.OK, form => { asked = true; form.DialogResult = DialogResult.Cancel; }))
                 Click(f, "OnSaveClick");
             Assert.False(asked);
-            Assert.NotEmpty(ErrorAt(f, "mLdOvpKxmO"));
+            Assert.NotEmpty(ErrorAt(f, "txtName"));
 
-            Set(f, "mLdOvpKxmO", "Wallet");
-            Set(f, "QJOORS7Sfk", "300");
+            Set(f, "txtName", "Wallet");
+            Set(f, "txtInitAmount", "300");
             using (Dialogs d = Answer(DialogResult.OK, "wrong"))
             {
                 Click(f, "OnSaveClick");
@@ -163,16 +163,16 @@ namespace HomeFinancing.Tests
         {
             AddAccount("Cash", 0, 0);
             dlgAccount f = Open<dlgAccount>();
-            Set(f, "mLdOvpKxmO", "Card");
-            Set(f, "QJOORS7Sfk", "80");
+            Set(f, "txtName", "Card");
+            Set(f, "txtInitAmount", "80");
             Set(f, "comboBoxEdit账单日", 5L);
             Click(f, "barButtonItem保存_Click");
             DataRow card = DataMgr.Instance.ExecuteForTable("SELECT * FROM t_Funds WHERE 账户名称='Card'").Rows[0];
             Assert.Equal(80d, card["账户余额"]);
             Assert.Equal(5L, card["账单日"]);
-            Assert.Equal(2, List(f, "Y56OIblPkx").Rows.Count);
+            Assert.Equal(2, List(f, "gridControl1").Rows.Count);
 
-            Set(f, "mLdOvpKxmO", "Cash");
+            Set(f, "txtName", "Cash");
             using (Dialogs d = new Dialogs(DialogResult.OK))
             {
                 Click(f, "barButtonItem保存_Click");
@@ -188,16 +188,16 @@ namespace HomeFinancing.Tests
             long free = AddAccount("Free", 0, 0);
             DataMgr.Instance.ExecuteNonQuery("INSERT INTO t_Bill (账户, 操作类型) VALUES (" + used + ", 1)");
             dlgAccount f = Open<dlgAccount>();
-            Focus(f, "Tx8OXSjh33", 0);
+            Focus(f, "gridView1", 0);
             using (Answer(DialogResult.Yes, "right"))
                 Click(f, "OnDeleteClick");
             Assert.NotNull(DataCRUD.GetAccountInfo(used));
 
-            Focus(f, "Tx8OXSjh33", 1);
+            Focus(f, "gridView1", 1);
             using (Answer(DialogResult.Yes, "right"))
                 Click(f, "OnDeleteClick");
             Assert.Null(DataCRUD.GetAccountInfo(free));
-            Assert.Single(List(f, "Y56OIblPkx").Rows.Cast<DataRow>());
+            Assert.Single(List(f, "gridControl1").Rows.Cast<DataRow>());
         }
 
         [Fact]

@@ -15,23 +15,23 @@ namespace HomeFinancing.Basic
             if (!CheckInput(true))
                 return;
 
-            DataRow row = mLdOvpKxmO.Tag as DataRow;
-            string strName = mLdOvpKxmO.Text.Trim();
-            string strType = yVcOJWjl26.Text.Trim();
-            string strBank = SWHO59kxd6.Text.Trim();
-            string strCardNo = fv2OipKI1E.Text.Trim();
-            string strHolder = rq5OBorqW7.Text.Trim();
-            DateTime dtOpen = mujOwhNnpH.DateTime;
-            string strCredit = aRmOAcFDVp.Text.Trim();
-            string strPhone = Sf9ODWW0t0.Text.Trim();
-            DateTime dtExpire = f6NOj0yyo5.DateTime;
-            string strComment = UCVO0Mt0lV.Text.Trim();
+            DataRow row = txtName.Tag as DataRow;
+            string strName = txtName.Text.Trim();
+            string strType = txtAccountNo.Text.Trim();
+            string strBank = txtBank.Text.Trim();
+            string strCardNo = txtCardNo.Text.Trim();
+            string strHolder = txtHolder.Text.Trim();
+            DateTime dtOpen = dateEditOpen.DateTime;
+            string strCredit = txtPlace.Text.Trim();
+            string strPhone = txtCode.Text.Trim();
+            DateTime dtExpire = dateEditExpire.DateTime;
+            string strComment = txtMemo.Text.Trim();
             // The stored billing and repayment days are the combo indices, so the item order in
             // both lists must not change.
             long nBillDay = (long)comboBoxEdit账单日.SelectedIndex;
             long nRepayDay = (long)comboBoxEdit还款日.SelectedIndex;
 
-            if (TextEditMsgEmpty(mLdOvpKxmO, "请输入账户名称"))
+            if (TextEditMsgEmpty(txtName, "请输入账户名称"))
                 return;
 
             // Reads the stored record rather than the grid row so the balance shift uses the
@@ -45,7 +45,7 @@ namespace HomeFinancing.Basic
 
             double dbBalance = 0;
             double dbCurBalance = 0;
-            double.TryParse(QJOORS7Sfk.Text.Trim(), out dbBalance);
+            double.TryParse(txtInitAmount.Text.Trim(), out dbBalance);
             // The new balance keeps every recorded movement and swaps only the opening amount:
             // balance 500, old opening 100, new opening 300 gives 700. Text that does not parse
             // gives an opening amount of 0.
@@ -78,17 +78,17 @@ namespace HomeFinancing.Basic
             }
 
             row["账户名称"] = strName;
-            row["账号"] = yVcOJWjl26.Text;
-            row["开户银行"] = SWHO59kxd6.Text;
+            row["账号"] = txtAccountNo.Text;
+            row["开户银行"] = txtBank.Text;
             row["初始金额"] = dbBalance;
             row["账户余额"] = dbCurBalance;
-            row["卡号"] = fv2OipKI1E.Text;
-            row["开户人"] = rq5OBorqW7.Text.Trim();
-            row["开户日期"] = mujOwhNnpH.DateTime;
-            row["开户地"] = aRmOAcFDVp.Text.Trim();
-            row["识别码"] = Sf9ODWW0t0.Text.Trim();
-            row["到期日期"] = f6NOj0yyo5.DateTime;
-            row["备注"] = UCVO0Mt0lV.Text.Trim();
+            row["卡号"] = txtCardNo.Text;
+            row["开户人"] = txtHolder.Text.Trim();
+            row["开户日期"] = dateEditOpen.DateTime;
+            row["开户地"] = txtPlace.Text.Trim();
+            row["识别码"] = txtCode.Text.Trim();
+            row["到期日期"] = dateEditExpire.DateTime;
+            row["备注"] = txtMemo.Text.Trim();
             row["账单日"] = (long)comboBoxEdit账单日.SelectedIndex;
             row["还款日"] = (long)comboBoxEdit还款日.SelectedIndex;
 
@@ -101,14 +101,14 @@ namespace HomeFinancing.Basic
         /// <returns></returns>
         public bool CheckInput(bool bEdit)
         {
-            if (TextEditMsgEmpty(mLdOvpKxmO, "请输入账户名称"))
+            if (TextEditMsgEmpty(txtName, "请输入账户名称"))
                 return false;
 
             if (!bEdit)
             {
                 // For a new account the name is checked against every account; no row exists yet
                 // to leave out.
-                if (IsExistToAdd(AccountInfo.TABLE_NAME, "账户名称", this.mLdOvpKxmO.Text.Trim()))
+                if (IsExistToAdd(AccountInfo.TABLE_NAME, "账户名称", this.txtName.Text.Trim()))
                 {
                     ShowDevError("已存在相同名称的账户");
                     return false;
@@ -116,16 +116,16 @@ namespace HomeFinancing.Basic
                 return true;
             }
 
-            if (null == mLdOvpKxmO.Tag)
+            if (null == txtName.Tag)
             {
                 ShowError("请选择账户");
                 return false;
             }
 
-            DataRow row = mLdOvpKxmO.Tag as DataRow;
+            DataRow row = txtName.Tag as DataRow;
             // When editing, a name already used by another account stops the save before the
             // password check.
-            if (IsExistToEdit(AccountInfo.TABLE_NAME, (long)row["ID"], "账户名称", this.mLdOvpKxmO.Text.Trim()))
+            if (IsExistToEdit(AccountInfo.TABLE_NAME, (long)row["ID"], "账户名称", this.txtName.Text.Trim()))
             {
                 ShowDevError("已存在相同名称的账户");
                 return false;
@@ -139,7 +139,7 @@ namespace HomeFinancing.Basic
         private void OnDeleteClick(object sender, EventArgs e)
         {
             // int.MinValue is the grid's invalid row handle, meaning no row is focused.
-            if (int.MinValue == Tx8OXSjh33.FocusedRowHandle)
+            if (int.MinValue == gridView1.FocusedRowHandle)
                 return;
 
             if (!AskQuestion("确定要删除此账户吗？"))
@@ -148,11 +148,11 @@ namespace HomeFinancing.Basic
             if (!VerifyPassword())
                 return;
 
-            int nFocused = Tx8OXSjh33.FocusedRowHandle;
+            int nFocused = gridView1.FocusedRowHandle;
             // The focused handle is a view position; it is mapped to the data source index so the
             // right DataRow is taken after sorting or filtering.
-            int nIndex = Tx8OXSjh33.GetDataSourceRowIndex(Tx8OXSjh33.FocusedRowHandle);
-            DataRow row = (Y56OIblPkx.DataSource as DataTable).Rows[nIndex];
+            int nIndex = gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle);
+            DataRow row = (gridControl1.DataSource as DataTable).Rows[nIndex];
             long nID = (long)row["ID"];
 
             // An account still referenced by bills, as their account or as the other account of a
@@ -170,7 +170,7 @@ namespace HomeFinancing.Basic
             RefreshTheData(sender, e);
             // Moves focus to the row above the deleted one; with the first row deleted this gives
             // -1.
-            Tx8OXSjh33.FocusedRowHandle = nFocused - 1;
+            gridView1.FocusedRowHandle = nFocused - 1;
         }
         #endregion
 
@@ -178,21 +178,21 @@ namespace HomeFinancing.Basic
 
         public void Print(bool bPreview)
         {
-            PrintGrid(Y56OIblPkx, this.Text);
+            PrintGrid(gridControl1, this.Text);
         }
         #endregion
         #region IExport
 
         public void Export()
         {
-            ExportGrid(Y56OIblPkx, this.Text);
+            ExportGrid(gridControl1, this.Text);
         }
         #endregion
 
         private void CheckBalance(object sender, EventArgs e)
         {
             double dbBalance = 0;
-            double.TryParse(QJOORS7Sfk.Text.Trim(), out dbBalance);
+            double.TryParse(txtInitAmount.Text.Trim(), out dbBalance);
             // Skips the preview while the typed amount has more decimals than RoundValue keeps, so
             // partial input does not show a misleading total.
             if (dbBalance != RoundValue(dbBalance))
@@ -201,9 +201,9 @@ namespace HomeFinancing.Basic
             double dbOldBalance = 0;
             double dbCurBalance = 0;
 
-            if (null != mLdOvpKxmO.Tag)
+            if (null != txtName.Tag)
             {
-                DataRow row = mLdOvpKxmO.Tag as DataRow;
+                DataRow row = txtName.Tag as DataRow;
                 dbOldBalance = (double)row["初始金额"];
                 dbCurBalance = (double)row["账户余额"];
             }
@@ -212,7 +212,7 @@ namespace HomeFinancing.Basic
             // opening 100, balance 500 shows 700. With no account selected it shows the typed
             // amount.
             dbCurBalance = dbBalance - dbOldBalance + dbCurBalance;
-            GIMOaB4CND.Text = dbCurBalance.ToString("F2");
+            txtBalance.Text = dbCurBalance.ToString("F2");
         }
     }
 }

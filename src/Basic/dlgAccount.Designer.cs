@@ -28,8 +28,8 @@ namespace HomeFinancing.Basic
         /// </summary>
         private void InitializeComponent()
         {
-            this.Y56OIblPkx = new DevExpress.XtraGrid.GridControl();
-            this.Tx8OXSjh33 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -41,51 +41,51 @@ namespace HomeFinancing.Basic
             this.gridColumn9 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panelEdit = new System.Windows.Forms.Panel();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.mLdOvpKxmO = new DevExpress.XtraEditors.TextEdit();
+            this.txtName = new DevExpress.XtraEditors.TextEdit();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.yVcOJWjl26 = new DevExpress.XtraEditors.TextEdit();
+            this.txtAccountNo = new DevExpress.XtraEditors.TextEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.SWHO59kxd6 = new DevExpress.XtraEditors.TextEdit();
+            this.txtBank = new DevExpress.XtraEditors.TextEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
-            this.QJOORS7Sfk = new DevExpress.XtraEditors.TextEdit();
+            this.txtInitAmount = new DevExpress.XtraEditors.TextEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
-            this.GIMOaB4CND = new DevExpress.XtraEditors.TextEdit();
+            this.txtBalance = new DevExpress.XtraEditors.TextEdit();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.fv2OipKI1E = new DevExpress.XtraEditors.TextEdit();
+            this.txtCardNo = new DevExpress.XtraEditors.TextEdit();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
-            this.rq5OBorqW7 = new DevExpress.XtraEditors.TextEdit();
+            this.txtHolder = new DevExpress.XtraEditors.TextEdit();
             this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
-            this.mujOwhNnpH = new DevExpress.XtraEditors.DateEdit();
+            this.dateEditOpen = new DevExpress.XtraEditors.DateEdit();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
-            this.aRmOAcFDVp = new DevExpress.XtraEditors.TextEdit();
+            this.txtPlace = new DevExpress.XtraEditors.TextEdit();
             this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
-            this.Sf9ODWW0t0 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCode = new DevExpress.XtraEditors.TextEdit();
             this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
-            this.f6NOj0yyo5 = new DevExpress.XtraEditors.DateEdit();
+            this.dateEditExpire = new DevExpress.XtraEditors.DateEdit();
             this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
             this.comboBoxEdit账单日 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
             this.comboBoxEdit还款日 = new DevExpress.XtraEditors.ComboBoxEdit();
             this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
-            this.UCVO0Mt0lV = new DevExpress.XtraEditors.TextEdit();
+            this.txtMemo = new DevExpress.XtraEditors.TextEdit();
             this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.btnDelete = new DevExpress.XtraEditors.SimpleButton();
             this.panelEdit.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Y56OIblPkx
+            // gridControl1
             // 
-            this.Y56OIblPkx.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Y56OIblPkx.Location = new System.Drawing.Point(0, 0);
-            this.Y56OIblPkx.MainView = this.Tx8OXSjh33;
-            this.Y56OIblPkx.Name = "Y56OIblPkx";
-            this.Y56OIblPkx.Size = new System.Drawing.Size(760, 290);
-            this.Y56OIblPkx.TabIndex = 0;
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.Location = new System.Drawing.Point(0, 0);
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.Size = new System.Drawing.Size(760, 290);
+            this.gridControl1.TabIndex = 0;
             // 
-            // Tx8OXSjh33
+            // gridView1
             // 
-            this.Tx8OXSjh33.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumn1,
             this.gridColumn2,
             this.gridColumn3,
@@ -95,11 +95,11 @@ namespace HomeFinancing.Basic
             this.gridColumn7,
             this.gridColumn8,
             this.gridColumn9});
-            this.Tx8OXSjh33.GridControl = this.Y56OIblPkx;
-            this.Tx8OXSjh33.Name = "Tx8OXSjh33";
-            this.Tx8OXSjh33.OptionsView.ShowGroupPanel = false;
-            this.Tx8OXSjh33.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
-            this.Tx8OXSjh33.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView1_CustomDrawEvent);
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView1_CustomDrawEvent);
             // 
             // gridColumn1
             // 
@@ -185,33 +185,33 @@ namespace HomeFinancing.Basic
             // panelEdit
             // 
             this.panelEdit.Controls.Add(this.labelControl1);
-            this.panelEdit.Controls.Add(this.mLdOvpKxmO);
+            this.panelEdit.Controls.Add(this.txtName);
             this.panelEdit.Controls.Add(this.labelControl2);
-            this.panelEdit.Controls.Add(this.yVcOJWjl26);
+            this.panelEdit.Controls.Add(this.txtAccountNo);
             this.panelEdit.Controls.Add(this.labelControl3);
-            this.panelEdit.Controls.Add(this.SWHO59kxd6);
+            this.panelEdit.Controls.Add(this.txtBank);
             this.panelEdit.Controls.Add(this.labelControl4);
-            this.panelEdit.Controls.Add(this.QJOORS7Sfk);
+            this.panelEdit.Controls.Add(this.txtInitAmount);
             this.panelEdit.Controls.Add(this.labelControl5);
-            this.panelEdit.Controls.Add(this.GIMOaB4CND);
+            this.panelEdit.Controls.Add(this.txtBalance);
             this.panelEdit.Controls.Add(this.labelControl6);
-            this.panelEdit.Controls.Add(this.fv2OipKI1E);
+            this.panelEdit.Controls.Add(this.txtCardNo);
             this.panelEdit.Controls.Add(this.labelControl7);
-            this.panelEdit.Controls.Add(this.rq5OBorqW7);
+            this.panelEdit.Controls.Add(this.txtHolder);
             this.panelEdit.Controls.Add(this.labelControl8);
-            this.panelEdit.Controls.Add(this.mujOwhNnpH);
+            this.panelEdit.Controls.Add(this.dateEditOpen);
             this.panelEdit.Controls.Add(this.labelControl9);
-            this.panelEdit.Controls.Add(this.aRmOAcFDVp);
+            this.panelEdit.Controls.Add(this.txtPlace);
             this.panelEdit.Controls.Add(this.labelControl10);
-            this.panelEdit.Controls.Add(this.Sf9ODWW0t0);
+            this.panelEdit.Controls.Add(this.txtCode);
             this.panelEdit.Controls.Add(this.labelControl11);
-            this.panelEdit.Controls.Add(this.f6NOj0yyo5);
+            this.panelEdit.Controls.Add(this.dateEditExpire);
             this.panelEdit.Controls.Add(this.labelControl12);
             this.panelEdit.Controls.Add(this.comboBoxEdit账单日);
             this.panelEdit.Controls.Add(this.labelControl13);
             this.panelEdit.Controls.Add(this.comboBoxEdit还款日);
             this.panelEdit.Controls.Add(this.labelControl14);
-            this.panelEdit.Controls.Add(this.UCVO0Mt0lV);
+            this.panelEdit.Controls.Add(this.txtMemo);
             this.panelEdit.Controls.Add(this.btnAdd);
             this.panelEdit.Controls.Add(this.btnSave);
             this.panelEdit.Controls.Add(this.btnDelete);
@@ -229,12 +229,12 @@ namespace HomeFinancing.Basic
             this.labelControl1.TabIndex = 0;
             this.labelControl1.Text = "账户名称";
             // 
-            // mLdOvpKxmO
+            // txtName
             // 
-            this.mLdOvpKxmO.Location = new System.Drawing.Point(80, 10);
-            this.mLdOvpKxmO.Name = "mLdOvpKxmO";
-            this.mLdOvpKxmO.Size = new System.Drawing.Size(160, 21);
-            this.mLdOvpKxmO.TabIndex = 1;
+            this.txtName.Location = new System.Drawing.Point(80, 10);
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new System.Drawing.Size(160, 21);
+            this.txtName.TabIndex = 1;
             // 
             // labelControl2
             // 
@@ -244,12 +244,12 @@ namespace HomeFinancing.Basic
             this.labelControl2.TabIndex = 2;
             this.labelControl2.Text = "账号";
             // 
-            // yVcOJWjl26
+            // txtAccountNo
             // 
-            this.yVcOJWjl26.Location = new System.Drawing.Point(330, 10);
-            this.yVcOJWjl26.Name = "yVcOJWjl26";
-            this.yVcOJWjl26.Size = new System.Drawing.Size(160, 21);
-            this.yVcOJWjl26.TabIndex = 3;
+            this.txtAccountNo.Location = new System.Drawing.Point(330, 10);
+            this.txtAccountNo.Name = "txtAccountNo";
+            this.txtAccountNo.Size = new System.Drawing.Size(160, 21);
+            this.txtAccountNo.TabIndex = 3;
             // 
             // labelControl3
             // 
@@ -259,12 +259,12 @@ namespace HomeFinancing.Basic
             this.labelControl3.TabIndex = 4;
             this.labelControl3.Text = "开户银行";
             // 
-            // SWHO59kxd6
+            // txtBank
             // 
-            this.SWHO59kxd6.Location = new System.Drawing.Point(580, 10);
-            this.SWHO59kxd6.Name = "SWHO59kxd6";
-            this.SWHO59kxd6.Size = new System.Drawing.Size(160, 21);
-            this.SWHO59kxd6.TabIndex = 5;
+            this.txtBank.Location = new System.Drawing.Point(580, 10);
+            this.txtBank.Name = "txtBank";
+            this.txtBank.Size = new System.Drawing.Size(160, 21);
+            this.txtBank.TabIndex = 5;
             // 
             // labelControl4
             // 
@@ -274,13 +274,13 @@ namespace HomeFinancing.Basic
             this.labelControl4.TabIndex = 6;
             this.labelControl4.Text = "初始金额";
             // 
-            // QJOORS7Sfk
+            // txtInitAmount
             // 
-            this.QJOORS7Sfk.Location = new System.Drawing.Point(80, 40);
-            this.QJOORS7Sfk.Name = "QJOORS7Sfk";
-            this.QJOORS7Sfk.Size = new System.Drawing.Size(160, 21);
-            this.QJOORS7Sfk.TabIndex = 7;
-            this.QJOORS7Sfk.EditValueChanged += new System.EventHandler(this.CheckBalance);
+            this.txtInitAmount.Location = new System.Drawing.Point(80, 40);
+            this.txtInitAmount.Name = "txtInitAmount";
+            this.txtInitAmount.Size = new System.Drawing.Size(160, 21);
+            this.txtInitAmount.TabIndex = 7;
+            this.txtInitAmount.EditValueChanged += new System.EventHandler(this.CheckBalance);
             // 
             // labelControl5
             // 
@@ -290,13 +290,13 @@ namespace HomeFinancing.Basic
             this.labelControl5.TabIndex = 8;
             this.labelControl5.Text = "账户余额";
             // 
-            // GIMOaB4CND
+            // txtBalance
             // 
-            this.GIMOaB4CND.Location = new System.Drawing.Point(330, 40);
-            this.GIMOaB4CND.Name = "GIMOaB4CND";
-            this.GIMOaB4CND.Size = new System.Drawing.Size(160, 21);
-            this.GIMOaB4CND.TabIndex = 9;
-            this.GIMOaB4CND.Enabled = false;
+            this.txtBalance.Location = new System.Drawing.Point(330, 40);
+            this.txtBalance.Name = "txtBalance";
+            this.txtBalance.Size = new System.Drawing.Size(160, 21);
+            this.txtBalance.TabIndex = 9;
+            this.txtBalance.Enabled = false;
             // 
             // labelControl6
             // 
@@ -306,12 +306,12 @@ namespace HomeFinancing.Basic
             this.labelControl6.TabIndex = 10;
             this.labelControl6.Text = "卡号";
             // 
-            // fv2OipKI1E
+            // txtCardNo
             // 
-            this.fv2OipKI1E.Location = new System.Drawing.Point(580, 40);
-            this.fv2OipKI1E.Name = "fv2OipKI1E";
-            this.fv2OipKI1E.Size = new System.Drawing.Size(160, 21);
-            this.fv2OipKI1E.TabIndex = 11;
+            this.txtCardNo.Location = new System.Drawing.Point(580, 40);
+            this.txtCardNo.Name = "txtCardNo";
+            this.txtCardNo.Size = new System.Drawing.Size(160, 21);
+            this.txtCardNo.TabIndex = 11;
             // 
             // labelControl7
             // 
@@ -321,12 +321,12 @@ namespace HomeFinancing.Basic
             this.labelControl7.TabIndex = 12;
             this.labelControl7.Text = "开户人";
             // 
-            // rq5OBorqW7
+            // txtHolder
             // 
-            this.rq5OBorqW7.Location = new System.Drawing.Point(80, 70);
-            this.rq5OBorqW7.Name = "rq5OBorqW7";
-            this.rq5OBorqW7.Size = new System.Drawing.Size(160, 21);
-            this.rq5OBorqW7.TabIndex = 13;
+            this.txtHolder.Location = new System.Drawing.Point(80, 70);
+            this.txtHolder.Name = "txtHolder";
+            this.txtHolder.Size = new System.Drawing.Size(160, 21);
+            this.txtHolder.TabIndex = 13;
             // 
             // labelControl8
             // 
@@ -336,14 +336,14 @@ namespace HomeFinancing.Basic
             this.labelControl8.TabIndex = 14;
             this.labelControl8.Text = "开户日期";
             // 
-            // mujOwhNnpH
+            // dateEditOpen
             // 
-            this.mujOwhNnpH.Location = new System.Drawing.Point(330, 70);
-            this.mujOwhNnpH.Name = "mujOwhNnpH";
-            this.mujOwhNnpH.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.dateEditOpen.Location = new System.Drawing.Point(330, 70);
+            this.dateEditOpen.Name = "dateEditOpen";
+            this.dateEditOpen.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.mujOwhNnpH.Size = new System.Drawing.Size(160, 21);
-            this.mujOwhNnpH.TabIndex = 15;
+            this.dateEditOpen.Size = new System.Drawing.Size(160, 21);
+            this.dateEditOpen.TabIndex = 15;
             // 
             // labelControl9
             // 
@@ -353,12 +353,12 @@ namespace HomeFinancing.Basic
             this.labelControl9.TabIndex = 16;
             this.labelControl9.Text = "开户地";
             // 
-            // aRmOAcFDVp
+            // txtPlace
             // 
-            this.aRmOAcFDVp.Location = new System.Drawing.Point(580, 70);
-            this.aRmOAcFDVp.Name = "aRmOAcFDVp";
-            this.aRmOAcFDVp.Size = new System.Drawing.Size(160, 21);
-            this.aRmOAcFDVp.TabIndex = 17;
+            this.txtPlace.Location = new System.Drawing.Point(580, 70);
+            this.txtPlace.Name = "txtPlace";
+            this.txtPlace.Size = new System.Drawing.Size(160, 21);
+            this.txtPlace.TabIndex = 17;
             // 
             // labelControl10
             // 
@@ -368,12 +368,12 @@ namespace HomeFinancing.Basic
             this.labelControl10.TabIndex = 18;
             this.labelControl10.Text = "识别码";
             // 
-            // Sf9ODWW0t0
+            // txtCode
             // 
-            this.Sf9ODWW0t0.Location = new System.Drawing.Point(80, 100);
-            this.Sf9ODWW0t0.Name = "Sf9ODWW0t0";
-            this.Sf9ODWW0t0.Size = new System.Drawing.Size(160, 21);
-            this.Sf9ODWW0t0.TabIndex = 19;
+            this.txtCode.Location = new System.Drawing.Point(80, 100);
+            this.txtCode.Name = "txtCode";
+            this.txtCode.Size = new System.Drawing.Size(160, 21);
+            this.txtCode.TabIndex = 19;
             // 
             // labelControl11
             // 
@@ -383,14 +383,14 @@ namespace HomeFinancing.Basic
             this.labelControl11.TabIndex = 20;
             this.labelControl11.Text = "到期日期";
             // 
-            // f6NOj0yyo5
+            // dateEditExpire
             // 
-            this.f6NOj0yyo5.Location = new System.Drawing.Point(330, 100);
-            this.f6NOj0yyo5.Name = "f6NOj0yyo5";
-            this.f6NOj0yyo5.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.dateEditExpire.Location = new System.Drawing.Point(330, 100);
+            this.dateEditExpire.Name = "dateEditExpire";
+            this.dateEditExpire.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.f6NOj0yyo5.Size = new System.Drawing.Size(160, 21);
-            this.f6NOj0yyo5.TabIndex = 21;
+            this.dateEditExpire.Size = new System.Drawing.Size(160, 21);
+            this.dateEditExpire.TabIndex = 21;
             // 
             // labelControl12
             // 
@@ -440,12 +440,12 @@ namespace HomeFinancing.Basic
             this.labelControl14.TabIndex = 26;
             this.labelControl14.Text = "备注";
             // 
-            // UCVO0Mt0lV
+            // txtMemo
             // 
-            this.UCVO0Mt0lV.Location = new System.Drawing.Point(330, 130);
-            this.UCVO0Mt0lV.Name = "UCVO0Mt0lV";
-            this.UCVO0Mt0lV.Size = new System.Drawing.Size(410, 21);
-            this.UCVO0Mt0lV.TabIndex = 27;
+            this.txtMemo.Location = new System.Drawing.Point(330, 130);
+            this.txtMemo.Name = "txtMemo";
+            this.txtMemo.Size = new System.Drawing.Size(410, 21);
+            this.txtMemo.TabIndex = 27;
             // 
             // btnAdd
             // 
@@ -479,7 +479,7 @@ namespace HomeFinancing.Basic
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(760, 490);
-            this.Controls.Add(this.Y56OIblPkx);
+            this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.panelEdit);
             this.Name = "dlgAccount";
             this.TabText = "账户管理";
@@ -492,8 +492,8 @@ namespace HomeFinancing.Basic
 
         #endregion
 
-        private DevExpress.XtraGrid.GridControl Y56OIblPkx;
-        private DevExpress.XtraGrid.Views.Grid.GridView Tx8OXSjh33;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
@@ -505,33 +505,33 @@ namespace HomeFinancing.Basic
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn9;
         private System.Windows.Forms.Panel panelEdit;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.TextEdit mLdOvpKxmO;
+        private DevExpress.XtraEditors.TextEdit txtName;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.TextEdit yVcOJWjl26;
+        private DevExpress.XtraEditors.TextEdit txtAccountNo;
         private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.TextEdit SWHO59kxd6;
+        private DevExpress.XtraEditors.TextEdit txtBank;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.TextEdit QJOORS7Sfk;
+        private DevExpress.XtraEditors.TextEdit txtInitAmount;
         private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.TextEdit GIMOaB4CND;
+        private DevExpress.XtraEditors.TextEdit txtBalance;
         private DevExpress.XtraEditors.LabelControl labelControl6;
-        private DevExpress.XtraEditors.TextEdit fv2OipKI1E;
+        private DevExpress.XtraEditors.TextEdit txtCardNo;
         private DevExpress.XtraEditors.LabelControl labelControl7;
-        private DevExpress.XtraEditors.TextEdit rq5OBorqW7;
+        private DevExpress.XtraEditors.TextEdit txtHolder;
         private DevExpress.XtraEditors.LabelControl labelControl8;
-        private DevExpress.XtraEditors.DateEdit mujOwhNnpH;
+        private DevExpress.XtraEditors.DateEdit dateEditOpen;
         private DevExpress.XtraEditors.LabelControl labelControl9;
-        private DevExpress.XtraEditors.TextEdit aRmOAcFDVp;
+        private DevExpress.XtraEditors.TextEdit txtPlace;
         private DevExpress.XtraEditors.LabelControl labelControl10;
-        private DevExpress.XtraEditors.TextEdit Sf9ODWW0t0;
+        private DevExpress.XtraEditors.TextEdit txtCode;
         private DevExpress.XtraEditors.LabelControl labelControl11;
-        private DevExpress.XtraEditors.DateEdit f6NOj0yyo5;
+        private DevExpress.XtraEditors.DateEdit dateEditExpire;
         private DevExpress.XtraEditors.LabelControl labelControl12;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit账单日;
         private DevExpress.XtraEditors.LabelControl labelControl13;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit还款日;
         private DevExpress.XtraEditors.LabelControl labelControl14;
-        private DevExpress.XtraEditors.TextEdit UCVO0Mt0lV;
+        private DevExpress.XtraEditors.TextEdit txtMemo;
         private DevExpress.XtraEditors.SimpleButton btnAdd;
         private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraEditors.SimpleButton btnDelete;

@@ -28,8 +28,8 @@ namespace HomeFinancing.Basic
                 comboBoxEdit还款日.Properties.Items.Add(L);
             }
 
-            mujOwhNnpH.EditValue = DateTime.Now;
-            f6NOj0yyo5.EditValue = DateTime.Now;
+            dateEditOpen.EditValue = DateTime.Now;
+            dateEditExpire.EditValue = DateTime.Now;
 
             return;
         }
@@ -40,7 +40,7 @@ namespace HomeFinancing.Basic
             //更新账户信息
             d = DataCRUD.GetAccount();
             //更新账号列表
-            Y56OIblPkx.DataSource = d;
+            gridControl1.DataSource = d;
 
             return;
         }
@@ -56,33 +56,33 @@ namespace HomeFinancing.Basic
             // With no focused row the Tag is cleared, so nothing refers to a stale row.
             if (e.FocusedRowHandle == GridControl.InvalidRowHandle)
             {
-                mLdOvpKxmO.Tag = null;
+                txtName.Tag = null;
                 return;
             }
-            rowHandle = Tx8OXSjh33.GetDataSourceRowIndex(e.FocusedRowHandle);
+            rowHandle = gridView1.GetDataSourceRowIndex(e.FocusedRowHandle);
 
             System.Data.DataTable d;
-            d = Y56OIblPkx.DataSource as System.Data.DataTable;
+            d = gridControl1.DataSource as System.Data.DataTable;
 
             // Row handles are view positions, so after sorting or filtering they differ from table
             // indexes; the handle is mapped to the data source index before indexing the
             // DataTable.
             ND = d.Rows[rowHandle];
-            mLdOvpKxmO.Tag = ND;
-            mLdOvpKxmO.Text = ND["账户名称"] as string;
-            aRmOAcFDVp.Text = ND["开户地"] as string;
-            mujOwhNnpH.EditValue = (System.DateTime)ND["开户日期"];
-            yVcOJWjl26.Text = ND["账号"] as string;
-            SWHO59kxd6.Text = ND["开户银行"] as string;
-            rq5OBorqW7.Text = ND["开户人"] as string;
-            Sf9ODWW0t0.Text = ND["识别码"] as string;
-            QJOORS7Sfk.Text = ((double)ND["初始金额"]).ToString("F2");
-            GIMOaB4CND.Text = ((double)ND["账户余额"]).ToString("c");
-            f6NOj0yyo5.EditValue = (System.DateTime)ND["到期日期"];
-            UCVO0Mt0lV.Text = ND["备注"] as string;
+            txtName.Tag = ND;
+            txtName.Text = ND["账户名称"] as string;
+            txtPlace.Text = ND["开户地"] as string;
+            dateEditOpen.EditValue = (System.DateTime)ND["开户日期"];
+            txtAccountNo.Text = ND["账号"] as string;
+            txtBank.Text = ND["开户银行"] as string;
+            txtHolder.Text = ND["开户人"] as string;
+            txtCode.Text = ND["识别码"] as string;
+            txtInitAmount.Text = ((double)ND["初始金额"]).ToString("F2");
+            txtBalance.Text = ((double)ND["账户余额"]).ToString("c");
+            dateEditExpire.EditValue = (System.DateTime)ND["到期日期"];
+            txtMemo.Text = ND["备注"] as string;
             comboBoxEdit账单日.EditValue = (long)ND["账单日"];
             comboBoxEdit还款日.EditValue = (long)ND["还款日"];
-            fv2OipKI1E.Text = ND["卡号"] as string;
+            txtCardNo.Text = ND["卡号"] as string;
         }
 
         private void comboBoxEdit_KeyDown(object sender, KeyEventArgs e)
@@ -97,17 +97,17 @@ namespace HomeFinancing.Basic
 
             string txtzhkh, txtzhhm, txtzhlx, txtqckye, txtyxkpj, txtlxdh, txtcqhkr, txtzhms, txtkhh;
             DateTime datsj, datsx;
-            txtzhkh = mLdOvpKxmO.Text.Trim();
-            txtzhhm = yVcOJWjl26.Text.Trim();
-            txtzhlx = SWHO59kxd6.Text.Trim();
-            txtqckye = QJOORS7Sfk.Text.Trim();
-            txtyxkpj = fv2OipKI1E.Text.Trim();
-            txtlxdh = rq5OBorqW7.Text.Trim();
-            datsj = mujOwhNnpH.DateTime;
-            txtcqhkr = aRmOAcFDVp.Text.Trim();
-            txtzhms = Sf9ODWW0t0.Text.Trim();
-            datsx = f6NOj0yyo5.DateTime;
-            txtkhh = UCVO0Mt0lV.Text.Trim();
+            txtzhkh = txtName.Text.Trim();
+            txtzhhm = txtAccountNo.Text.Trim();
+            txtzhlx = txtBank.Text.Trim();
+            txtqckye = txtInitAmount.Text.Trim();
+            txtyxkpj = txtCardNo.Text.Trim();
+            txtlxdh = txtHolder.Text.Trim();
+            datsj = dateEditOpen.DateTime;
+            txtcqhkr = txtPlace.Text.Trim();
+            txtzhms = txtCode.Text.Trim();
+            datsx = dateEditExpire.DateTime;
+            txtkhh = txtMemo.Text.Trim();
             long _cqzd = (long)this.comboBoxEdit账单日.EditValue;
             long _cqhk = (long)this.comboBoxEdit还款日.EditValue;
 
