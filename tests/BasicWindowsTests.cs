@@ -166,7 +166,7 @@ namespace HomeFinancing.Tests
             Set(f, "txtName", "Card");
             Set(f, "txtInitAmount", "80");
             Set(f, "comboBoxEdit账单日", 5L);
-            Click(f, "barButtonItem保存_Click");
+            Click(f, "OnAddClick");
             DataRow card = DataMgr.Instance.ExecuteForTable("SELECT * FROM t_Funds WHERE 账户名称='Card'").Rows[0];
             Assert.Equal(80d, card["账户余额"]);
             Assert.Equal(5L, card["账单日"]);
@@ -175,7 +175,7 @@ namespace HomeFinancing.Tests
             Set(f, "txtName", "Cash");
             using (Dialogs d = new Dialogs(DialogResult.OK))
             {
-                Click(f, "barButtonItem保存_Click");
+                Click(f, "OnAddClick");
                 Assert.Single(d.Messages);
             }
             Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM t_Funds WHERE 账户名称='Cash'"));

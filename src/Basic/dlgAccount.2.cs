@@ -17,13 +17,13 @@ namespace HomeFinancing.Basic
 
             DataRow row = txtName.Tag as DataRow;
             string strName = txtName.Text.Trim();
-            string strType = txtAccountNo.Text.Trim();
+            string strAccountNo = txtAccountNo.Text.Trim();
             string strBank = txtBank.Text.Trim();
             string strCardNo = txtCardNo.Text.Trim();
             string strHolder = txtHolder.Text.Trim();
             DateTime dtOpen = dateEditOpen.DateTime;
-            string strCredit = txtPlace.Text.Trim();
-            string strPhone = txtCode.Text.Trim();
+            string strPlace = txtPlace.Text.Trim();
+            string strCode = txtCode.Text.Trim();
             DateTime dtExpire = dateEditExpire.DateTime;
             string strComment = txtMemo.Text.Trim();
             // The stored billing and repayment days are the combo indices, so the item order in
@@ -55,14 +55,14 @@ namespace HomeFinancing.Basic
                 strName,
                 GetJianPin(strName),
                 strBank,
-                strType,
+                strAccountNo,
                 dbBalance,
                 dbCurBalance,
                 strCardNo,
                 strHolder,
                 dtOpen.ToString("yyyy-MM-dd"),
-                strCredit,
-                strPhone,
+                strPlace,
+                strCode,
                 dtExpire.ToString("yyyy-MM-dd"),
                 strComment,
                 nBillDay,

@@ -130,17 +130,17 @@ namespace HomeFinancing.Basic
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsExistToAdd(object tableName, object condition1, object condition2)
+        internal static bool IsExistToAdd(object tableName, object strField, object strValue)
         {
-            return ZalneNex.Db.Sqlite.IsExistToAdd((string)tableName, (string)condition1, (string)condition2);
+            return ZalneNex.Db.Sqlite.IsExistToAdd((string)tableName, (string)strField, (string)strValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsExistToEdit(object tableName, long nID, object condition1, object condition2)
+        internal static bool IsExistToEdit(object tableName, long nID, object strField, object strValue)
         {
-            // The nID argument is the record being edited, passed alongside the two conditions, so
+            // The nID argument is the record being edited, passed alongside the field and its value, so
             // that a record being saved with its own unchanged name is not taken as a duplicate.
-            return ZalneNex.Db.Sqlite.IsExistToEdit((string)tableName, nID, (string)condition1, (string)condition2);
+            return ZalneNex.Db.Sqlite.IsExistToEdit((string)tableName, nID, (string)strField, (string)strValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

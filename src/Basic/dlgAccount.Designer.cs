@@ -454,7 +454,7 @@ namespace HomeFinancing.Basic
             this.btnAdd.Size = new System.Drawing.Size(75, 23);
             this.btnAdd.TabIndex = 28;
             this.btnAdd.Text = "新增";
-            this.btnAdd.Click += new System.EventHandler(this.barButtonItem保存_Click);
+            this.btnAdd.Click += new System.EventHandler(this.OnAddClick);
             // 
             // btnSave
             // 

@@ -51,15 +51,15 @@ namespace HomeFinancing.Basic
         }
         private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            DataRow ND;
-            int rowHandle;
+            DataRow row;
+            int nIndex;
             // With no focused row the Tag is cleared, so nothing refers to a stale row.
             if (e.FocusedRowHandle == GridControl.InvalidRowHandle)
             {
                 txtName.Tag = null;
                 return;
             }
-            rowHandle = gridView1.GetDataSourceRowIndex(e.FocusedRowHandle);
+            nIndex = gridView1.GetDataSourceRowIndex(e.FocusedRowHandle);
 
             System.Data.DataTable d;
             d = gridControl1.DataSource as System.Data.DataTable;
@@ -67,22 +67,22 @@ namespace HomeFinancing.Basic
             // Row handles are view positions, so after sorting or filtering they differ from table
             // indexes; the handle is mapped to the data source index before indexing the
             // DataTable.
-            ND = d.Rows[rowHandle];
-            txtName.Tag = ND;
-            txtName.Text = ND["账户名称"] as string;
-            txtPlace.Text = ND["开户地"] as string;
-            dateEditOpen.EditValue = (System.DateTime)ND["开户日期"];
-            txtAccountNo.Text = ND["账号"] as string;
-            txtBank.Text = ND["开户银行"] as string;
-            txtHolder.Text = ND["开户人"] as string;
-            txtCode.Text = ND["识别码"] as string;
-            txtInitAmount.Text = ((double)ND["初始金额"]).ToString("F2");
-            txtBalance.Text = ((double)ND["账户余额"]).ToString("c");
-            dateEditExpire.EditValue = (System.DateTime)ND["到期日期"];
-            txtMemo.Text = ND["备注"] as string;
-            comboBoxEdit账单日.EditValue = (long)ND["账单日"];
-            comboBoxEdit还款日.EditValue = (long)ND["还款日"];
-            txtCardNo.Text = ND["卡号"] as string;
+            row = d.Rows[nIndex];
+            txtName.Tag = row;
+            txtName.Text = row["账户名称"] as string;
+            txtPlace.Text = row["开户地"] as string;
+            dateEditOpen.EditValue = (System.DateTime)row["开户日期"];
+            txtAccountNo.Text = row["账号"] as string;
+            txtBank.Text = row["开户银行"] as string;
+            txtHolder.Text = row["开户人"] as string;
+            txtCode.Text = row["识别码"] as string;
+            txtInitAmount.Text = ((double)row["初始金额"]).ToString("F2");
+            txtBalance.Text = ((double)row["账户余额"]).ToString("c");
+            dateEditExpire.EditValue = (System.DateTime)row["到期日期"];
+            txtMemo.Text = row["备注"] as string;
+            comboBoxEdit账单日.EditValue = (long)row["账单日"];
+            comboBoxEdit还款日.EditValue = (long)row["还款日"];
+            txtCardNo.Text = row["卡号"] as string;
         }
 
         private void comboBoxEdit_KeyDown(object sender, KeyEventArgs e)
@@ -91,38 +91,38 @@ namespace HomeFinancing.Basic
             if (GetKeyCode(e) == Keys.Delete) { (sender as ComboBoxEdit).EditValue = 0L; e.Handled = true; }
         }
 
-        private void barButtonItem保存_Click(object sender, EventArgs e)
+        private void OnAddClick(object sender, EventArgs e)
         {
             if (CheckInput(false) == false) { return; }
 
-            string txtzhkh, txtzhhm, txtzhlx, txtqckye, txtyxkpj, txtlxdh, txtcqhkr, txtzhms, txtkhh;
-            DateTime datsj, datsx;
-            txtzhkh = txtName.Text.Trim();
-            txtzhhm = txtAccountNo.Text.Trim();
-            txtzhlx = txtBank.Text.Trim();
-            txtqckye = txtInitAmount.Text.Trim();
-            txtyxkpj = txtCardNo.Text.Trim();
-            txtlxdh = txtHolder.Text.Trim();
-            datsj = dateEditOpen.DateTime;
-            txtcqhkr = txtPlace.Text.Trim();
-            txtzhms = txtCode.Text.Trim();
-            datsx = dateEditExpire.DateTime;
-            txtkhh = txtMemo.Text.Trim();
-            long _cqzd = (long)this.comboBoxEdit账单日.EditValue;
-            long _cqhk = (long)this.comboBoxEdit还款日.EditValue;
+            string strName, strAccountNo, strBank, strInitAmount, strCardNo, strHolder, strPlace, strCode, strComment;
+            DateTime dtOpen, dtExpire;
+            strName = txtName.Text.Trim();
+            strAccountNo = txtAccountNo.Text.Trim();
+            strBank = txtBank.Text.Trim();
+            strInitAmount = txtInitAmount.Text.Trim();
+            strCardNo = txtCardNo.Text.Trim();
+            strHolder = txtHolder.Text.Trim();
+            dtOpen = dateEditOpen.DateTime;
+            strPlace = txtPlace.Text.Trim();
+            strCode = txtCode.Text.Trim();
+            dtExpire = dateEditExpire.DateTime;
+            strComment = txtMemo.Text.Trim();
+            long nBillDay = (long)this.comboBoxEdit账单日.EditValue;
+            long nRepayDay = (long)this.comboBoxEdit还款日.EditValue;
 
-            double txtqckye2 = 0d;
+            double dbInitAmount = 0d;
             // Blank or unparsable opening balance text is saved as zero, since TryParse leaves the
             // value at 0 on failure.
-            if (txtqckye != "") { double.TryParse(txtqckye, out txtqckye2); }
+            if (strInitAmount != "") { double.TryParse(strInitAmount, out dbInitAmount); }
 
             // Argument order must match the parameters of the SQL; the opening balance is passed
             // twice, as the opening amount and as the balance of the new account. Dates are
             // written as yyyy-MM-dd text.
             object[] values = new object[] {
-                txtzhkh, GetJianPin(txtzhkh), txtzhhm, txtzhlx, txtqckye2, txtqckye2,
-                txtyxkpj, txtlxdh, datsj.ToString("yyyy-MM-dd"), txtcqhkr, txtzhms, datsx.ToString("yyyy-MM-dd"),
-                txtkhh, _cqzd, _cqhk };
+                strName, GetJianPin(strName), strAccountNo, strBank, dbInitAmount, dbInitAmount,
+                strCardNo, strHolder, dtOpen.ToString("yyyy-MM-dd"), strPlace, strCode, dtExpire.ToString("yyyy-MM-dd"),
+                strComment, nBillDay, nRepayDay };
 
             // Zero affected rows means nothing was stored, so the list is not reloaded.
             if (ExecuteNonQuery(DataMgr.Instance, SQL_INSERT_ACCOUNT, values) <= 0)
