@@ -61,11 +61,11 @@ namespace HomeFinancing.Basic
                 DataRow row = (this.lstSubject.SelectedItem as DataRowView).Row;
                 this.txtName.Text = row["Name"].ToString();
                 long nID = (long) row["TypeID"];
-                foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
+                foreach (ItemKeyValue<long, string> item in this.cboType.Properties.Items)
                 {
-                    if (value2.Key == nID)
+                    if (item.Key == nID)
                     {
-                        this.cboType.SelectedItem = value2;
+                        this.cboType.SelectedItem = item;
                         break;
                     }
                 }
@@ -140,12 +140,12 @@ namespace HomeFinancing.Basic
         {
             if (this.lstType.SelectedItem is DataRowView)
             {
-                long num = (long) ((this.lstType.SelectedItem as DataRowView).Row["ID"]);
-                foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
+                long nID = (long) ((this.lstType.SelectedItem as DataRowView).Row["ID"]);
+                foreach (ItemKeyValue<long, string> item in this.cboType.Properties.Items)
                 {
-                    if (value2.Key == num)
+                    if (item.Key == nID)
                     {
-                        this.cboType.SelectedItem = value2;
+                        this.cboType.SelectedItem = item;
                         break;
                     }
                 }
@@ -215,15 +215,15 @@ namespace HomeFinancing.Basic
                 ZalneNex.Dev.PublicFunc.MsgError("请选择科目");
                 return;
             }
-            long iD = (long) selectedItem["ID"];
-            if (!DataMgr.Instance.CanDeleteRecord(SubjectInfo.TABLE_NAME, iD))
+            long nID = (long) selectedItem["ID"];
+            if (!DataMgr.Instance.CanDeleteRecord(SubjectInfo.TABLE_NAME, nID))
             {
                 ZalneNex.Dev.PublicFunc.MsgError("[科目]有关联记录,不能删除");
                 return;
             }
             if (ZalneNex.Dev.PublicFunc.MsgQuestion("确认删除"))
             {
-                if (DataCRUD.DeleteSubject(iD))
+                if (DataCRUD.DeleteSubject(nID))
                 {
                     // The row is removed from the bound view before the reload so the list updates
                     // at once. LoadSubjects then moves the selection to a neighbour.
@@ -273,20 +273,20 @@ namespace HomeFinancing.Basic
             this.cboType.Properties.Items.Clear();
             foreach (DataRow row in subjectType.Rows)
             {
-                ItemKeyValue<long, string> value2 = new ItemKeyValue<long, string>((long) row["ID"], row["Name"] as string);
-                this.cboType.Properties.Items.Add(value2);
+                ItemKeyValue<long, string> item = new ItemKeyValue<long, string>((long) row["ID"], row["Name"] as string);
+                this.cboType.Properties.Items.Add(item);
             }
             // Keeps the old position across the reload. For example, index 4 with 4 rows left
             // becomes 3. With 0 rows, -1 is assigned, which clears the selection.
-            int num = this.lstType.SelectedIndex;
+            int index = this.lstType.SelectedIndex;
             this.lstType.DataSource = subjectType;
-            if (num >= subjectType.Rows.Count)
+            if (index >= subjectType.Rows.Count)
             {
-                num--;
+                index--;
             }
-            if (num < subjectType.Rows.Count)
+            if (index < subjectType.Rows.Count)
             {
-                this.lstType.SelectedIndex = num;
+                this.lstType.SelectedIndex = index;
             }
         }
 
