@@ -28,8 +28,8 @@ namespace HomeFinancing.Basic
             string strComment = txtMemo.Text.Trim();
             // The stored billing and repayment days are the combo indices, so the item order in
             // both lists must not change.
-            long nBillDay = (long)comboBoxEdit账单日.SelectedIndex;
-            long nRepayDay = (long)comboBoxEdit还款日.SelectedIndex;
+            long nBillDay = comboBoxEdit账单日.SelectedIndex;
+            long nRepayDay = comboBoxEdit还款日.SelectedIndex;
 
             if (TextEditMsgEmpty(txtName, "请输入账户名称"))
                 return;
