@@ -61,11 +61,11 @@ namespace HomeFinancing.Basic
                 DataRow row = (this.lstSubject.SelectedItem as DataRowView).Row;
                 this.txtName.Text = row["Name"].ToString();
                 long nID = (long) row["TypeID"];
-                foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
+                foreach (ItemKeyValue<long, string> item in this.cboType.Properties.Items)
                 {
-                    if (value2.Key == nID)
+                    if (item.Key == nID)
                     {
-                        this.cboType.SelectedItem = value2;
+                        this.cboType.SelectedItem = item;
                         break;
                     }
                 }
@@ -140,12 +140,12 @@ namespace HomeFinancing.Basic
         {
             if (this.lstType.SelectedItem is DataRowView)
             {
-                long num = (long) ((this.lstType.SelectedItem as DataRowView).Row["ID"]);
-                foreach (ItemKeyValue<long, string> value2 in this.cboType.Properties.Items)
+                long nID = (long) ((this.lstType.SelectedItem as DataRowView).Row["ID"]);
+                foreach (ItemKeyValue<long, string> item in this.cboType.Properties.Items)
                 {
-                    if (value2.Key == num)
+                    if (item.Key == nID)
                     {
-                        this.cboType.SelectedItem = value2;
+                        this.cboType.SelectedItem = item;
                         break;
                     }
                 }
@@ -215,15 +215,15 @@ namespace HomeFinancing.Basic
                 ZalneNex.Dev.PublicFunc.MsgError("请选择科目");
                 return;
             }
-            long iD = (long) selectedItem["ID"];
-            if (!DataMgr.Instance.CanDeleteRecord(SubjectInfo.TABLE_NAME, iD))
+            long nID = (long) selectedItem["ID"];
+            if (!DataMgr.Instance.CanDeleteRecord(SubjectInfo.TABLE_NAME, nID))
             {
                 ZalneNex.Dev.PublicFunc.MsgError("[科目]有关联记录,不能删除");
                 return;
             }
             if (ZalneNex.Dev.PublicFunc.MsgQuestion("确认删除"))
             {
-                if (DataCRUD.DeleteSubject(iD))
+                if (DataCRUD.DeleteSubject(nID))
                 {
                     // The row is removed from the bound view before the reload so the list updates
                     // at once. LoadSubjects then moves the selection to a neighbour.
@@ -273,20 +273,20 @@ namespace HomeFinancing.Basic
             this.cboType.Properties.Items.Clear();
             foreach (DataRow row in subjectType.Rows)
             {
-                ItemKeyValue<long, string> value2 = new ItemKeyValue<long, string>((long) row["ID"], row["Name"] as string);
-                this.cboType.Properties.Items.Add(value2);
+                ItemKeyValue<long, string> item = new ItemKeyValue<long, string>((long) row["ID"], row["Name"] as string);
+                this.cboType.Properties.Items.Add(item);
             }
             // Keeps the old position across the reload. For example, index 4 with 4 rows left
             // becomes 3. With 0 rows, -1 is assigned, which clears the selection.
-            int num = this.lstType.SelectedIndex;
+            int index = this.lstType.SelectedIndex;
             this.lstType.DataSource = subjectType;
-            if (num >= subjectType.Rows.Count)
+            if (index >= subjectType.Rows.Count)
             {
-                num--;
+                index--;
             }
-            if (num < subjectType.Rows.Count)
+            if (index < subjectType.Rows.Count)
             {
-                this.lstType.SelectedIndex = num;
+                this.lstType.SelectedIndex = index;
             }
         }
 
@@ -351,7 +351,7 @@ namespace HomeFinancing.Basic
             this.cboType.Properties.BeginInit();
             base.SuspendLayout();
             this.rgType.Location = new Point(12, 12);
-            this.rgType.Name = "Jg7GJb1leE";
+            this.rgType.Name = "rgType";
             this.rgType.Properties.Appearance.BackColor = Color.Transparent;
             this.rgType.Properties.Appearance.Options.UseBackColor = true;
             this.rgType.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(0, "消费明细"), new RadioGroupItem(1, "资金账户") });
@@ -361,69 +361,69 @@ namespace HomeFinancing.Basic
             this.lstSubject.DisplayMember = "Name";
             this.lstSubject.Dock = DockStyle.Fill;
             this.lstSubject.Location = new Point(2, 23);
-            this.lstSubject.Name = "MIAMGZT4zS";
+            this.lstSubject.Name = "lstSubject";
             this.lstSubject.Size = new Size(151, 248);
             this.lstSubject.TabIndex = 3;
             this.lstSubject.SelectedIndexChanged += new EventHandler(this.lstSubject_SelectedIndexChanged);
             this.lblName.Location = new Point(297, 80);
-            this.lblName.Name = "jhLGldr5h7";
+            this.lblName.Name = "lblName";
             this.lblName.Size = new Size(36, 14);
             this.lblName.TabIndex = 4;
             this.lblName.Text = "科目[函帔";
             this.txtName.Location = new Point(339, 76);
-            this.txtName.Name = "Y4UGW1URX5";
+            this.txtName.Name = "txtName";
             this.txtName.Size = new Size(82, 21);
             this.txtName.TabIndex = 5;
             this.btnAdd.Location = new Point(346, 116);
-            this.btnAdd.Name = "egpGK6Qj1M";
+            this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new Size(75, 23);
             this.btnAdd.TabIndex = 6;
             this.btnAdd.Text = "修改[函帔";
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             this.btnEdit.Location = new Point(346, 152);
-            this.btnEdit.Name = "HgrG4mH6Zg";
+            this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new Size(75, 23);
             this.btnEdit.TabIndex = 7;
             this.btnEdit.Text = "保存[函帔";
             this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
             this.btnDelete.Location = new Point(346, 188);
-            this.btnDelete.Name = "VuXGqJ0lrS";
+            this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new Size(75, 23);
             this.btnDelete.TabIndex = 8;
             this.btnDelete.Text = "删除[函帔";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             this.btnClose.DialogResult = DialogResult.Cancel;
             this.btnClose.Location = new Point(346, 296);
-            this.btnClose.Name = "BpIGQld8WC";
+            this.btnClose.Name = "btnClose";
             this.btnClose.Size = new Size(75, 23);
             this.btnClose.TabIndex = 9;
             this.btnClose.Text = "关闭[函帔";
             this.lstType.DisplayMember = "Name";
             this.lstType.Dock = DockStyle.Fill;
             this.lstType.Location = new Point(2, 23);
-            this.lstType.Name = "Gk5GgFOiUp";
+            this.lstType.Name = "lstType";
             this.lstType.Size = new Size(114, 248);
             this.lstType.TabIndex = 3;
             this.lstType.SelectedIndexChanged += new EventHandler(this.lstType_SelectedIndexChanged);
             this.grpType.Controls.Add(this.lstType);
             this.grpType.Controls.Add(this.lblEditType);
             this.grpType.Location = new Point(12, 47);
-            this.grpType.Name = "LX7G3WYZCN";
+            this.grpType.Name = "grpType";
             this.grpType.Size = new Size(118, 273);
             this.grpType.TabIndex = 0;
             this.grpType.Text = "新增[函帔";
             this.grpSubject.Controls.Add(this.lstSubject);
             this.grpSubject.Location = new Point(136, 48);
-            this.grpSubject.Name = "dOZGUTXogX";
+            this.grpSubject.Name = "grpSubject";
             this.grpSubject.Size = new Size(155, 273);
             this.grpSubject.TabIndex = 1;
             this.grpSubject.Text = "科目[函帔";
-            this.lblEditType.Appearance.Image = (Image) manager.GetObject("FRpGp5KTgS.Appearance.Image");
+            this.lblEditType.Appearance.Image = (Image) manager.GetObject("lblEditType.Appearance.Image");
             this.lblEditType.Appearance.Options.UseImage = true;
             this.lblEditType.AutoSizeMode = LabelAutoSizeMode.None;
             this.lblEditType.Cursor = Cursors.Hand;
             this.lblEditType.Location = new Point(88, 1);
-            this.lblEditType.Name = "FRpGp5KTgS";
+            this.lblEditType.Name = "lblEditType";
             this.lblEditType.Size = new Size(22, 22);
             item.Text = "类别管理";
             tip.Items.Add(item);
@@ -431,12 +431,12 @@ namespace HomeFinancing.Basic
             this.lblEditType.TabIndex = 1;
             this.lblEditType.Click += new EventHandler(this.lblEditType_Click);
             this.lblType.Location = new Point(297, 53);
-            this.lblType.Name = "GZXGNSY4N8";
+            this.lblType.Name = "lblType";
             this.lblType.Size = new Size(36, 14);
             this.lblType.TabIndex = 2;
             this.lblType.Text = "科目[函帔";
             this.cboType.Location = new Point(339, 49);
-            this.cboType.Name = "LDDGLqMtPT";
+            this.cboType.Name = "cboType";
             this.cboType.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
             this.cboType.Size = new Size(82, 21);
             this.cboType.TabIndex = 3;
