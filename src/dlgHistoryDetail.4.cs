@@ -17,42 +17,42 @@ namespace HomeFinancing
     {
         private void FocusRestore()
         {
-            int aRow;
-            int nCol;
+            int focusedRow;
+            int topRow;
             // An invalid handle means the grid has no focused row, so there is nothing to restore.
-            if (Iv0cqreg00usaVk0BpuD(gridView1) == GridControl.InvalidRowHandle)
+            if (GetFocusedRowHandle(gridView1) == GridControl.InvalidRowHandle)
             {
                 return;
             }
-            if (!QE0jF1eg6WQ58V5u7IwK())
+            if (!HasMainInstance())
             {
                 return;
             }
-            // Row and column are captured before the next check and the call on the main instance,
+            // Row and top row are captured before the next check and the call on the main instance,
             // so the values put back are those from before the refresh.
-            aRow = Iv0cqreg00usaVk0BpuD(gridView1);
-            nCol = DKkDbneg8w2jC8neI3vS(gridView1);
-            if (!WIe6D5egN7RbR01deUhD(gridView1))
+            focusedRow = GetFocusedRowHandle(gridView1);
+            topRow = GetTopRowIndex(gridView1);
+            if (!HasRows(gridView1))
             {
                 return;
             }
-            MplhNueg7l8NtX96SF00(Main.Instance);
-            kuKhvCegn62hGLdvue7r(gridView1, aRow, nCol);
+            RefreshAll(Main.Instance);
+            RestoreViewPosition(gridView1, focusedRow, topRow);
         }
 
         private void gridViewDetailHistory_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            IKZki9egRdggqLfyNv9D(e, new string[] { F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90204) });
+            SetCellRedColor(e, new string[] { F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90204) });
         }
 
         public void Print(bool bPreview)
         {
-            MaOn5QegIQYI7NX4yios(gridControl1, lLbgHbzfIYiqwr0HcIw(this));
+            PrintGrid(gridControl1, GetText(this));
         }
 
         public void Export()
         {
-            Q6nT55egZcjuKMflAd3y(gridControl1, lLbgHbzfIYiqwr0HcIw(this));
+            ExportGrid(gridControl1, GetText(this));
         }
 
         private void buttonQuery_Click(object sender, EventArgs e)
@@ -74,7 +74,7 @@ namespace HomeFinancing
             DataRow row = null;
             // The row can be null when focus moves to a handle that has no data row, such as an
             // empty grid; the toggle is left unchanged then.
-            row = (DataRow)kB5HNjegUtfpq0k2lLtk(gridView1, Iv0cqreg00usaVk0BpuD(gridView1));
+            row = (DataRow)kB5HNjegUtfpq0k2lLtk(gridView1, GetFocusedRowHandle(gridView1));
             if (row == null)
             {
                 return;
@@ -130,7 +130,7 @@ namespace HomeFinancing
             // The flag is cleared while both dates are rewritten and set again only after, so no
             // refresh runs with one date updated and the other stale.
             this.isLoaded = false;
-            string str = (string)lLbgHbzfIYiqwr0HcIw(this.comboBoxEditYear);
+            string str = (string)GetText(this.comboBoxEditYear);
             if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90284))
             {
                 object today = up6TCCegXUwjL3TY0XKM();
@@ -169,8 +169,8 @@ namespace HomeFinancing
             }
             // Whether the start and end editors are enabled depends only on the selected preset
             // text, and is applied after every branch, including one that changes no dates.
-            zsOVfleguci6rlaOY3uu(dateEditFrom, kJgk5ZzMSA6QZOsDQ2V(lLbgHbzfIYiqwr0HcIw(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
-            zsOVfleguci6rlaOY3uu(dateEditTo, kJgk5ZzMSA6QZOsDQ2V(lLbgHbzfIYiqwr0HcIw(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
+            zsOVfleguci6rlaOY3uu(dateEditFrom, kJgk5ZzMSA6QZOsDQ2V(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
+            zsOVfleguci6rlaOY3uu(dateEditTo, kJgk5ZzMSA6QZOsDQ2V(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
             this.isLoaded = true;
             // Exactly one refresh happens per preset change, after both dates and their enabled
             // state are settled.

@@ -65,7 +65,7 @@ namespace HomeFinancing
 
         private string 取得限制条件()
         {
-            string 查询值 = (string)kbORC9egrdIf27S99KBJ( lLbgHbzfIYiqwr0HcIw( gridLookUpEdit查询值 ) );
+            string 查询值 = (string)kbORC9egrdIf27S99KBJ( GetText( gridLookUpEdit查询值 ) );
             // A value equal to the picker's properties value counts as no input and is cleared.
             // Without this, that shown value would become a search term.
             if (YJcut9egmHxatR9om8Si( 查询值, NcIUZ0eg3Lcx8dtSPPm5( GetGridLookUpEditProperties( gridLookUpEdit查询值 ) ) ))

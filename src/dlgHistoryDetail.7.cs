@@ -144,52 +144,52 @@ namespace HomeFinancing
             }
         }
 
-        internal static int Iv0cqreg00usaVk0BpuD(object e)
+        internal static int GetFocusedRowHandle(object e)
         {
             return ((ColumnView)e).FocusedRowHandle;
         }
 
-        internal static bool QE0jF1eg6WQ58V5u7IwK()
+        internal static bool HasMainInstance()
         {
             return Main.Instance != null;
         }
 
-        internal static int DKkDbneg8w2jC8neI3vS(object e)
+        internal static int GetTopRowIndex(object e)
         {
             return ((GridView)e).TopRowIndex;
         }
 
-        internal static bool WIe6D5egN7RbR01deUhD(object e)
+        internal static bool HasRows(object e)
         {
             return ((GridView)e).RowCount > 0;
         }
 
-        internal static void MplhNueg7l8NtX96SF00(object e)
+        internal static void RefreshAll(object e)
         {
             ((Main)e).RefreshAll();
         }
 
-        internal static void kuKhvCegn62hGLdvue7r(object e, int row, int topRow)
+        internal static void RestoreViewPosition(object e, int row, int topRow)
         {
             RestoreGridPosition((GridView)e, row, topRow);
         }
 
-        internal static void IKZki9egRdggqLfyNv9D(object e, string[] fields)
+        internal static void SetCellRedColor(object e, string[] fields)
         {
             ZalneNex.Dev.DevFunc.SetCellRedColor((RowCellCustomDrawEventArgs)e, fields);
         }
 
-        internal static void MaOn5QegIQYI7NX4yios(object grid, object title)
+        internal static void PrintGrid(object grid, object title)
         {
             ThisPublic.Print((GridControl)grid, (string)title);
         }
 
-        internal static void Q6nT55egZcjuKMflAd3y(object grid, object title)
+        internal static void ExportGrid(object grid, object title)
         {
             ThisPublic.Export((GridControl)grid, (string)title);
         }
 
-        internal static object lLbgHbzfIYiqwr0HcIw(object e)
+        internal static object GetText(object e)
         {
             return ((Control)e).Text;
         }
