@@ -60,12 +60,12 @@ namespace HomeFinancing
             HomeFinancing.Report.dlgHistoryDetail_Query query = null;
             System.Data.DataTable table = null;
             query = new dlgHistoryDetail_Query();
-            if (zoyQyxegemdqRUxJRH0J(query) == DialogResult.OK)
+            if (ShowFormDialog(query) == DialogResult.OK)
             {
                 // The query dialog builds the SQL text itself, and the grid is rebound to the
                 // resulting table only when the dialog closes with OK.
-                table = (DataTable)Lyxvrkz1TkCbxc14pqv(us8QlLz9Ap8fOUwEAlD(), zsUq1feg2f65d4jnT2KV(query) as string);
-                NH0DSUzH7xJkFeMhJGY(gridControl1, table);
+                table = (DataTable)GetOperationRecord(GetDataMgr(), GetWhereStr(query) as string);
+                SetDataSource(gridControl1, table);
             }
         }
 
@@ -74,21 +74,21 @@ namespace HomeFinancing
             DataRow row = null;
             // The row can be null when focus moves to a handle that has no data row, such as an
             // empty grid; the toggle is left unchanged then.
-            row = (DataRow)kB5HNjegUtfpq0k2lLtk(gridView1, GetFocusedRowHandle(gridView1));
+            row = (DataRow)GetDataRow(gridView1, GetFocusedRowHandle(gridView1));
             if (row == null)
             {
                 return;
             }
             // The casts to long require those columns to hold 64-bit integers, as SQLite returns
             // them; any other boxed type throws here.
-            if ((long)fNimIDegEGAo56A2EKgN(row, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90212)) == 6L
-                || (long)fNimIDegEGAo56A2EKgN(row, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90224)) == 5L)
+            if ((long)GetFieldValue(row, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90212)) == 6L
+                || (long)GetFieldValue(row, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90224)) == 5L)
             {
-                MNTu42egOC94m7cxkqsO(ToolStripMenuItemChangeRow, true);
+                SetItemEnabled(ToolStripMenuItemChangeRow, true);
             }
             else
             {
-                MNTu42egOC94m7cxkqsO(ToolStripMenuItemChangeRow, false);
+                SetItemEnabled(ToolStripMenuItemChangeRow, false);
             }
         }
 

@@ -194,42 +194,42 @@ namespace HomeFinancing
             return ((Control)e).Text;
         }
 
-        internal static DialogResult zoyQyxegemdqRUxJRH0J(object e)
+        internal static DialogResult ShowFormDialog(object e)
         {
             return ((Form)e).ShowDialog();
         }
 
-        internal static object us8QlLz9Ap8fOUwEAlD()
+        internal static object GetDataMgr()
         {
             return DataMgr.Instance;
         }
 
-        internal static object Lyxvrkz1TkCbxc14pqv(object mgr, string strWhere)
+        internal static object GetOperationRecord(object mgr, string strWhere)
         {
             return ((DataMgr)mgr).GetOperationRecord(strWhere);
         }
 
-        internal static object zsUq1feg2f65d4jnT2KV(object e)
+        internal static object GetWhereStr(object e)
         {
             return ((dlgHistoryDetail_Query)e).WhereStr;
         }
 
-        internal static void NH0DSUzH7xJkFeMhJGY(object grid, object table)
+        internal static void SetDataSource(object grid, object table)
         {
             ((GridControl)grid).DataSource = table;
         }
 
-        internal static object kB5HNjegUtfpq0k2lLtk(object view, int rowHandle)
+        internal static object GetDataRow(object view, int rowHandle)
         {
             return ((ColumnView)view).GetDataRow(rowHandle);
         }
 
-        internal static object fNimIDegEGAo56A2EKgN(object row, object field)
+        internal static object GetFieldValue(object row, object field)
         {
             return ((DataRow)row)[(string)field];
         }
 
-        internal static void MNTu42egOC94m7cxkqsO(object e, bool f)
+        internal static void SetItemEnabled(object e, bool f)
         {
             ((ToolStripItem)e).Enabled = f;
         }
