@@ -111,18 +111,18 @@ namespace HomeFinancing
             // Subtracting (Day - 1) days moves the date back to the first of the month, e.g. the
             // 17th minus 16 days gives the 1st, so the initial range runs from the month's start
             // to today.
-            SetEditValue(dateEditFrom, up6TCCegXUwjL3TY0XKM().AddDays(-up6TCCegXUwjL3TY0XKM().Day + 1));
-            SetEditValue(dateEditTo, up6TCCegXUwjL3TY0XKM());
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90236));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90244));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90252));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90260));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90268));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90276));
+            SetEditValue(dateEditFrom, GetNow().AddDays(-GetNow().Day + 1));
+            SetEditValue(dateEditTo, GetNow());
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90236));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90244));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90252));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90260));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90268));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditYear)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90276));
             // The selection is set before the change handler is attached, so filling the initial
             // dates does not trigger an extra refresh.
-            MNsDIUegjFurd5XYNE4Z(this.comboBoxEditYear, 1);
-            vym9EgegFRLWknJv9oV1(this.comboBoxEditYear, new EventHandler(this.OnDateFormatChanged));
+            SetSelectedIndex(this.comboBoxEditYear, 1);
+            AddSelectedIndexChangedHandler(this.comboBoxEditYear, new EventHandler(this.OnDateFormatChanged));
         }
 
         private void OnDateFormatChanged(object sender, EventArgs e)
@@ -133,44 +133,44 @@ namespace HomeFinancing
             string str = (string)GetText(this.comboBoxEditYear);
             if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90284))
             {
-                object today = up6TCCegXUwjL3TY0XKM();
+                object today = GetNow();
                 SetEditValue(dateEditTo, today);
                 SetEditValue(dateEditFrom, today);
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90292))
             {
-                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90332))));
+                SetEditValue(dateEditFrom, ParseDate(GetNow().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90332))));
                 // Start plus one month minus one day yields the month's last day whatever its
                 // length, e.g. February 1 of a leap year becomes February 29.
-                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddMonths(1).AddDays(-1.0));
+                SetEditValue(dateEditTo, ((DateTime)GetEditValue(dateEditFrom)).AddMonths(1).AddDays(-1.0));
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90300))
             {
-                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().AddMonths(-1).ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90356))));
-                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddMonths(1).AddDays(-1.0));
+                SetEditValue(dateEditFrom, ParseDate(GetNow().AddMonths(-1).ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90356))));
+                SetEditValue(dateEditTo, ((DateTime)GetEditValue(dateEditFrom)).AddMonths(1).AddDays(-1.0));
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90308))
             {
                 // Rounds the current month down to the first month of its quarter: (m - 1) / 3 * 3
                 // + 1, so month 5 gives (4 / 3) * 3 + 1 = 4 and month 12 gives 12. Integer
                 // division is what makes the rounding work.
-                int month = ((up6TCCegXUwjL3TY0XKM().Month - 1) / 3 * 3) + 1;
-                string quarterStart = (string)tNoZBMeg4IdLI8KQ8JvF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90380)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90404), month.ToString());
-                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(quarterStart));
+                int month = ((GetNow().Month - 1) / 3 * 3) + 1;
+                string quarterStart = (string)ReplaceText(GetNow().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90380)), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90404), month.ToString());
+                SetEditValue(dateEditFrom, ParseDate(quarterStart));
                 // The end date is derived from the start date just written, so the start must be
                 // set first. Adding three months and subtracting one day gives the quarter's last
                 // day, e.g. April 1 becomes June 30.
-                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddMonths(3).AddDays(-1.0));
+                SetEditValue(dateEditTo, ((DateTime)GetEditValue(dateEditFrom)).AddMonths(3).AddDays(-1.0));
             }
             else if (str == F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90316))
             {
-                SetEditValue(dateEditFrom, HkElGvegBlsjTI3OamBF(up6TCCegXUwjL3TY0XKM().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90412))));
-                SetEditValue(dateEditTo, ((DateTime)G1DlHgegT3NS7T8aoOAu(dateEditFrom)).AddYears(1).AddDays(-1.0));
+                SetEditValue(dateEditFrom, ParseDate(GetNow().ToString(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90412))));
+                SetEditValue(dateEditTo, ((DateTime)GetEditValue(dateEditFrom)).AddYears(1).AddDays(-1.0));
             }
             // Whether the start and end editors are enabled depends only on the selected preset
             // text, and is applied after every branch, including one that changes no dates.
-            zsOVfleguci6rlaOY3uu(dateEditFrom, kJgk5ZzMSA6QZOsDQ2V(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
-            zsOVfleguci6rlaOY3uu(dateEditTo, kJgk5ZzMSA6QZOsDQ2V(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
+            SetEnabled(dateEditFrom, TextEquals(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
+            SetEnabled(dateEditTo, TextEquals(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
             this.isLoaded = true;
             // Exactly one refresh happens per preset change, after both dates and their enabled
             // state are settled.
@@ -185,11 +185,11 @@ namespace HomeFinancing
             // already raise them.
             AddEditValueChangedHandler(this.comboBoxEditCategory, new EventHandler(this.comboBoxEdit类别_SelectedIndexChanged));
             AddEditValueChangedHandler(this.gridLookUpEdit查询值, new EventHandler(this.filter_Changed));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90460), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90472)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90484), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90496)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90508), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90520)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90532), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90542)));
-            sIZJsiegijhIuxvlkUdk(OAOnOlegWbbnh5A7cPwN(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90554), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90566)));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90460), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90472)));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90484), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90496)));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90508), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90520)));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90532), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90542)));
+            AddItem(GetItems(GetComboBoxEditProperties(this.comboBoxEditCategory)), new ItemKeyValue<string, string>(F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90554), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90566)));
         }
     }
 }

@@ -122,7 +122,7 @@ namespace HomeFinancing
         private void comboBoxEdit类别_SelectedIndexChanged(object sender, EventArgs e)
         {
             // If this check returns null, the picker is reset and nothing else runs.
-            if (G1DlHgegT3NS7T8aoOAu( comboBoxEditCategory ) == null)
+            if (GetEditValue( comboBoxEditCategory ) == null)
             {
                 wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
                 DqWvbKegaw6ovI1C8JnX( gridLookUpEdit查询值 );

@@ -234,52 +234,52 @@ namespace HomeFinancing
             ((ToolStripItem)e).Enabled = f;
         }
 
-        internal static DateTime up6TCCegXUwjL3TY0XKM()
+        internal static DateTime GetNow()
         {
             return DateTime.Now;
         }
 
-        internal static object OAOnOlegWbbnh5A7cPwN(object e)
+        internal static object GetItems(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)e).Items;
         }
 
-        internal static void sIZJsiegijhIuxvlkUdk(object items, object item)
+        internal static void AddItem(object items, object item)
         {
             ((System.Collections.Generic.List<object>)items).Add(item);
         }
 
-        internal static void MNsDIUegjFurd5XYNE4Z(object e, int index)
+        internal static void SetSelectedIndex(object e, int index)
         {
             ((ComboBoxEdit)e).SelectedIndex = index;
         }
 
-        internal static void vym9EgegFRLWknJv9oV1(object e, object handler)
+        internal static void AddSelectedIndexChangedHandler(object e, object handler)
         {
             ((ComboBoxEdit)e).SelectedIndexChanged += (EventHandler)handler;
         }
 
-        internal static object HkElGvegBlsjTI3OamBF(object text)
+        internal static object ParseDate(object text)
         {
             return DateTime.Parse((string)text);
         }
 
-        internal static object G1DlHgegT3NS7T8aoOAu(object e)
+        internal static object GetEditValue(object e)
         {
             return ((BaseEdit)e).EditValue;
         }
 
-        internal static object tNoZBMeg4IdLI8KQ8JvF(object text, object oldValue, object newValue)
+        internal static object ReplaceText(object text, object oldValue, object newValue)
         {
             return ((string)text).Replace((string)oldValue, (string)newValue);
         }
 
-        internal static void zsOVfleguci6rlaOY3uu(object e, bool f)
+        internal static void SetEnabled(object e, bool f)
         {
             ((Control)e).Enabled = f;
         }
 
-        internal static bool kJgk5ZzMSA6QZOsDQ2V(object a, object b)
+        internal static bool TextEquals(object a, object b)
         {
             return (string)a == (string)b;
         }
