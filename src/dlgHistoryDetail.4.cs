@@ -180,7 +180,7 @@ namespace HomeFinancing
         private void InitializeInterface()
         {
             SetText(this.comboBoxEditCategory, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90452));
-            DqWvbKegaw6ovI1C8JnX(this.gridLookUpEdit查询值);
+            NothingQuery(this.gridLookUpEdit查询值);
             // The change handlers are attached before the items are added, so adding the items may
             // already raise them.
             AddEditValueChangedHandler(this.comboBoxEditCategory, new EventHandler(this.comboBoxEdit类别_SelectedIndexChanged));

@@ -15,14 +15,14 @@ namespace HomeFinancing
             string filter = "";
             // This early return keeps the query from listing every kind when no restriction is
             // needed.
-            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易分类 ) && NsLkZ4egPbJEEmy16wLn( checkBox查询所有排序 ) && NsLkZ4egPbJEEmy16wLn( checkBox查询所有收款人 )
-                && NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易类型 ) && NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易账户 ))
+            if (IsChecked( checkBox查询所有交易分类 ) && IsChecked( checkBox查询所有排序 ) && IsChecked( checkBox查询所有收款人 )
+                && IsChecked( checkBox查询所有交易类型 ) && IsChecked( checkBox查询所有交易账户 ))
             {
                 // 全部选中时不需要过滤
                 return filter;
             }
-            if (!NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易分类 ) && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有排序 ) && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有收款人 )
-                && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易类型 ) && !NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易账户 ))
+            if (!IsChecked( checkBox查询所有交易分类 ) && !IsChecked( checkBox查询所有排序 ) && !IsChecked( checkBox查询所有收款人 )
+                && !IsChecked( checkBox查询所有交易类型 ) && !IsChecked( checkBox查询所有交易账户 ))
             {
                 // When no box is ticked, the result is also an empty filter, the same as when
                 // every box is ticked. Unticking everything therefore shows all records, not none.
@@ -30,50 +30,50 @@ namespace HomeFinancing
             }
 
             string qurey = "";
-            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易分类 ))
+            if (IsChecked( checkBox查询所有交易分类 ))
             {
                 // Each ticked box appends its own piece in a fixed order, so the pieces join in
                 // that order whatever order the boxes were ticked in.
-                qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90578), 1, 7 ) );
+                qurey = (string)Concat( qurey, Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90578), 1, 7 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有排序 ))
+            if (IsChecked( checkBox查询所有排序 ))
             {
-                qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90598), 2, 8 ) );
+                qurey = (string)Concat( qurey, Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90598), 2, 8 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有收款人 ))
+            if (IsChecked( checkBox查询所有收款人 ))
             {
-                qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90618), 3, 4 ) );
+                qurey = (string)Concat( qurey, Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90618), 3, 4 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易类型 ))
+            if (IsChecked( checkBox查询所有交易类型 ))
             {
                 // The last two kinds build their piece with one numeric argument instead of two.
-                qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, GmJZgYzA36S5iZMEAAd( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90638), 5 ) );
+                qurey = (string)Concat( qurey, Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90638), 5 ) );
             }
-            if (NsLkZ4egPbJEEmy16wLn( checkBox查询所有交易账户 ))
+            if (IsChecked( checkBox查询所有交易账户 ))
             {
-                qurey = (string)hR1OiTzqw6VKaS3uLeE( qurey, GmJZgYzA36S5iZMEAAd( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90650), 6 ) );
+                qurey = (string)Concat( qurey, Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90650), 6 ) );
             }
             // The second argument is the query's length minus one, so the last character of the
             // joined pieces is dropped before wrapping. Every piece appended above must therefore
             // end with exactly one trailing character that may be removed, or the final piece gets
             // cut short.
-            qurey = (string)xV5VEyegDeRMMKt5aQfb( qurey, F4LwBTegJ7eshbC98OpZ( qurey ) - 1 );
-            filter = (string)GmJZgYzA36S5iZMEAAd( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90662), qurey );
+            qurey = (string)Truncate( qurey, GetLength( qurey ) - 1 );
+            filter = (string)Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90662), qurey );
 
             return filter;
         }
 
         private string 取得限制条件()
         {
-            string 查询值 = (string)kbORC9egrdIf27S99KBJ( GetText( gridLookUpEdit查询值 ) );
+            string 查询值 = (string)TrimText( GetText( gridLookUpEdit查询值 ) );
             // A value equal to the picker's properties value counts as no input and is cleared.
             // Without this, that shown value would become a search term.
-            if (YJcut9egmHxatR9om8Si( 查询值, NcIUZ0eg3Lcx8dtSPPm5( GetGridLookUpEditProperties( gridLookUpEdit查询值 ) ) ))
+            if (StringEquals( 查询值, GetNullText( GetGridLookUpEditProperties( gridLookUpEdit查询值 ) ) ))
             {
                 查询值 = "";
             }
             // 如果查询值无效，则限制条件为空
-            if (MEdIrdegfoBTpLoNuTtZ( 查询值 ))
+            if (IsNullOrEmpty( 查询值 ))
             {
                 return 查询值;
             }
@@ -88,12 +88,12 @@ namespace HomeFinancing
             string 限制条件 = "";
             // A selected index of zero or more means a category is chosen. The filter then tests
             // only that category's key, and the per-category loop below is skipped.
-            if (VbUdHwegM1euiyxowe51( comboBoxEditCategory ) >= 0)
+            if (GetSelectedIndex( comboBoxEditCategory ) >= 0)
             {
-                ZalneNex.ItemKeyValue<string, string> 选中项 = eqb0x8egtqNQeKkeAGDd( comboBoxEditCategory ) as ZalneNex.ItemKeyValue<string, string>;
+                ZalneNex.ItemKeyValue<string, string> 选中项 = GetSelectedItem( comboBoxEditCategory ) as ZalneNex.ItemKeyValue<string, string>;
                 // The selected item is assumed to be an ItemKeyValue. Any other item type gives
                 // null here, and reading Key then throws.
-                限制条件 = (string)nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90692), 选中项.Key, 查询值 );
+                限制条件 = (string)Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90692), 选中项.Key, 查询值 );
                 return 限制条件;
             }
 
@@ -111,11 +111,11 @@ namespace HomeFinancing
             // each test is appended in turn.
             foreach (string 查询或有效值 in 查询或有效值集)
             {
-                限制条件 = (string)hR1OiTzqw6VKaS3uLeE( 限制条件, nB0N2RzVBeOTfFVFjna( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90796), 查询或有效值, 查询值 ) );
+                限制条件 = (string)Concat( 限制条件, Format( F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90796), 查询或有效值, 查询值 ) );
             }
             // The number 3 is passed here to trim the joined tests. If the appended template
             // changes length, this number must change with it.
-            限制条件 = (string)goGYpoegA6OfAVukSylj( 限制条件, 3 );
+            限制条件 = (string)SubstringFrom( 限制条件, 3 );
             return 限制条件;
         }
 
@@ -124,16 +124,16 @@ namespace HomeFinancing
             // If this check returns null, the picker is reset and nothing else runs.
             if (GetEditValue( comboBoxEditCategory ) == null)
             {
-                wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
-                DqWvbKegaw6ovI1C8JnX( gridLookUpEdit查询值 );
+                ResetLookUp( gridLookUpEdit查询值 );
+                NothingQuery( gridLookUpEdit查询值 );
                 return;
             }
             // A negative index means nothing is selected, so the picker keeps its current mode.
-            if (VbUdHwegM1euiyxowe51( comboBoxEditCategory ) < 0)
+            if (GetSelectedIndex( comboBoxEditCategory ) < 0)
             {
                 return;
             }
-            ZalneNex.ItemKeyValue<string, string> 选中项 = eqb0x8egtqNQeKkeAGDd( comboBoxEditCategory ) as ZalneNex.ItemKeyValue<string, string>;
+            ZalneNex.ItemKeyValue<string, string> 选中项 = GetSelectedItem( comboBoxEditCategory ) as ZalneNex.ItemKeyValue<string, string>;
             string 类别 = 选中项.Key;
             // An item with a null key leaves the picker unchanged.
             if (类别 == null)
@@ -142,27 +142,27 @@ namespace HomeFinancing
             }
             // Each branch first runs the same call on the picker and then loads one mode. A key
             // that matches no branch gets neither call.
-            if (YJcut9egmHxatR9om8Si( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90840) ))
+            if (StringEquals( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90840) ))
             {
-                wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
-                sTxDBseg9KmKIcltVPr0( gridLookUpEdit查询值, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                AccountQuery( gridLookUpEdit查询值, true, false );
             }
-            else if (YJcut9egmHxatR9om8Si( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90852) ))
+            else if (StringEquals( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90852) ))
             {
-                wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
+                ResetLookUp( gridLookUpEdit查询值 );
                 // The item's Value decides between income and spending subjects, so this branch
                 // depends on Value as well as Key.
-                kAuRM7eg1nJ8XiWcbvQ4( gridLookUpEdit查询值, YJcut9egmHxatR9om8Si( 选中项.Value, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90886) ) ? SubjectType.收入项目 : SubjectType.支出项目, true );
+                SubjectQuery( gridLookUpEdit查询值, StringEquals( 选中项.Value, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90886) ) ? SubjectType.收入项目 : SubjectType.支出项目, true );
             }
-            else if (YJcut9egmHxatR9om8Si( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90864) ))
+            else if (StringEquals( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90864) ))
             {
-                wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
-                lNuPu3egHEWds9XPbqFg( gridLookUpEdit查询值, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                PersonQuery( gridLookUpEdit查询值, true, false );
             }
-            else if (YJcut9egmHxatR9om8Si( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90874) ))
+            else if (StringEquals( 类别, F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90874) ))
             {
-                wwRD8Kegq6iUV9ZdkCfe( gridLookUpEdit查询值 );
-                MCWN3Vegsu0Nqf7rvDbg( gridLookUpEdit查询值, true, false );
+                ResetLookUp( gridLookUpEdit查询值 );
+                PayTypeQuery( gridLookUpEdit查询值, true, false );
             }
         }
 

@@ -284,97 +284,97 @@ namespace HomeFinancing
             return (string)a == (string)b;
         }
 
-        internal static bool NsLkZ4egPbJEEmy16wLn(object e)
+        internal static bool IsChecked(object e)
         {
             return ((CheckBox)e).Checked;
         }
 
-        internal static object hR1OiTzqw6VKaS3uLeE(object a, object b)
+        internal static object Concat(object a, object b)
         {
             return string.Concat(a, b);
         }
 
-        internal static object nB0N2RzVBeOTfFVFjna(object format, object a, object b)
+        internal static object Format(object format, object a, object b)
         {
             return string.Format((string)format, a, b);
         }
 
-        internal static object GmJZgYzA36S5iZMEAAd(object format, object a)
+        internal static object Format(object format, object a)
         {
             return string.Format((string)format, a);
         }
 
-        internal static object xV5VEyegDeRMMKt5aQfb(object text, int length)
+        internal static object Truncate(object text, int length)
         {
             return ((string)text).Substring(0, length);
         }
 
-        internal static int F4LwBTegJ7eshbC98OpZ(object text)
+        internal static int GetLength(object text)
         {
             return ((string)text).Length;
         }
 
-        internal static object goGYpoegA6OfAVukSylj(object text, int start)
+        internal static object SubstringFrom(object text, int start)
         {
             return ((string)text).Substring(start);
         }
 
-        internal static object kbORC9egrdIf27S99KBJ(object text)
+        internal static object TrimText(object text)
         {
             return ((string)text).Trim();
         }
 
-        internal static bool YJcut9egmHxatR9om8Si(object a, object b)
+        internal static bool StringEquals(object a, object b)
         {
             return (string)a == (string)b;
         }
 
-        internal static object NcIUZ0eg3Lcx8dtSPPm5(object e)
+        internal static object GetNullText(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItem)e).NullText;
         }
 
-        internal static bool MEdIrdegfoBTpLoNuTtZ(object text)
+        internal static bool IsNullOrEmpty(object text)
         {
             return string.IsNullOrEmpty((string)text);
         }
 
-        internal static int VbUdHwegM1euiyxowe51(object e)
+        internal static int GetSelectedIndex(object e)
         {
             return ((ComboBoxEdit)e).SelectedIndex;
         }
 
-        internal static object eqb0x8egtqNQeKkeAGDd(object e)
+        internal static object GetSelectedItem(object e)
         {
             return ((ComboBoxEdit)e).SelectedItem;
         }
 
-        internal static void wwRD8Kegq6iUV9ZdkCfe(object e)
+        internal static void ResetLookUp(object e)
         {
             DevGridLookUpEditListInstance.Reset((GridLookUpEdit)e);
         }
 
-        internal static void DqWvbKegaw6ovI1C8JnX(object e)
+        internal static void NothingQuery(object e)
         {
             DevGridLookUpEditListInstance.NothingQuery((GridLookUpEdit)e);
         }
 
-        internal static void sTxDBseg9KmKIcltVPr0(object e, bool bAllowInputNew, bool bAllowSaveNew)
+        internal static void AccountQuery(object e, bool bAllowInputNew, bool bAllowSaveNew)
         {
             DevGridLookUpEditListInstance.AccountQuery((GridLookUpEdit)e, bAllowInputNew, bAllowSaveNew);
         }
 
-        internal static void kAuRM7eg1nJ8XiWcbvQ4(object e, SubjectType type, bool bAllowInputNew)
+        internal static void SubjectQuery(object e, SubjectType type, bool bAllowInputNew)
         {
             DevGridLookUpEditListInstance.SubjectQuery((GridLookUpEdit)e, type, bAllowInputNew);
         }
 
-        internal static void lNuPu3egHEWds9XPbqFg(object e, bool bAllowInputNew, bool bAllowSaveNew)
+        internal static void PersonQuery(object e, bool bAllowInputNew, bool bAllowSaveNew)
         {
             DevGridLookUpEditListInstance.PersonQuery((GridLookUpEdit)e, bAllowInputNew, bAllowSaveNew);
         }
 
-        internal static void MCWN3Vegsu0Nqf7rvDbg(object e, bool bAllowInputNew, bool bAllowSaveNew)
+        internal static void PayTypeQuery(object e, bool bAllowInputNew, bool bAllowSaveNew)
         {
             DevGridLookUpEditListInstance.PayTypeQuery((GridLookUpEdit)e, bAllowInputNew, bAllowSaveNew);
         }
