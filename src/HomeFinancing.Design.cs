@@ -69,11 +69,11 @@ namespace HomeFinancing
         private System.Windows.Forms.CheckBox checkBox查询所有交易类型;
         private DevExpress.XtraEditors.SimpleButton btn查询交易记录;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditYear;
-        private DevExpress.XtraEditors.SimpleButton btnBorrowAdd;
-        private DevExpress.XtraEditors.SimpleButton btnInOutAdd;
+        private DevExpress.XtraEditors.SimpleButton btnInOutInAdd;
+        private DevExpress.XtraEditors.SimpleButton btnInOutOutAdd;
         private DevExpress.XtraEditors.SimpleButton btnTransAdd;
-        private DevExpress.XtraEditors.SimpleButton btnBorrowDetailAdd;
-        private DevExpress.XtraEditors.SimpleButton btnInOutDetailAdd;
+        private DevExpress.XtraEditors.SimpleButton btnBorrowAdd;
+        private DevExpress.XtraEditors.SimpleButton btnLendAdd;
         private DevExpress.XtraEditors.LabelControl ToDate;
         private DevExpress.XtraGrid.Views.Grid.GridView gridLookUpEdit查询值View;
         private DevExpress.XtraEditors.LabelControl labelControlAccount;

@@ -21,11 +21,11 @@ namespace HomeFinancing
             this.panel1 = new System.Windows.Forms.Panel();
             this.btn查询交易记录 = new DevExpress.XtraEditors.SimpleButton();
             this.comboBoxEditYear = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.btnBorrowAdd = new DevExpress.XtraEditors.SimpleButton();
-            this.btnInOutAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnInOutInAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnInOutOutAdd = new DevExpress.XtraEditors.SimpleButton();
             this.btnTransAdd = new DevExpress.XtraEditors.SimpleButton();
-            this.btnBorrowDetailAdd = new DevExpress.XtraEditors.SimpleButton();
-            this.btnInOutDetailAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnBorrowAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLendAdd = new DevExpress.XtraEditors.SimpleButton();
             this.ToDate = new DevExpress.XtraEditors.LabelControl();
             this.gridLookUpEdit查询值 = new DevExpress.XtraEditors.GridLookUpEdit();
             this.gridLookUpEdit查询值View = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -158,11 +158,11 @@ namespace HomeFinancing
             // 
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.btn查询交易记录);
-            this.panel1.Controls.Add(this.btnBorrowAdd);
-            this.panel1.Controls.Add(this.btnInOutAdd);
+            this.panel1.Controls.Add(this.btnInOutInAdd);
+            this.panel1.Controls.Add(this.btnInOutOutAdd);
             this.panel1.Controls.Add(this.btnTransAdd);
-            this.panel1.Controls.Add(this.btnBorrowDetailAdd);
-            this.panel1.Controls.Add(this.btnInOutDetailAdd);
+            this.panel1.Controls.Add(this.btnBorrowAdd);
+            this.panel1.Controls.Add(this.btnLendAdd);
             this.panel1.Controls.Add(this.comboBoxEditYear);
             this.panel1.Controls.Add(this.ToDate);
             this.panel1.Controls.Add(this.gridLookUpEdit查询值);
@@ -195,23 +195,23 @@ namespace HomeFinancing
             this.btn查询交易记录.Text = "检索";
             this.btn查询交易记录.Click += new System.EventHandler(this.btnQuery_Click);
             // 
-            // btnBorrowAdd
+            // btnInOutInAdd
             // 
-            this.btnBorrowAdd.Location = new System.Drawing.Point(380, 3);
-            this.btnBorrowAdd.Name = "btnBorrowAdd";
-            this.btnBorrowAdd.Size = new System.Drawing.Size(47, 23);
-            this.btnBorrowAdd.TabIndex = 27;
-            this.btnBorrowAdd.Text = "收入";
-            this.btnBorrowAdd.Click += new System.EventHandler(this.btnBorrowAdd_Click);
+            this.btnInOutInAdd.Location = new System.Drawing.Point(380, 3);
+            this.btnInOutInAdd.Name = "btnInOutInAdd";
+            this.btnInOutInAdd.Size = new System.Drawing.Size(47, 23);
+            this.btnInOutInAdd.TabIndex = 27;
+            this.btnInOutInAdd.Text = "收入";
+            this.btnInOutInAdd.Click += new System.EventHandler(this.btnInOutInAdd_Click);
             // 
-            // btnInOutAdd
+            // btnInOutOutAdd
             // 
-            this.btnInOutAdd.Location = new System.Drawing.Point(429, 3);
-            this.btnInOutAdd.Name = "btnInOutAdd";
-            this.btnInOutAdd.Size = new System.Drawing.Size(47, 23);
-            this.btnInOutAdd.TabIndex = 28;
-            this.btnInOutAdd.Text = "支出";
-            this.btnInOutAdd.Click += new System.EventHandler(this.btnInOutAdd_Click);
+            this.btnInOutOutAdd.Location = new System.Drawing.Point(429, 3);
+            this.btnInOutOutAdd.Name = "btnInOutOutAdd";
+            this.btnInOutOutAdd.Size = new System.Drawing.Size(47, 23);
+            this.btnInOutOutAdd.TabIndex = 28;
+            this.btnInOutOutAdd.Text = "支出";
+            this.btnInOutOutAdd.Click += new System.EventHandler(this.btnInOutOutAdd_Click);
             // 
             // btnTransAdd
             // 
@@ -222,23 +222,23 @@ namespace HomeFinancing
             this.btnTransAdd.Text = "转账";
             this.btnTransAdd.Click += new System.EventHandler(this.btnTransAdd_Click);
             // 
-            // btnBorrowDetailAdd
+            // btnBorrowAdd
             // 
-            this.btnBorrowDetailAdd.Location = new System.Drawing.Point(527, 3);
-            this.btnBorrowDetailAdd.Name = "btnBorrowDetailAdd";
-            this.btnBorrowDetailAdd.Size = new System.Drawing.Size(47, 23);
-            this.btnBorrowDetailAdd.TabIndex = 30;
-            this.btnBorrowDetailAdd.Text = "借入";
-            this.btnBorrowDetailAdd.Click += new System.EventHandler(this.btnBorrowDetailAdd_Click);
+            this.btnBorrowAdd.Location = new System.Drawing.Point(527, 3);
+            this.btnBorrowAdd.Name = "btnBorrowAdd";
+            this.btnBorrowAdd.Size = new System.Drawing.Size(47, 23);
+            this.btnBorrowAdd.TabIndex = 30;
+            this.btnBorrowAdd.Text = "借入";
+            this.btnBorrowAdd.Click += new System.EventHandler(this.btnBorrowAdd_Click);
             // 
-            // btnInOutDetailAdd
+            // btnLendAdd
             // 
-            this.btnInOutDetailAdd.Location = new System.Drawing.Point(576, 3);
-            this.btnInOutDetailAdd.Name = "btnInOutDetailAdd";
-            this.btnInOutDetailAdd.Size = new System.Drawing.Size(47, 23);
-            this.btnInOutDetailAdd.TabIndex = 31;
-            this.btnInOutDetailAdd.Text = "借出";
-            this.btnInOutDetailAdd.Click += new System.EventHandler(this.btnInOutDetailAdd_Click);
+            this.btnLendAdd.Location = new System.Drawing.Point(576, 3);
+            this.btnLendAdd.Name = "btnLendAdd";
+            this.btnLendAdd.Size = new System.Drawing.Size(47, 23);
+            this.btnLendAdd.TabIndex = 31;
+            this.btnLendAdd.Text = "借出";
+            this.btnLendAdd.Click += new System.EventHandler(this.btnLendAdd_Click);
             // 
             // comboBoxEditYear
             // 

@@ -110,7 +110,7 @@ namespace HomeFinancing
             UpdateWhere();
         }
 
-        private void btnBorrowAdd_Click(object sender, EventArgs e)
+        private void btnInOutInAdd_Click(object sender, EventArgs e)
         {
             var dlg = new dlgInOutIn();
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -133,7 +133,7 @@ namespace HomeFinancing
         }
 
 
-        private void btnInOutAdd_Click(object sender, EventArgs e)
+        private void btnInOutOutAdd_Click(object sender, EventArgs e)
         {
             dlgInOutOut dlg = new dlgInOutOut();
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -143,7 +143,7 @@ namespace HomeFinancing
             }
         }
 
-        private void btnBorrowDetailAdd_Click(object sender, EventArgs e)
+        private void btnBorrowAdd_Click(object sender, EventArgs e)
         {
             dlgBorrow dlg = new dlgBorrow();
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -152,7 +152,7 @@ namespace HomeFinancing
                 Main.Instance.AddFormToMgrList(this);
             }
         }
-        private void btnInOutDetailAdd_Click(object sender, EventArgs e)
+        private void btnLendAdd_Click(object sender, EventArgs e)
         {
             dlgLend dlg = new dlgLend();
             if (dlg.ShowDialog() == DialogResult.OK)
