@@ -520,7 +520,7 @@ namespace HomeFinancing
             this.gridView1.OptionsView.ShowFooter = true;
             this.gridView1.OptionsView.ShowGroupPanel = false;
             this.gridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.grvHistory_CustomDrawCell);
-            this.gridView1.DoubleClick += new System.EventHandler(this.m_gridControl_DoubleClick);
+            this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
             // 
             // columnDate
             // 
@@ -667,7 +667,7 @@ namespace HomeFinancing
             this.Name = "dlgHistoryDetail";
             this.TabText = "收支明细视图";
             this.Text = "华奔交易助手 - 收支明细视图";
-            this.Load += new System.EventHandler(this.dlgHistoryDetail_Shown);
+            this.Load += new System.EventHandler(this.dlgHistoryDetail_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditYear.Properties)).EndInit();

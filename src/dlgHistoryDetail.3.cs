@@ -21,7 +21,7 @@ namespace HomeFinancing
             InitializeComponent( );
             SetSortColumns(gridView1, new DevExpress.XtraGrid.Columns.GridColumn[] { columnDate });
         }
-        void dlgHistoryDetail_Shown(object sender, EventArgs e)
+        void dlgHistoryDetail_Load(object sender, EventArgs e)
         {
             // Multi-select must be on before the first load so that DeleteSelected can act on
             // several rows.
@@ -37,7 +37,7 @@ namespace HomeFinancing
         /// </summary>
         public void RefreshTheData(object sender, EventArgs e)
         {
-            // Set only after the Shown handler has built the editors and filter controls, so a
+            // Set only after the Load handler has built the editors and filter controls, so a
             // refresh before that does nothing.
             if (!isLoaded)
             {
@@ -302,7 +302,7 @@ namespace HomeFinancing
             ResetFilter();
         }
 
-        private void m_gridControl_DoubleClick(object sender, EventArgs e)
+        private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             if (gridView1.FocusedRowHandle == int.MinValue)
             {
