@@ -57,15 +57,12 @@ namespace HomeFinancing
 
         private void buttonQuery_Click(object sender, EventArgs e)
         {
-            HomeFinancing.Report.dlgHistoryDetail_Query query = null;
-            System.Data.DataTable table = null;
-            query = new dlgHistoryDetail_Query();
+            HomeFinancing.Report.dlgHistoryDetail_Query query = new dlgHistoryDetail_Query();
             if (ShowFormDialog(query) == DialogResult.OK)
             {
                 // The query dialog builds the SQL text itself, and the grid is rebound to the
                 // resulting table only when the dialog closes with OK.
-                table = (DataTable)GetOperationRecord(GetDataMgr(), GetWhereStr(query) as string);
-                SetDataSource(gridControl1, table);
+                SetDataSource(gridControl1, GetOperationRecord(GetDataMgr(), GetWhereStr(query) as string));
             }
         }
 
