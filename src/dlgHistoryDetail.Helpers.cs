@@ -144,237 +144,237 @@ namespace HomeFinancing
             }
         }
 
-        internal static int Iv0cqreg00usaVk0BpuD(object e)
+        internal static int GetFocusedRowHandle(object e)
         {
             return ((ColumnView)e).FocusedRowHandle;
         }
 
-        internal static bool QE0jF1eg6WQ58V5u7IwK()
+        internal static bool HasMainInstance()
         {
             return Main.Instance != null;
         }
 
-        internal static int DKkDbneg8w2jC8neI3vS(object e)
+        internal static int GetTopRowIndex(object e)
         {
             return ((GridView)e).TopRowIndex;
         }
 
-        internal static bool WIe6D5egN7RbR01deUhD(object e)
+        internal static bool HasRows(object e)
         {
             return ((GridView)e).RowCount > 0;
         }
 
-        internal static void MplhNueg7l8NtX96SF00(object e)
+        internal static void RefreshAll(object e)
         {
             ((Main)e).RefreshAll();
         }
 
-        internal static void kuKhvCegn62hGLdvue7r(object e, int row, int topRow)
+        internal static void RestoreViewPosition(object e, int row, int topRow)
         {
             RestoreGridPosition((GridView)e, row, topRow);
         }
 
-        internal static void IKZki9egRdggqLfyNv9D(object e, string[] fields)
+        internal static void SetCellRedColor(object e, string[] fields)
         {
             ZalneNex.Dev.DevFunc.SetCellRedColor((RowCellCustomDrawEventArgs)e, fields);
         }
 
-        internal static void MaOn5QegIQYI7NX4yios(object grid, object title)
+        internal static void PrintGrid(object grid, object title)
         {
             ThisPublic.Print((GridControl)grid, (string)title);
         }
 
-        internal static void Q6nT55egZcjuKMflAd3y(object grid, object title)
+        internal static void ExportGrid(object grid, object title)
         {
             ThisPublic.Export((GridControl)grid, (string)title);
         }
 
-        internal static object lLbgHbzfIYiqwr0HcIw(object e)
+        internal static object GetText(object e)
         {
             return ((Control)e).Text;
         }
 
-        internal static DialogResult zoyQyxegemdqRUxJRH0J(object e)
+        internal static DialogResult ShowFormDialog(object e)
         {
             return ((Form)e).ShowDialog();
         }
 
-        internal static object us8QlLz9Ap8fOUwEAlD()
+        internal static object GetDataMgr()
         {
             return DataMgr.Instance;
         }
 
-        internal static object Lyxvrkz1TkCbxc14pqv(object mgr, string strWhere)
+        internal static object GetOperationRecord(object mgr, string strWhere)
         {
             return ((DataMgr)mgr).GetOperationRecord(strWhere);
         }
 
-        internal static object zsUq1feg2f65d4jnT2KV(object e)
+        internal static object GetWhereStr(object e)
         {
             return ((dlgHistoryDetail_Query)e).WhereStr;
         }
 
-        internal static void NH0DSUzH7xJkFeMhJGY(object grid, object table)
+        internal static void SetDataSource(object grid, object table)
         {
             ((GridControl)grid).DataSource = table;
         }
 
-        internal static object kB5HNjegUtfpq0k2lLtk(object view, int rowHandle)
+        internal static object GetDataRow(object view, int rowHandle)
         {
             return ((ColumnView)view).GetDataRow(rowHandle);
         }
 
-        internal static object fNimIDegEGAo56A2EKgN(object row, object field)
+        internal static object GetFieldValue(object row, object field)
         {
             return ((DataRow)row)[(string)field];
         }
 
-        internal static void MNTu42egOC94m7cxkqsO(object e, bool f)
+        internal static void SetItemEnabled(object e, bool f)
         {
             ((ToolStripItem)e).Enabled = f;
         }
 
-        internal static DateTime up6TCCegXUwjL3TY0XKM()
+        internal static DateTime GetNow()
         {
             return DateTime.Now;
         }
 
-        internal static object OAOnOlegWbbnh5A7cPwN(object e)
+        internal static object GetItems(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)e).Items;
         }
 
-        internal static void sIZJsiegijhIuxvlkUdk(object items, object item)
+        internal static void AddItem(object items, object item)
         {
             ((System.Collections.Generic.List<object>)items).Add(item);
         }
 
-        internal static void MNsDIUegjFurd5XYNE4Z(object e, int index)
+        internal static void SetSelectedIndex(object e, int index)
         {
             ((ComboBoxEdit)e).SelectedIndex = index;
         }
 
-        internal static void vym9EgegFRLWknJv9oV1(object e, object handler)
+        internal static void AddSelectedIndexChangedHandler(object e, object handler)
         {
             ((ComboBoxEdit)e).SelectedIndexChanged += (EventHandler)handler;
         }
 
-        internal static object HkElGvegBlsjTI3OamBF(object text)
+        internal static object ParseDate(object text)
         {
             return DateTime.Parse((string)text);
         }
 
-        internal static object G1DlHgegT3NS7T8aoOAu(object e)
+        internal static object GetEditValue(object e)
         {
             return ((BaseEdit)e).EditValue;
         }
 
-        internal static object tNoZBMeg4IdLI8KQ8JvF(object text, object oldValue, object newValue)
+        internal static object ReplaceText(object text, object oldValue, object newValue)
         {
             return ((string)text).Replace((string)oldValue, (string)newValue);
         }
 
-        internal static void zsOVfleguci6rlaOY3uu(object e, bool f)
+        internal static void SetEnabled(object e, bool f)
         {
             ((Control)e).Enabled = f;
         }
 
-        internal static bool kJgk5ZzMSA6QZOsDQ2V(object a, object b)
+        internal static bool TextEquals(object a, object b)
         {
             return (string)a == (string)b;
         }
 
-        internal static bool NsLkZ4egPbJEEmy16wLn(object e)
+        internal static bool IsChecked(object e)
         {
             return ((CheckBox)e).Checked;
         }
 
-        internal static object hR1OiTzqw6VKaS3uLeE(object a, object b)
+        internal static object Concat(object a, object b)
         {
             return string.Concat(a, b);
         }
 
-        internal static object nB0N2RzVBeOTfFVFjna(object format, object a, object b)
+        internal static object Format(object format, object a, object b)
         {
             return string.Format((string)format, a, b);
         }
 
-        internal static object GmJZgYzA36S5iZMEAAd(object format, object a)
+        internal static object Format(object format, object a)
         {
             return string.Format((string)format, a);
         }
 
-        internal static object xV5VEyegDeRMMKt5aQfb(object text, int length)
+        internal static object Truncate(object text, int length)
         {
             return ((string)text).Substring(0, length);
         }
 
-        internal static int F4LwBTegJ7eshbC98OpZ(object text)
+        internal static int GetLength(object text)
         {
             return ((string)text).Length;
         }
 
-        internal static object goGYpoegA6OfAVukSylj(object text, int start)
+        internal static object SubstringFrom(object text, int start)
         {
             return ((string)text).Substring(start);
         }
 
-        internal static object kbORC9egrdIf27S99KBJ(object text)
+        internal static object TrimText(object text)
         {
             return ((string)text).Trim();
         }
 
-        internal static bool YJcut9egmHxatR9om8Si(object a, object b)
+        internal static bool StringEquals(object a, object b)
         {
             return (string)a == (string)b;
         }
 
-        internal static object NcIUZ0eg3Lcx8dtSPPm5(object e)
+        internal static object GetNullText(object e)
         {
             return ((DevExpress.XtraEditors.Repository.RepositoryItem)e).NullText;
         }
 
-        internal static bool MEdIrdegfoBTpLoNuTtZ(object text)
+        internal static bool IsNullOrEmpty(object text)
         {
             return string.IsNullOrEmpty((string)text);
         }
 
-        internal static int VbUdHwegM1euiyxowe51(object e)
+        internal static int GetSelectedIndex(object e)
         {
             return ((ComboBoxEdit)e).SelectedIndex;
         }
 
-        internal static object eqb0x8egtqNQeKkeAGDd(object e)
+        internal static object GetSelectedItem(object e)
         {
             return ((ComboBoxEdit)e).SelectedItem;
         }
 
-        internal static void wwRD8Kegq6iUV9ZdkCfe(object e)
+        internal static void ResetLookUp(object e)
         {
             DevGridLookUpEditListInstance.Reset((GridLookUpEdit)e);
         }
 
-        internal static void DqWvbKegaw6ovI1C8JnX(object e)
+        internal static void NothingQuery(object e)
         {
             DevGridLookUpEditListInstance.NothingQuery((GridLookUpEdit)e);
         }
 
-        internal static void sTxDBseg9KmKIcltVPr0(object e, bool bAllowInputNew, bool bAllowSaveNew)
+        internal static void AccountQuery(object e, bool bAllowInputNew, bool bAllowSaveNew)
         {
             DevGridLookUpEditListInstance.AccountQuery((GridLookUpEdit)e, bAllowInputNew, bAllowSaveNew);
         }
 
-        internal static void kAuRM7eg1nJ8XiWcbvQ4(object e, SubjectType type, bool bAllowInputNew)
+        internal static void SubjectQuery(object e, SubjectType type, bool bAllowInputNew)
         {
             DevGridLookUpEditListInstance.SubjectQuery((GridLookUpEdit)e, type, bAllowInputNew);
         }
 
-        internal static void lNuPu3egHEWds9XPbqFg(object e, bool bAllowInputNew, bool bAllowSaveNew)
+        internal static void PersonQuery(object e, bool bAllowInputNew, bool bAllowSaveNew)
         {
             DevGridLookUpEditListInstance.PersonQuery((GridLookUpEdit)e, bAllowInputNew, bAllowSaveNew);
         }
 
-        internal static void MCWN3Vegsu0Nqf7rvDbg(object e, bool bAllowInputNew, bool bAllowSaveNew)
+        internal static void PayTypeQuery(object e, bool bAllowInputNew, bool bAllowSaveNew)
         {
             DevGridLookUpEditListInstance.PayTypeQuery((GridLookUpEdit)e, bAllowInputNew, bAllowSaveNew);
         }
