@@ -279,11 +279,6 @@ namespace HomeFinancing
             ((Control)e).Enabled = f;
         }
 
-        internal static bool TextEquals(object a, object b)
-        {
-            return (string)a == (string)b;
-        }
-
         internal static bool IsChecked(object e)
         {
             return ((CheckBox)e).Checked;

@@ -166,8 +166,8 @@ namespace HomeFinancing
             }
             // Whether the start and end editors are enabled depends only on the selected preset
             // text, and is applied after every branch, including one that changes no dates.
-            SetEnabled(dateEditFrom, TextEquals(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
-            SetEnabled(dateEditTo, TextEquals(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
+            SetEnabled(dateEditFrom, StringEquals(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90436)));
+            SetEnabled(dateEditTo, StringEquals(GetText(this.comboBoxEditYear), F1uoICraSOFUMyOs4x.myqyWgPRbsQ3LQqWIl.NTadUjWB7X(90444)));
             this.isLoaded = true;
             // Exactly one refresh happens per preset change, after both dates and their enabled
             // state are settled.
